@@ -1,0 +1,70 @@
+using RenneNo.Core.Logging;
+
+namespace RenneNo.Core.Models
+{
+    /// <summary>
+    /// Holds the web applications found on one site; a null application is not installed there.
+    /// </summary>
+    public sealed class QuatefenSite
+    {
+        public string strSiteName = string.Empty;
+        public ApplicationDetails siteManager = null;
+        public ApplicationDetails siteGWA = null;
+        public ApplicationDetails siteGWPHybrid = null;
+        public ApplicationDetails siteHybridTools = null;
+        public ApplicationDetails siteWorkspace = null;
+        public ApplicationDetails siteAdAuth = null;
+
+        public QuatefenSite GetThisQuatefenSite()
+        {
+            return this;
+        }
+
+        /// <summary>
+        /// Reads certificate state from the Manager application, or from GWA only when Manager is
+        /// absent. Both outputs stay false when neither exists or when an exception is thrown.
+        /// </summary>
+        public void fnSiteHasValidCertificate(out bool bHasCertificate, out bool bCertificateIsExpired)
+        {
+            bHasCertificate = false;
+            bCertificateIsExpired = false;
+
+            // The outputs are assigned before the try block, so every path leaves them set,
+            // including a logged exception.
+            try
+            {
+                bool bHasSSLCertificate = false;
+                bool bIsExpired = false;
+
+                if (this.siteManager != null)
+                {
+                    bool bManagerHasCertificate;
+                    bool bManagerCertificateIsExpired;
+                    this.siteManager.fnApplicationHasValidCertificate(out bManagerHasCertificate, out bManagerCertificateIsExpired);
+                    bHasSSLCertificate = bManagerHasCertificate;
+                    bIsExpired = bManagerCertificateIsExpired;
+                }
+                else if (this.siteGWA != null)
+                {
+                    bool bGWAHasCertificate;
+                    bool bGWACertificateIsExpired;
+                    this.siteGWA.fnApplicationHasValidCertificate(out bGWAHasCertificate, out bGWACertificateIsExpired);
+                    bHasSSLCertificate = bGWAHasCertificate;
+                    bIsExpired = bGWACertificateIsExpired;
+                }
+
+                bHasCertificate = bHasSSLCertificate;
+                bCertificateIsExpired = bIsExpired;
+                return;
+            }
+            catch (System.Exception exc)
+            {
+                //  Log exception details.
+                LogHelper.fnLogException(string.Format("{0}.{1}",
+                                                       System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.ToString(),
+                                                       System.Reflection.MethodBase.GetCurrentMethod().Name), exc);
+                return;
+            }
+        }
+    }
+}
