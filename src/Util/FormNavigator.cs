@@ -18,6 +18,20 @@ namespace RenneNo.Winforms.Util
     public class FormNavigator
     {
         /// <summary>
+        /// IDs of the setup screens, as fnGetFormByID builds them.
+        /// </summary>
+        public enum eAppForm
+        {
+            FormBackgroundServerChecks = 1,
+            FormApplianceCheckResult = 3,
+            FormCheckServerConfiguration = 7
+        }
+
+        public static int objEditIISForm = 3;
+        public static int objEditMongoForm = 5;
+        public static int objEditServicesForm = 6;
+
+        /// <summary>
         /// Read by fnResumeApplicationFromSystemTray, and nothing shown here ever assigns it, so
         /// that method does nothing unless it is set elsewhere.
         /// </summary>
@@ -228,10 +242,21 @@ namespace RenneNo.Winforms.Util
             }
         }
 
+        /// <summary>
+        /// Application.Exit raises FormClosing on every open form, and each form's handler calls
+        /// back here, so a call made while exiting returns at once.
+        /// </summary>
+        private static bool bExiting = false;
+
         public static void fnExitApplication()
         {
+            if (bExiting)
+            {
+                return;
+            }
             try
             {
+                bExiting = true;
                 //exit the entire application
                 LogHelper.fnLogInfo("Exiting Application.");
                 // Flushes NLog before Exit so buffered log entries are written.
@@ -241,6 +266,10 @@ namespace RenneNo.Winforms.Util
             catch (Exception ex)
             {
                 LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType.ToString(), MethodBase.GetCurrentMethod().Name), ex);
+            }
+            finally
+            {
+                bExiting = false;
             }
         }
 

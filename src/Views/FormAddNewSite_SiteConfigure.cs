@@ -1,4 +1,3 @@
-using RenneNo.Core.Constants;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
 using RenneNo.Core.Operations.SitesOperations;

@@ -1,12 +1,8 @@
 using RenneNo.Core.Appliance;
 using RenneNo.Core.Common;
-using RenneNo.Core.Helpers;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
-using RenneNo.Winforms.Image;
-using RenneNo.Winforms.UserExceptions;
 using RenneNo.Winforms.Util;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -339,8 +335,8 @@ namespace RenneNo.Winforms.Views
                 // on.
                 Form frmSiteUpdates = new FormSiteUpdates("Quatefen Hybrid Service");
                 timerStatusOfServices.Enabled = false;
-                this.fnNavigateToFormModal(frmSiteUpdates);
-                this.fnRemoveDarkOverlay();
+                FormNavigator.fnNavigateToFormModal(this, frmSiteUpdates);
+                FormNavigator.fnRemoveDarkOverlay(this);
                 // The version is read again after the dialog closes, so an update shows at once.
                 labelGHSValue.Text = "Version " + WindowsServicesManager.GetInstance().fnGetGHSVersion();
 
@@ -395,8 +391,8 @@ namespace RenneNo.Winforms.Views
                 Form frmSiteUpdates = new FormSiteUpdates("QuatefenDigitalSignService");
                 // This pauses the status polling while the modal update dialog runs.
                 timerStatusOfServices.Enabled = false;
-                this.fnNavigateToFormModal(frmSiteUpdates);
-                this.fnRemoveDarkOverlay();
+                FormNavigator.fnNavigateToFormModal(this, frmSiteUpdates);
+                FormNavigator.fnRemoveDarkOverlay(this);
                 labelGDSSValue.Text = "Version " + WindowsServicesManager.GetInstance().fnGetGDSSVersion();
             }
             catch (Exception ex)
@@ -415,8 +411,8 @@ namespace RenneNo.Winforms.Views
                 // The modal dialog blocks until it is closed, and the overlay is removed after
                 // that.
                 Form formServerCheck = new FormServerChecks(true);
-                this.fnNavigateToFormModal(formServerCheck);
-                this.fnRemoveDarkOverlay();
+                FormNavigator.fnNavigateToFormModal(this, formServerCheck);
+                FormNavigator.fnRemoveDarkOverlay(this);
             }
             catch (Exception ex)
             {
@@ -430,8 +426,8 @@ namespace RenneNo.Winforms.Views
             try
             {
                 Form formServerCheck = new FormServerChecks(true);
-                this.fnNavigateToFormModal(formServerCheck);
-                this.fnRemoveDarkOverlay();
+                FormNavigator.fnNavigateToFormModal(this, formServerCheck);
+                FormNavigator.fnRemoveDarkOverlay(this);
             }
             catch (Exception ex)
             {

@@ -1,8 +1,6 @@
 using RenneNo.Core.Common;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
-using RenneNo.Winforms.Layout;
-using RenneNo.Winforms.Properties;
 using RenneNo.Winforms.Util;
 using Microsoft.Web.Administration;
 using System;
@@ -14,7 +12,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using static RenneNo.Core.Common.GEnums;
-using static RenneNo.Winforms.Layout.GCustomControls;
 
 namespace RenneNo.Winforms.Views
 {

@@ -11,13 +11,9 @@ using RenneNo.Core.Models;
 using RenneNo.Winforms.Util;
 using RenneNo.Core.Logging;
 using System.ServiceProcess;
-using RenneNo.Winforms.Views.MessageDialog;
 using System.Reflection;
 using RenneNo.Core.Sites;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using RenneNo.Core.R1Soft;
-using RenneNo.Winforms.Views.R1Soft;
-using RenneNo.Core.Utils;
 
 namespace RenneNo.Winforms.Views
 {

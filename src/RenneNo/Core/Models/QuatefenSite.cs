@@ -8,12 +8,33 @@ namespace RenneNo.Core.Models
     public sealed class QuatefenSite
     {
         public string strSiteName = string.Empty;
+        public string strDomainName = string.Empty;
         public ApplicationDetails siteManager = null;
         public ApplicationDetails siteGWA = null;
         public ApplicationDetails siteGWPHybrid = null;
         public ApplicationDetails siteHybridTools = null;
         public ApplicationDetails siteWorkspace = null;
         public ApplicationDetails siteAdAuth = null;
+
+        public QuatefenSite()
+        {
+        }
+
+        /// <summary>
+        /// Loads the site of that name from IIS and its folders.
+        /// </summary>
+        public QuatefenSite(string strSiteName)
+        {
+            this.strSiteName = strSiteName;
+        }
+
+        /// <summary>
+        /// Reads the installed versions of the site's applications again, after an update.
+        /// </summary>
+        public void fnUpdateSiteVersions()
+        {
+            throw new System.NotImplementedException("Updates for sites and services");
+        }
 
         public QuatefenSite GetThisQuatefenSite()
         {

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="hybridtools.asmx.cs" Class="Quatefen.HybridTools.HybridTools" %>

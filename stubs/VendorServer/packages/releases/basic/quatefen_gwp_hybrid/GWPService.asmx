@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="GWPService.asmx.cs" Class="Quatefen.GwpHybrid.GWPService" %>
