@@ -12,7 +12,8 @@ export PATH="$ROOT/stubs/WindowsHost/bin/$CONFIGURATION/path:$PATH"
 # AppDomain under Mono, so the tests share the runner's, whose configuration file is the program's.
 BIN="$ROOT/tests/RenneNo.Tests/bin/$CONFIGURATION"
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/*.dll ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$BIN/"
-cp "$ROOT/src/App.config" "$BIN/xunit.console.exe.config"
+# VENDOR_PORT and SMTP_PORT move the servers the tests start, so that two test runs can share a machine.
+sed -e "s/127.0.0.1:8642/127.0.0.1:${VENDOR_PORT:-8642}/g" -e "s/\"2525\"/\"${SMTP_PORT:-2525}\"/" "$ROOT/src/App.config" > "$BIN/xunit.console.exe.config"
 RUNNER="$BIN/xunit.console.exe"
 TESTS="$BIN/RenneNo.Tests.dll"
 XVFB=()

@@ -15,7 +15,7 @@ namespace RenneNo.Tests
     /// </summary>
     public abstract class TestBase : IDisposable
     {
-        public const int iVendorPort = 8642;
+        public static readonly int iVendorPort = new Uri(RenneNo.Core.Models.ApplicationConfiguration.GetInstance().strVendorServerUrl).Port;
         protected readonly string strRunFolder;
         protected VendorServer.Server vendorServer;
 

@@ -69,9 +69,9 @@ namespace RenneNo.Tests
         public Form WaitForForm(string strTypeName)
         {
             Form form = null;
-            WaitUntil(() => (form = OpenForms().LastOrDefault(f => f.GetType().Name == strTypeName && f.IsHandleCreated && f.Visible)) != null, "form " + strTypeName);
-            // Returns once the UI thread has finished what it was doing, such as the form's Load.
-            Get(form, () => true);
+            // Mono's Form raises Shown after Load; its field shown_raised tells that both ran.
+            FieldInfo shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+            WaitUntil(() => (form = OpenForms().LastOrDefault(f => f.GetType().Name == strTypeName && f.IsHandleCreated && f.Visible)) != null && Get(form, () => (bool)shown.GetValue(form)), "form " + strTypeName);
             return form;
         }
 

@@ -10,7 +10,7 @@ namespace RenneNo.Core.Appliance
     /// <summary>
     /// The appliance's two Windows services, the Hybrid Service (GHS) and the Digital Sign Service (GDSS).
     /// </summary>
-    public sealed class WindowsServicesManager
+    public sealed partial class WindowsServicesManager
     {
         private static readonly Lazy<WindowsServicesManager> instance = new Lazy<WindowsServicesManager>(() => new WindowsServicesManager());
 
@@ -151,51 +151,6 @@ namespace RenneNo.Core.Appliance
         public ServiceControllerStatus fnGetStatusOfGDSS()
         {
             throw new NotImplementedException("Hybrid Service and Digital Sign Service");
-        }
-
-        public bool fnUpdateSettings_GHS(bool bReplaceValues, bool bAddNewKeys, bool bDeleteOldKeys)
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnUpdateSettings_GDSS(bool bReplaceValues, bool bAddNewKeys, bool bDeleteOldKeys)
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnTakeBackupOfService(string strServiceName, out string strBackupPath)
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnUninstallGHS()
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnUninstallGDSS()
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnDeleteGHSFiles()
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnDeleteGDSSFiles()
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnIsGHSUpdateable(out string strInstalledVersion, out string strLatestVersion)
-        {
-            throw new NotImplementedException("Updates for sites and services");
-        }
-
-        public bool fnIsGDSSUpdateable(out string strInstalledVersion, out string strLatestVersion)
-        {
-            throw new NotImplementedException("Updates for sites and services");
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Net;
 using System.Reflection;
 using RenneNo.Core.Logging;
@@ -33,9 +34,27 @@ namespace RenneNo.Core.Common
             }
         }
 
+        /// <summary>
+        /// Starts downloading a file into a local path, creating its folder. Called on the UI thread,
+        /// the handlers are raised there too.
+        /// </summary>
         public static void fnDownloadFromRemotePath_Async(string strRemotePath, string strLocalPath, DownloadProgressChangedEventHandler progressChanged, AsyncCompletedEventHandler downloadCompleted)
         {
-            throw new NotImplementedException("VC++ runtimes and downloads");
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(strLocalPath)));
+                WebClient webClient = new WebClient();
+                webClient.DownloadProgressChanged += progressChanged;
+                webClient.DownloadFileCompleted += downloadCompleted;
+                webClient.DownloadFileCompleted += (sender, e) => webClient.Dispose();
+                LogHelper.fnLogInfo(string.Format("Downloading '{0}' to '{1}'.", strRemotePath, strLocalPath));
+                webClient.DownloadFileAsync(new Uri(strRemotePath), Path.GetFullPath(strLocalPath));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                downloadCompleted(null, new AsyncCompletedEventArgs(ex, false, null));
+            }
         }
 
         public static string fnGetPublicIp()

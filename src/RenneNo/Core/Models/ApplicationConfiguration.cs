@@ -33,6 +33,12 @@ namespace RenneNo.Core.Models
         public string strRegistryKey;
         public string strVendorServerUrl;
         public string strPublicIpUrl;
+        public string strMongoDownloadUrl;
+        public string strGHSDownloadUrl;
+        public string strGHSVersionUrl;
+        public string strGDSSDownloadUrl;
+        public string strGDSSVersionUrl;
+        public string strSiteReleasesUrl;
         public string strSupportEmail;
         public string strSmtpServer;
         public int iSmtpPort;
@@ -61,6 +67,12 @@ namespace RenneNo.Core.Models
             strRegistryKey = fnRead("strRegistryKey");
             strVendorServerUrl = fnRead("strVendorServerUrl");
             strPublicIpUrl = fnRead("strPublicIpUrl");
+            strMongoDownloadUrl = fnRead("strMongoDownloadUrl");
+            strGHSDownloadUrl = fnRead("strGHSDownloadUrl");
+            strGHSVersionUrl = fnRead("strGHSVersionUrl");
+            strGDSSDownloadUrl = fnRead("strGDSSDownloadUrl");
+            strGDSSVersionUrl = fnRead("strGDSSVersionUrl");
+            strSiteReleasesUrl = fnRead("strSiteReleasesUrl");
             strSupportEmail = fnRead("strSupportEmail");
             strSmtpServer = fnRead("strSmtpServer");
             int.TryParse(fnRead("iSmtpPort"), out iSmtpPort);
