@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
 
 namespace RenneNo.Core.Sites
@@ -29,9 +31,27 @@ namespace RenneNo.Core.Sites
             throw new NotImplementedException("Site checks and fixes");
         }
 
+        /// <summary>
+        /// True when the vendor's server has a release for the site's name.
+        /// </summary>
         public bool fnAreBinariesAvailable(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            throw new NotImplementedException("Add-site wizard: names, certificate, e-mail, confirm");
+            strMessage = string.Empty;
+            try
+            {
+                if (!new SiteVersions(newSiteConfiguration.strSiteName).fnIsAvailable())
+                {
+                    strMessage = string.Format("No release for the site name '{0}' was found on the download server.", newSiteConfiguration.strSiteName);
+                    return false;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                strMessage = ex.Message;
+                return false;
+            }
         }
 
         public void fnInstallCertificate(NewSiteConfiguration newSiteConfiguration, out string strMessage)
