@@ -1206,7 +1206,7 @@ namespace RenneNo.Winforms.Views
             {
                 if (!String.IsNullOrEmpty(strServiceName))
                 {
-                    string strFinalPath = Path.Combine(@"C:\Program Files (x86)\Quatefen Limited\", strServiceName);
+                    string strFinalPath = Path.Combine(applicationConfiguration.strServicesFolder, strServiceName);
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Installing '{0}'.....", strServiceName));
                     if (strServiceName.Equals("Quatefen Hybrid Service"))
                     {
@@ -1218,6 +1218,11 @@ namespace RenneNo.Winforms.Views
                         {
                             servicesManager.fnDownloadGHS(DownloadProgressChanged_Service, DownloadCompleted_Service, "");
                         }
+                        else
+                        {
+                            crossThreadOperator.fnIncrementThreadSafeProgressBarValue(progressStatus, iDivision);
+                            this.bwInstallGHS.RunWorkerAsync();
+                        }
                     }
                     else if (strServiceName.Equals("QuatefenDigitalSignServiceHybrid"))
                     {
@@ -1228,6 +1233,11 @@ namespace RenneNo.Winforms.Views
                         if (!servicesManager.isGDSSDownloaded())
                         {
                             servicesManager.fnDownloadGDSS(DownloadProgressChanged_Service, DownloadCompleted_Service, "");
+                        }
+                        else
+                        {
+                            crossThreadOperator.fnIncrementThreadSafeProgressBarValue(progressStatus, iDivision);
+                            this.bwInstallGDSS.RunWorkerAsync();
                         }
                     }
                 }

@@ -798,7 +798,7 @@ namespace RenneNo.Winforms.Views
                 if (!string.IsNullOrEmpty(this.strServiceName))
                 {
                     // Remove existing Service folder because it might have assigned read-only property on files, which will cause unzipping error later
-                    string strExistingServicePath = @"C:\Program Files (x86)\Quatefen Limited\" + this.strServiceName;
+                    string strExistingServicePath = Path.Combine(this.applicationConfiguration.strServicesFolder, this.strServiceName);
                     this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, $"Installing '{this.strServiceName}'...");
 
                     if (this.strServiceName.Equals("Quatefen Hybrid Service"))
