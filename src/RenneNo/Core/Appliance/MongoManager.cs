@@ -152,5 +152,14 @@ namespace RenneNo.Core.Appliance
         {
             throw new NotImplementedException("MongoDB");
         }
+
+        /// <summary>
+        /// The MongoDB settings saved when MongoDB was installed (password encrypted), or null when
+        /// MongoDB is not installed. Nothing saves them yet, so none are found.
+        /// </summary>
+        internal MongoInput fnReadSavedMongoInput()
+        {
+            return null;
+        }
     }
 }

@@ -57,9 +57,24 @@ namespace RenneNo.Core.Common
             }
         }
 
+        /// <summary>
+        /// The appliance's public IP address as the address service of the settings sees it; null
+        /// when it cannot be asked.
+        /// </summary>
         public static string fnGetPublicIp()
         {
-            throw new NotImplementedException("Add-site process: create the site, roll back on failure");
+            try
+            {
+                using (WebClient webClient = new WebClient())
+                {
+                    return webClient.DownloadString(ApplicationConfiguration.GetInstance().strPublicIpUrl).Trim();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return null;
+            }
         }
     }
 }

@@ -26,6 +26,17 @@ namespace RenneNo.Core.Models
         public QuatefenSite(string strSiteName)
         {
             this.strSiteName = strSiteName;
+            QuatefenSite site = new RenneNo.Core.Sites.ExistingSitesManager().fnGetQuatefenSite(strSiteName);
+            if (site != null)
+            {
+                strDomainName = site.strDomainName;
+                siteManager = site.siteManager;
+                siteGWA = site.siteGWA;
+                siteGWPHybrid = site.siteGWPHybrid;
+                siteHybridTools = site.siteHybridTools;
+                siteWorkspace = site.siteWorkspace;
+                siteAdAuth = site.siteAdAuth;
+            }
         }
 
         /// <summary>

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using KSecure;
+using RenneNo.Core.Common;
+using RenneNo.Core.Models;
+using RenneNo.Winforms.Views;
+using Xunit;
+
+namespace RenneNo.Tests
+{
+    /// <summary>
+    /// Step 4 of the add-site wizard: the site is created on the appliance, or undone when a step fails.
+    /// </summary>
+    public class AddSiteTests : TestBase
+    {
+        private static readonly string[] arrHosts = { "acmemanager", "acmegwa", "acmegwphybrid", "acmehybridtools", "acmeworkspace", "acmeadauth" };
+        private const string strHostsFile = "C:/Windows/System32/drivers/etc/hosts";
+        private const string strDssConfig = "C:/Program Files (x86)/Quatefen Limited/QuatefenDigitalSignServiceHybrid/QuatefenDigitalSignService.exe.config";
+        private readonly List<X509Certificate2> listCertificates = new List<X509Certificate2>();
+
+        public AddSiteTests()
+        {
+            Assert.NotNull(LorraRixUtil.fnRunProcess("dism.exe", "/Online /Enable-Feature /FeatureName:IIS-WebServerRole /All", @".\"));
+            Directory.CreateDirectory(Path.GetDirectoryName(strHostsFile));
+            File.WriteAllText(strHostsFile, "127.0.0.1 localhost\n");
+        }
+
+        /// <summary>
+        /// What steps 1–3 hand over: site acme on example.com:443, all six endpoints, a certificate
+        /// made with openssl (none without openssl) and SMTP settings.
+        /// </summary>
+        private NewSiteConfiguration NewConfiguration(bool bCertificate)
+        {
+            NewSiteConfiguration cfg = new NewSiteConfiguration();
+            cfg.fnSetSiteName("acme", 443);
+            cfg.fnSetDomainName("example.com");
+            cfg.strEndpointOption = "copy";
+            string[] arrNames = arrHosts.Select(h => h + ".example.com:443").ToArray();
+            cfg.fnSetEndpointNames(arrNames[0], arrNames[1], arrNames[2], arrNames[3], arrNames[4], arrNames[5]);
+            if (bCertificate && LorraRixUtil.fnRunProcess("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 30 -subj \"/CN=*.example.com\"", @".\") != null
+                && LorraRixUtil.fnRunProcess("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out acme.pfx -passout pass:secret -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1", @".\") != null)
+            {
+                cfg.fnSetCertificate(Path.GetFullPath("acme.pfx"), "secret");
+                listCertificates.Add(cfg.certificate);
+            }
+            cfg.fnSetEmailServerType_SMTP("127.0.0.1", 2505, "mailer", true, "acme@example.com", "Acme", "smtp-secret");
+            return cfg;
+        }
+
+        private static bool InMachineStore(X509Certificate2 certificate)
+        {
+            using (X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine))
+            {
+                store.Open(OpenFlags.ReadOnly);
+                return store.Certificates.Find(X509FindType.FindByThumbprint, certificate.Thumbprint, false).Count > 0;
+            }
+        }
+
+        private static XDocument Xml(string strFile)
+        {
+            using (FileStream stream = File.OpenRead(strFile))
+            {
+                return XDocument.Load(stream);
+            }
+        }
+
+        private static XElement IisSection(string strName)
+        {
+            return Xml("C:/Windows/System32/inetsrv/config/applicationHost.config").Root.Element("system.applicationHost").Element(strName);
+        }
+
+        private static string AppSetting(string strApplication, string strKey)
+        {
+            return Xml("C:/inetpub/VirtualHosts/acme/" + strApplication + "/Web.config").Descendants("add").Single(a => (string)a.Attribute("key") == strKey).Attribute("value").Value;
+        }
+
+        private static string Grants()
+        {
+            return File.Exists("C:/Windows/System32/config/icacls.acl") ? File.ReadAllText("C:/Windows/System32/config/icacls.acl") : string.Empty;
+        }
+
+        /// <summary>
+        /// The machine's certificate store is shared by all runs: the tests' certificates leave it.
+        /// </summary>
+        public override void Dispose()
+        {
+            using (X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine))
+            {
+                store.Open(OpenFlags.ReadWrite);
+                listCertificates.ForEach(store.Remove);
+            }
+            base.Dispose();
+        }
+
+        [Fact]
+        public void CreateSite_AddsEndpointsFoldersHostsAndConfigsThenRunChecksOpens()
+        {
+            NewSiteConfiguration cfg = NewConfiguration(true);
+            string strChecksTitle = null;
+            Ui.RunForm(() => new FormAddNewSite_Process(cfg), ui =>
+            {
+                Form form = ui.WaitForForm("FormAddNewSite_Process");
+                ui.WaitUntil(() => ui.Enabled(form, "buttonRetry"), "the process to end");
+                Assert.Equal("Successfully added new site.", ui.Text(form, "labelProgressStatus"));
+                Assert.Contains("Your public IP address is '127.0.0.1'.", ui.Text(form, "labelInformation"));
+                Assert.Equal("Close", ui.Text(form, "buttonRetry"));
+
+                ui.Click(form, "buttonChecks");
+                Form checks = ui.WaitForForm("FormSiteChecks");
+                strChecksTitle = ui.Text(checks, "labelTitle");
+                ui.Click(checks, "buttonClose");
+                ui.WaitUntil(() => !Ui.OpenForms().Contains(checks), "the checks to close");
+                ui.Click(form, "buttonRetry");
+                ui.WaitUntil(() => !Ui.OpenForms().Contains(form), "the wizard to close");
+            });
+            Assert.Equal("Checks for 'acme'", strChecksTitle);
+
+            string[] arrApplications = { "quatefen_manager", "quatefen_gwa", "quatefen_gwp_hybrid", "quatefen_hybridtools", "quatefen_workspace", "quatefen_adauth" };
+            string strHash = cfg.certificate == null ? null : cfg.certificate.Thumbprint;
+            QuatefenSite site = new QuatefenSite("acme");
+            ApplicationDetails[] arrDetails = { site.siteManager, site.siteGWA, site.siteGWPHybrid, site.siteHybridTools, site.siteWorkspace, site.siteAdAuth };
+            Assert.Equal("example.com", site.strDomainName);
+            for (int i = 0; i < arrHosts.Length; i++)
+            {
+                string strHost = arrHosts[i] + ".example.com", strFolder = "C:/inetpub/VirtualHosts/acme/" + arrApplications[i];
+                XElement iisSite = IisSection("sites").Elements("site").Single(s => (string)s.Attribute("name") == strHost);
+                XElement binding = iisSite.Element("bindings").Element("binding");
+                Assert.Equal(new[] { "https", "*:443:" + strHost, strHash, "1" }, new[] { "protocol", "bindingInformation", "certificateHash", "sslFlags" }.Select(a => (string)binding.Attribute(a)));
+                Assert.Equal(strHost, (string)iisSite.Element("application").Attribute("applicationPool"));
+                Assert.NotNull(IisSection("applicationPools").Elements("add").SingleOrDefault(p => (string)p.Attribute("name") == strHost));
+                Assert.Equal(new object[] { strHost, 443, strFolder, File.ReadAllText(strFolder + "/version.txt").Trim(), strHost, strHash != null },
+                    new object[] { arrDetails[i].strSiteName, arrDetails[i].iPort, arrDetails[i].strPhysicalPath, arrDetails[i].strVersion, arrDetails[i].strAppPoolName, arrDetails[i].certificate.bHasCertificate });
+                Assert.Equal(new[] { "https://acmemanager.example.com:443", "https://acmegwa.example.com:443", "https://acmegwphybrid.example.com:443/GWPService.asmx", "https://acmeworkspace.example.com:443", "acme" },
+                    new[] { "manager_url", "gwa_url", "gwp_hybrid_url", "workspace_url", "site_name" }.Select(k => AppSetting(arrApplications[i], k)));
+                Assert.Contains(Path.GetFullPath(strFolder) + "\tIIS AppPool\\" + strHost + "\t(OI)(CI)(M)", Grants());
+                Assert.Contains(Path.GetFullPath("C:/appliancefolder/acme") + "\tIIS AppPool\\" + strHost + "\t(OI)(CI)(M)", Grants());
+            }
+            if (strHash != null)
+            {
+                Assert.True(InMachineStore(cfg.certificate));
+                Assert.Equal(cfg.certificate.NotAfter, site.siteManager.certificate.certificateExpiryDate);
+            }
+            Assert.Equal(new[] { "", "", "", "" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => AppSetting("quatefen_manager", k)));
+            Assert.Equal("127.0.0.1 localhost\n# Quatefen acme begin\n" + string.Concat(arrHosts.Select(h => "127.0.0.1 " + h + ".example.com\n")) + "# Quatefen acme end\n", File.ReadAllText(strHostsFile));
+
+            XElement general = Xml("C:/appliancefolder/acme/appliance/QuatefenConfig.xml").Root.Element("general");
+            string strPassword;
+            Assert.True(SymmIOS.Decrypt(general.Element("smtp_secured_password").Value, Constants.IOSEXCHANGE, out strPassword));
+            Assert.Equal(new[] { "1", "127.0.0.1", "2505", "mailer", "true", "acme@example.com", "Acme", "smtp-secret" },
+                new[] { "emailservertype", "smtpserver", "smtpport", "smtploginid", "smtpissecured", "smtp_mail_from", "smtp_mail_from_displayName" }.Select(t => general.Element(t).Value).Concat(new[] { strPassword }));
+            Assert.True(File.Exists("C:/appliancefolder/acme/appliance/templates/welcome_email.html"));
+        }
+    }
+}
