@@ -8,7 +8,7 @@ namespace RenneNo.Winforms.Util
 {
     /// <summary>
     /// Wraps one form so worker threads can change its controls; every call is marshalled through
-    /// that form's Invoke onto the thread that owns it.
+    /// the control's Invoke onto the thread that owns it.
     /// </summary>
     public class CrossThreadOperator
     {
@@ -61,14 +61,15 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                // Each method tests InvokeRequired on the control but invokes through the stored
-                // form; this assumes the control was created on the same thread as the form.
+                // Each method tests InvokeRequired on the control and invokes through that control:
+                // under Mono a form started from its Load has no creator thread yet, and invoking
+                // through it would re-enter the method on the worker without end.
                 if (controlToWriteOn.InvokeRequired)
                 {
                     delegateChangeText thistoWriteText = fnWriteThreadSafeTextToControl;
                     // Invoke blocks the worker until the UI thread has run the re-entered call;
                     // that call sees InvokeRequired false and takes the else branch.
-                    form.Invoke(thistoWriteText, new object[]{controlToWriteOn, strTextToWrite});
+                    controlToWriteOn.Invoke(thistoWriteText, new object[]{controlToWriteOn, strTextToWrite});
                 }
                 else
                 {
@@ -88,7 +89,7 @@ namespace RenneNo.Winforms.Util
                 if (controlToChangeVisibility.InvokeRequired)
                 {
                     delegateChangeVisibility thisToWriteVisibility = fnThreadSafeChangeVisibilityControl;
-                    form.Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
+                    controlToChangeVisibility.Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
                 }
                 else
                 {
@@ -108,7 +109,7 @@ namespace RenneNo.Winforms.Util
                 if (controlToChangeState.InvokeRequired)
                 {
                     delegateChangeStateControl thisToWriteState = fnThreadSafeChangeStateControl;
-                    form.Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
+                    controlToChangeState.Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
                 }
                 else
                 {
@@ -129,7 +130,7 @@ namespace RenneNo.Winforms.Util
                 if (pictureToChangeImageOf.InvokeRequired)
                 {
                     delegateChangeImage imageHandler = fnChangeThreadSafeImage;
-                    form.Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
+                    pictureToChangeImageOf.Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
                 }
                 else
                 {
@@ -154,7 +155,7 @@ namespace RenneNo.Winforms.Util
                 if (progressBarToChangeValueOf.InvokeRequired)
                 {
                     delegateChangeProgressBarValue progressbarValueSetter = fnIncrementThreadSafeProgressBarValue;
-                    form.Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
+                    progressBarToChangeValueOf.Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
                 }
                 else
                 {
@@ -194,7 +195,7 @@ namespace RenneNo.Winforms.Util
                 if (progressBarToChangeStyleOf.InvokeRequired)
                 {
                     delegateChangeProgressBarStyle progressbarStyleHandler = fnThreadSafeProgressBarStyle;
-                    form.Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
+                    progressBarToChangeStyleOf.Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
                 }
                 else
                 {
@@ -215,7 +216,7 @@ namespace RenneNo.Winforms.Util
                 if (controlToAlignCenter.InvokeRequired)
                 {
                     delegateCenterAlignControl alignHandler = fnThreadSafeCenterAlignControl;
-                    form.Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
+                    controlToAlignCenter.Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
                 }
                 else
                 {
@@ -238,7 +239,7 @@ namespace RenneNo.Winforms.Util
                 if (controlToChangeTagOf.InvokeRequired)
                 {
                     delegateChangeTagControl tagHandler = fnThreadSafeChangeTagControl;
-                    form.Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
+                    controlToChangeTagOf.Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
                 }
                 else
                 {
@@ -258,7 +259,7 @@ namespace RenneNo.Winforms.Util
                 if (controlToChangeCursorOf.InvokeRequired)
                 {
                     delegateChangeCursorControl cursorHandler = fnThreadSafeChangeCursorControl;
-                    form.Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});
+                    controlToChangeCursorOf.Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});
                 }
                 else
                 {

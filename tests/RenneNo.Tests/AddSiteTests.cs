@@ -158,5 +158,83 @@ namespace RenneNo.Tests
                 new[] { "emailservertype", "smtpserver", "smtpport", "smtploginid", "smtpissecured", "smtp_mail_from", "smtp_mail_from_displayName" }.Select(t => general.Element(t).Value).Concat(new[] { strPassword }));
             Assert.True(File.Exists("C:/appliancefolder/acme/appliance/templates/welcome_email.html"));
         }
+
+        [Fact]
+        public void FailedStep_RollsEverythingBackAndRetryAddsTheSite()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(strDssConfig));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages/services/GDSS/QuatefenDigitalSignService.exe.config"), strDssConfig);
+            File.WriteAllText(strDssConfig, File.ReadAllText(strDssConfig).Replace("key=\"Sites\" value=\"\"", "key=\"Sites\" value=\"beta\""));
+            string strDssBefore = File.ReadAllText(strDssConfig);
+
+            // A release whose GWP Hybrid lacks its Web.config: the Web.config step, the last one, fails.
+            string strPackages = Path.Combine(strRunFolder, "packages");
+            foreach (string strFile in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages"), "*", SearchOption.AllDirectories))
+            {
+                string strCopy = strPackages + strFile.Substring(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages").Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(strCopy));
+                File.Copy(strFile, strCopy);
+            }
+            File.Delete(Path.Combine(strPackages, "releases/acme/quatefen_gwp_hybrid/Web.config"));
+            StopVendorServer();
+            vendorServer = new VendorServer.Server(iVendorPort, strPackages, Path.Combine(strRunFolder, "vendor-data"));
+            vendorServer.Start();
+
+            NewSiteConfiguration cfg = NewConfiguration(true);
+            Ui.RunForm(() => new FormAddNewSite_Process(cfg), ui =>
+            {
+                Form form = ui.WaitForForm("FormAddNewSite_Process");
+                ui.WaitUntil(() => ui.Enabled(form, "buttonRetry"), "the process to end");
+                Assert.StartsWith("ERROR - Unable to add values to the Web.config files.", ui.Text(form, "labelProgressStatus"));
+                Assert.Equal("Retry", ui.Text(form, "buttonRetry"));
+
+                Assert.DoesNotContain("example.com", IisSection("sites").ToString() + IisSection("applicationPools"));
+                Assert.Equal("127.0.0.1 localhost\n", File.ReadAllText(strHostsFile));
+                Assert.Equal(strDssBefore, File.ReadAllText(strDssConfig));
+                Assert.DoesNotContain("acme", Grants());
+                Assert.Equal(new bool[3], new[] { "C:/inetpub/VirtualHosts/acme", "C:/appliancefolder/acme", "C:/ProgramData/QuatefenApplianceManagementTool/downloads/acme" }.Select(Directory.Exists));
+                if (cfg.certificate != null)
+                {
+                    Assert.False(InMachineStore(cfg.certificate));
+                }
+
+                StopVendorServer();
+                StartVendorServer();
+                ui.Click(form, "buttonRetry");
+                ui.WaitUntil(() => ui.Enabled(form, "buttonRetry"), "the process to end again");
+                Assert.Equal("Successfully added new site.", ui.Text(form, "labelProgressStatus"));
+            });
+            Assert.Contains("value=\"beta,acme\"", File.ReadAllText(strDssConfig));
+            Assert.Equal(6, IisSection("sites").Elements("site").Count(e => ((string)e.Attribute("name")).EndsWith(".example.com")));
+        }
+
+        [Fact]
+        public void Closing_IsRefusedWhileTheProcessRunsAndAllowedAfter()
+        {
+            // A vendor server that takes the request and does not answer holds the release check.
+            StopVendorServer();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, iVendorPort);
+            listener.Start();
+            List<TcpClient> listClients = new List<TcpClient>();
+            new Thread(() => { try { while (true) { listClients.Add(listener.AcceptTcpClient()); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+
+            Ui.RunForm(() => new FormAddNewSite_Process(NewConfiguration(false)), ui =>
+            {
+                Form form = ui.WaitForForm("FormAddNewSite_Process");
+                ui.WaitUntil(() => ui.Text(form, "labelProgressStatus").StartsWith("Checking if binaries are available"), "the release check");
+                ui.Do(form, form.Close);
+                Thread.Sleep(500);
+                Assert.True(ui.Get(form, () => form.Visible));
+
+                listener.Stop();
+                listClients.ForEach(c => c.Close());
+                ui.WaitUntil(() => ui.Enabled(form, "buttonRetry"), "the process to end");
+                Assert.StartsWith("ERROR - No release for the site name 'acme'", ui.Text(form, "labelProgressStatus"));
+                Assert.False(Directory.Exists("C:/inetpub/VirtualHosts/acme"));
+                ui.Do(form, form.Close);
+                ui.WaitUntil(() => !Ui.OpenForms().Contains(form), "the wizard to close");
+            });
+        }
+
     }
 }
