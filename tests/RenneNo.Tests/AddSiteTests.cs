@@ -216,9 +216,21 @@ namespace RenneNo.Tests
             TcpListener listener = new TcpListener(IPAddress.Loopback, iVendorPort);
             listener.Start();
             List<TcpClient> listClients = new List<TcpClient>();
-            new Thread(() => { try { while (true) { listClients.Add(listener.AcceptTcpClient()); } } catch (SocketException) { } }) { IsBackground = true }.Start();
+            new Thread(() => { try { while (true) { TcpClient client = listener.AcceptTcpClient(); lock (listClients) { listClients.Add(client); } } } catch (SocketException) { } }) { IsBackground = true }.Start();
 
-            Ui.RunForm(() => new FormAddNewSite_Process(NewConfiguration(false)), ui =>
+            // A certificate chosen from the machine's store in step 2 stays there after the rollback.
+            NewSiteConfiguration cfg = NewConfiguration(true);
+            if (cfg.certificate != null)
+            {
+                using (X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine))
+                {
+                    store.Open(OpenFlags.ReadWrite);
+                    store.Add(cfg.certificate);
+                }
+                cfg.fnSetCertificate(cfg.certificate);
+            }
+
+            Ui.RunForm(() => new FormAddNewSite_Process(cfg), ui =>
             {
                 Form form = ui.WaitForForm("FormAddNewSite_Process");
                 ui.WaitUntil(() => ui.Text(form, "labelProgressStatus").StartsWith("Checking if binaries are available"), "the release check");
@@ -227,14 +239,17 @@ namespace RenneNo.Tests
                 Assert.True(ui.Get(form, () => form.Visible));
 
                 listener.Stop();
-                listClients.ForEach(c => c.Close());
+                lock (listClients)
+                {
+                    listClients.ForEach(c => c.Close());
+                }
                 ui.WaitUntil(() => ui.Enabled(form, "buttonRetry"), "the process to end");
                 Assert.StartsWith("ERROR - No release for the site name 'acme'", ui.Text(form, "labelProgressStatus"));
                 Assert.False(Directory.Exists("C:/inetpub/VirtualHosts/acme"));
+                Assert.True(cfg.certificate == null || InMachineStore(cfg.certificate));
                 ui.Do(form, form.Close);
                 ui.WaitUntil(() => !Ui.OpenForms().Contains(form), "the wizard to close");
             });
         }
-
     }
 }
