@@ -61,9 +61,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                // Each method tests InvokeRequired on the control but invokes through the stored
-                // form; this assumes the control was created on the same thread as the form.
-                if (controlToWriteOn.InvokeRequired)
+                // Each method tests InvokeRequired on the stored form, not the control: a control
+                // whose handle is not yet created (a worker started in Load) reports false, and under
+                // Mono its handle then belongs to the worker and the re-entered call recurses forever.
+                if (form.InvokeRequired)
                 {
                     delegateChangeText thistoWriteText = fnWriteThreadSafeTextToControl;
                     // Invoke blocks the worker until the UI thread has run the re-entered call;
@@ -85,7 +86,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeVisibility.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeVisibility thisToWriteVisibility = fnThreadSafeChangeVisibilityControl;
                     form.Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
@@ -105,7 +106,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeState.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeStateControl thisToWriteState = fnThreadSafeChangeStateControl;
                     form.Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
@@ -126,7 +127,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (pictureToChangeImageOf.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeImage imageHandler = fnChangeThreadSafeImage;
                     form.Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
@@ -151,7 +152,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (progressBarToChangeValueOf.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeProgressBarValue progressbarValueSetter = fnIncrementThreadSafeProgressBarValue;
                     form.Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
@@ -191,7 +192,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (progressBarToChangeStyleOf.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeProgressBarStyle progressbarStyleHandler = fnThreadSafeProgressBarStyle;
                     form.Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
@@ -212,7 +213,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToAlignCenter.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateCenterAlignControl alignHandler = fnThreadSafeCenterAlignControl;
                     form.Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
@@ -235,7 +236,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeTagOf.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeTagControl tagHandler = fnThreadSafeChangeTagControl;
                     form.Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
@@ -255,7 +256,7 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeCursorOf.InvokeRequired)
+                if (form.InvokeRequired)
                 {
                     delegateChangeCursorControl cursorHandler = fnThreadSafeChangeCursorControl;
                     form.Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});

@@ -76,6 +76,8 @@ namespace RenneNo.Tests
                 Assert.NotNull(ui.Get(permission, () => ((PictureBox)permission.Controls.Find("picQuatefenLogo", true)[0]).Image));
                 ui.Click(permission, "buttonProceed");
                 ui.WaitForForm("FormBackgroundServerChecks");
+                // The checks run on a worker; they end by opening the IIS step of an empty machine.
+                ui.WaitForForm("FormIISInstallation");
             });
             Assert.DoesNotContain("RenneNo.Winforms.Themes", ErrorLines());
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -132,6 +133,25 @@ namespace RenneNo.Tests
                     typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
                 }
             });
+        }
+
+        /// <summary>
+        /// Raises a form's Activated, which a window manager causes when the form gets the focus; Xvfb runs none.
+        /// </summary>
+        public void Activate(Form form)
+        {
+            Do(form, () => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// Waits until none of the form's BackgroundWorker fields is busy, so that no worker of the form
+        /// outlives the test (a worker reaching a closed form would touch it from its own thread).
+        /// </summary>
+        public void WaitForWorkers(Form form)
+        {
+            BackgroundWorker[] workers = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(f => f.FieldType == typeof(BackgroundWorker)).Select(f => (BackgroundWorker)f.GetValue(form)).Where(w => w != null).ToArray();
+            WaitUntil(() => workers.All(w => !w.IsBusy), "the workers of " + form.GetType().Name);
         }
 
         public void SetText(Form form, string strName, string strText)

@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
+using System.Linq;
+using System.Reflection;
 using System.ServiceProcess;
+using System.Threading;
+using Microsoft.Win32;
+using RenneNo.Core.Common;
+using RenneNo.Core.Logging;
 
 namespace RenneNo.Core.Appliance
 {
@@ -21,49 +27,170 @@ namespace RenneNo.Core.Appliance
             return instance.Value;
         }
 
+        /// <summary>
+        /// The optional Windows features the sites need, each with the value Windows records for it under
+        /// InetStp\Components once it is enabled.
+        /// </summary>
+        private static readonly Dictionary<string, string> dictFeatures = new Dictionary<string, string>
+        {
+            { "IIS-WebServerRole", "W3SVC" },
+            { "IIS-WebServer", "W3SVC" },
+            { "IIS-ASPNET45", "ASPNET45" },
+            { "IIS-NetFxExtensibility45", "NetFxExtensibility45" },
+            { "IIS-ISAPIExtensions", "ISAPIExtensions" },
+            { "IIS-ISAPIFilter", "ISAPIFilter" },
+            { "IIS-StaticContent", "StaticContent" },
+            { "IIS-DefaultDocument", "DefaultDocument" },
+            { "IIS-HttpErrors", "HttpErrors" },
+            { "IIS-RequestFiltering", "RequestFiltering" },
+            { "IIS-WindowsAuthentication", "WindowsAuthentication" },
+            { "IIS-BasicAuthentication", "BasicAuthentication" },
+            { "IIS-ManagementConsole", "ManagementConsole" }
+        };
+
+        private const string strInetStpKey = @"SOFTWARE\Microsoft\InetStp";
+        private const string strIISServiceName = "W3SVC";
+
+        /// <summary>
+        /// True when IIS setup has recorded its version under InetStp.
+        /// </summary>
         public bool isInstalled()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                return fnReadInetStp(strInetStpKey, "MajorVersion") != null;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
         }
 
+        /// <summary>
+        /// True when every IIS feature the sites need is recorded as installed under InetStp\Components.
+        /// </summary>
         public bool areAllComponentsEnabled()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                return dictFeatures.Values.All(strComponent => Convert.ToInt32(fnReadInetStp(strInetStpKey + @"\Components", strComponent) ?? 0) == 1);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
         }
 
+        /// <summary>
+        /// Enables IIS and the features the sites need, with their parents, through DISM. Empty on success,
+        /// else the error.
+        /// </summary>
         public string fnInstallIISWithAllComponents()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                string strArguments = "/Online /Enable-Feature /All /NoRestart " + string.Join(" ", dictFeatures.Keys.Select(strFeature => "/FeatureName:" + strFeature));
+                LogHelper.fnLogInfo("Enabling the IIS features with DISM: " + strArguments);
+                if (LorraRixUtil.fnRunProcess("dism.exe", strArguments, @".\") == null)
+                {
+                    return "DISM could not enable the IIS features (see the tool log for its output).";
+                }
+                return string.Empty;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return ex.Message;
+            }
         }
 
+        /// <summary>
+        /// The name of the machine IIS runs on.
+        /// </summary>
         public string fnGetIISServerName()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                return Environment.MachineName;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return null;
+            }
         }
 
+        /// <summary>
+        /// The installed IIS version as "major.minor"; null when IIS is not installed.
+        /// </summary>
         public string fnGetIISVersion()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                object objMajor = fnReadInetStp(strInetStpKey, "MajorVersion");
+                return objMajor == null ? null : string.Format("{0}.{1}", objMajor, fnReadInetStp(strInetStpKey, "MinorVersion") ?? 0);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return null;
+            }
         }
 
+        /// <summary>
+        /// The state of the World Wide Web Publishing Service; null when it cannot be read.
+        /// </summary>
         public ServiceControllerStatus? fnGetStatusOfIIS()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            return LorraRixUtil.fnGetServiceStatus(strIISServiceName);
         }
 
         public bool fnStartIIS()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            return LorraRixUtil.fnStartService(strIISServiceName);
         }
 
         public bool fnStopIIS()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            return LorraRixUtil.fnStopService(strIISServiceName);
         }
 
+        /// <summary>
+        /// Stops the web service, waits up to 30 s for it to have stopped, and starts it again.
+        /// </summary>
         public bool fnRestartIIS()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                if (!fnStopIIS())
+                {
+                    return false;
+                }
+                for (int i = 0; i < 60 && fnGetStatusOfIIS() != ServiceControllerStatus.Stopped; i++)
+                {
+                    Thread.Sleep(500);
+                }
+                return fnStartIIS();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// A value of a key under HKLM in the 64-bit view, where IIS setup writes; null when absent.
+        /// </summary>
+        private static object fnReadInetStp(string strKey, string strValueName)
+        {
+            using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+            using (RegistryKey key = baseKey.OpenSubKey(strKey))
+            {
+                return key == null ? null : key.GetValue(strValueName);
+            }
         }
 
         public List<X509Certificate2> fnGetCertificatesInstalledInIIS(bool bIncludeMyStore, bool bIncludeWebHostingStore)

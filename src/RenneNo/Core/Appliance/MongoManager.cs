@@ -23,9 +23,21 @@ namespace RenneNo.Core.Appliance
             return instance.Value;
         }
 
+        /// <summary>
+        /// True when a MongoDB service of this tool (its name carries "_GALVOLIN") is registered.
+        /// </summary>
         public bool isMongoServerInstalled()
         {
-            throw new NotImplementedException("MongoDB");
+            try
+            {
+                List<string> listServices = Common.LorraRixUtil.fnGetListOfInstalledServices();
+                return listServices != null && listServices.Exists(strName => strName.IndexOf("_GALVOLIN", StringComparison.OrdinalIgnoreCase) >= 0);
+            }
+            catch (Exception ex)
+            {
+                Logging.LogHelper.fnLogException(string.Format("{0}.{1}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
         }
 
         public bool isZipDownloaded()

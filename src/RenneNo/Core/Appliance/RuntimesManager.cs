@@ -1,4 +1,10 @@
 using System;
+using System.IO;
+using System.Reflection;
+using Microsoft.Win32;
+using RenneNo.Core.Common;
+using RenneNo.Core.Logging;
+using RenneNo.Core.Models;
 
 namespace RenneNo.Core.Appliance
 {
@@ -11,6 +17,11 @@ namespace RenneNo.Core.Appliance
 
         private RuntimesManager()
         {
+            strRegistryPath_1 = @"SOFTWARE\Microsoft\VisualStudio\10.0\VC\VCRedist\x64";
+            strRegistryPath_2 = @"SOFTWARE\WOW6432Node\Microsoft\VisualStudio\10.0\VC\VCRedist\x86";
+            strRegistryPath_3 = @"SOFTWARE\WOW6432Node\Microsoft\VisualStudio\11.0\VC\Runtimes\x86";
+            strRegistryPath_4 = @"SOFTWARE\WOW6432Node\Microsoft\VisualStudio\14.0\VC\Runtimes\x86";
+            strRegistryPath_5 = @"SOFTWARE\Microsoft\VisualStudio\14.0\VC\Runtimes\x64";
         }
 
         public static RuntimesManager GetInstance()
@@ -23,9 +34,24 @@ namespace RenneNo.Core.Appliance
         public string strRegistryPath_3;
         public string strRegistryPath_4;
         public string strRegistryPath_5;
+        /// <summary>
+        /// True when the runtime's key (under HKLM, 64-bit view, as its installer writes it) holds Installed = 1.
+        /// </summary>
         public bool isGivenRuntimeInstalled(string strRegistryPath)
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            try
+            {
+                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                using (RegistryKey key = baseKey.OpenSubKey(strRegistryPath))
+                {
+                    return key != null && Convert.ToInt32(key.GetValue("Installed", 0)) == 1;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
         }
 
         public string fnGetRuntimeLocalPath(int iRuntime)

@@ -23,14 +23,26 @@ namespace RenneNo.Core.Appliance
             return instance.Value;
         }
 
+        /// <summary>Windows service name of the Hybrid Service (GHS).</summary>
+        public const string strGHSServiceName = "QuatefenHybridService";
+
+        /// <summary>Windows service name of the Digital Sign Service (GDSS).</summary>
+        public const string strGDSSServiceName = "QuatefenDigitalSignService";
+
+        /// <summary>
+        /// True when the Hybrid Service is registered as a Windows service.
+        /// </summary>
         public bool isGHSInstalled()
         {
-            throw new NotImplementedException("Hybrid Service and Digital Sign Service");
+            return Common.LorraRixUtil.fnGetServiceStatus(strGHSServiceName) != null;
         }
 
+        /// <summary>
+        /// True when the Digital Sign Service is registered as a Windows service.
+        /// </summary>
         public bool isGDSSInstalled()
         {
-            throw new NotImplementedException("Hybrid Service and Digital Sign Service");
+            return Common.LorraRixUtil.fnGetServiceStatus(strGDSSServiceName) != null;
         }
 
         public bool isGHSDownloaded()
