@@ -403,6 +403,9 @@ namespace RenneNo.Winforms.Views
                 {
                     this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, String.Format("Unable to download runtime '{0}'.", this.RuntimeBeingWorkedUpon.Key));
                     this.timerRuntimes.Enabled = false;
+                    this.pictureHoverRuntimesStatus.Image = Image.FromFile(Path.Combine(this.applicationConfiguration.strIconsPath, "Progress_Error.png"));
+                    this.buttonInstallNext.Text = "Try Again";
+                    this.buttonInstallNext.Visible = this.buttonInstallNext.Enabled = this.bCanExit = true;
                     return;
                 }
 

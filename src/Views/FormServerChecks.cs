@@ -1179,6 +1179,12 @@ namespace RenneNo.Winforms.Views
                     strDownloadPath = downloadPaths.strRuntimeUrl_3;
                     strRuntimeName = "VC++ 2010 x86";
                 }
+                else if (iRuntimeId.Equals(4))
+                {
+                    strRegistryPath = runtimesManager.strRegistryPath_4;
+                    strDownloadPath = downloadPaths.strRuntimeUrl_4;
+                    strRuntimeName = "VC++ 2015-2019 x64";
+                }
 
                 if (!runtimesManager.isGivenRuntimeInstalled(strRegistryPath))
                 {
@@ -1273,6 +1279,7 @@ namespace RenneNo.Winforms.Views
                     else
                     {
                         crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Unable to download runtime '{0}'.", this.RuntimeBeingWorkedUpon.Key));
+                        fnPostError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
                     }
                 }
             }

@@ -39,7 +39,7 @@ namespace RenneNo.Tests
         }
 
         /// <summary>Registers the Hybrid and Digital Sign services and, when asked, a MongoDB service of the tool.</summary>
-        private static void RegisterServices(bool bMongo)
+        internal static void RegisterServices(bool bMongo)
         {
             Assert.True(LorraRixUtil.fnCreateService(WindowsServicesManager.strGHSServiceName, "C:/Program Files (x86)/Quatefen Limited/Quatefen Hybrid Service/QuatefenHybridService.exe", "Quatefen Hybrid Service"));
             Assert.True(LorraRixUtil.fnCreateService(WindowsServicesManager.strGDSSServiceName, "C:/Program Files (x86)/Quatefen Limited/QuatefenDigitalSignServiceHybrid/QuatefenDigitalSignService.exe", "Quatefen Digital Sign Service Hybrid"));

@@ -54,14 +54,27 @@ namespace RenneNo.Core.Appliance
             }
         }
 
+        /// <summary>
+        /// Full path of runtime 1…5's installer in the downloads folder, named as on the vendor's server.
+        /// </summary>
         public string fnGetRuntimeLocalPath(int iRuntime)
         {
-            throw new NotImplementedException("VC++ runtimes and downloads");
+            try
+            {
+                DownloadPaths downloadPaths = DownloadPaths.GetInstance();
+                string strUrl = new[] { downloadPaths.strRuntimeUrl_1, downloadPaths.strRuntimeUrl_2, downloadPaths.strRuntimeUrl_3, downloadPaths.strRuntimeUrl_4, downloadPaths.strRuntimeUrl_5 }[iRuntime - 1];
+                return Path.GetFullPath(Path.Combine(ApplicationConfiguration.GetInstance().strDownloadsFolder, Path.GetFileName(new Uri(strUrl).AbsolutePath)));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return null;
+            }
         }
 
         public bool fnRuntimeInstallerExistsLocally(string strLocalPath)
         {
-            throw new NotImplementedException("VC++ runtimes and downloads");
+            return File.Exists(strLocalPath);
         }
     }
 }

@@ -45,6 +45,21 @@ namespace RenneNo.Core.Common
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(strLocalPath)));
                 WebClient webClient = new WebClient();
                 webClient.DownloadProgressChanged += progressChanged;
+                // A failed or cancelled download leaves a partial file, which must not pass for the package.
+                webClient.DownloadFileCompleted += (sender, e) =>
+                {
+                    try
+                    {
+                        if (e.Error != null || e.Cancelled)
+                        {
+                            File.Delete(Path.GetFullPath(strLocalPath));
+                        }
+                    }
+                    catch (Exception exDelete)
+                    {
+                        LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), exDelete);
+                    }
+                };
                 webClient.DownloadFileCompleted += downloadCompleted;
                 webClient.DownloadFileCompleted += (sender, e) => webClient.Dispose();
                 LogHelper.fnLogInfo(string.Format("Downloading '{0}' to '{1}'.", strRemotePath, strLocalPath));
