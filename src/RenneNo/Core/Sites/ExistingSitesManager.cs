@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using Microsoft.Web.Administration;
+using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
 
 namespace RenneNo.Core.Sites
@@ -15,9 +20,43 @@ namespace RenneNo.Core.Sites
             throw new NotImplementedException("Sites homepage: sites, debug logs and tool logs");
         }
 
+        /// <summary>
+        /// True when a site of this name is on the appliance: its folder under the virtual-hosts or
+        /// the appliance folder, or an IIS site of that name or rooted in its virtual-hosts folder.
+        /// Without IIS there are no IIS sites to look at.
+        /// </summary>
         public bool isSiteNameTaken(string strSiteName)
         {
-            throw new NotImplementedException("Add-site wizard: names, certificate, e-mail, confirm");
+            try
+            {
+                if (string.IsNullOrEmpty(strSiteName))
+                {
+                    return false;
+                }
+                ApplicationConfiguration applicationConfiguration = ApplicationConfiguration.GetInstance();
+                string strSiteFolder = Path.Combine(applicationConfiguration.strVirtualHostsFolder, strSiteName);
+                if (Directory.Exists(strSiteFolder) || Directory.Exists(Path.Combine(applicationConfiguration.strApplianceFolder, strSiteName)))
+                {
+                    return true;
+                }
+                string strSiteFolderFull = Path.GetFullPath(strSiteFolder);
+                using (ServerManager serverManager = new ServerManager())
+                {
+                    return serverManager.Sites.Any(site => site.Name.Equals(strSiteName, StringComparison.OrdinalIgnoreCase)
+                        || site.Applications.SelectMany(a => a.VirtualDirectories).Any(v => string.Equals(Path.GetDirectoryName(Path.GetFullPath(Environment.ExpandEnvironmentVariables(v.PhysicalPath))), strSiteFolderFull, StringComparison.OrdinalIgnoreCase)));
+                }
+            }
+            catch (COMException ex)
+            {
+                // ServerManager cannot read IIS's configuration while IIS is not installed.
+                LogHelper.fnLogInfo(string.Format("No IIS sites looked at for the site name '{0}': {1}", strSiteName, ex.Message.Trim()));
+                return false;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
         }
 
         public ObjectState? fnGetStatusOfSite(QuatefenSite site)

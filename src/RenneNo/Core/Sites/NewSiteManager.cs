@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
 
@@ -21,9 +22,31 @@ namespace RenneNo.Core.Sites
             return instance.Value;
         }
 
+        /// <summary>
+        /// True when the configuration's certificate file opens with its password and holds the
+        /// private key the HTTPS bindings need; otherwise false with the reason.
+        /// </summary>
         public bool isCertificateValid(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            throw new NotImplementedException("Add-site wizard: names, certificate, e-mail, confirm");
+            strMessage = string.Empty;
+            string strFile = newSiteConfiguration.fnGetCertificateFile();
+            try
+            {
+                using (X509Certificate2 certificate = new X509Certificate2(strFile, newSiteConfiguration.fnGetCertificatePassword()))
+                {
+                    if (!certificate.HasPrivateKey)
+                    {
+                        strMessage = string.Format("The certificate file '{0}' holds no private key.", strFile);
+                    }
+                }
+                return string.IsNullOrEmpty(strMessage);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                strMessage = string.Format("The certificate file '{0}' could not be opened with the password given. {1}", strFile, ex.Message);
+                return false;
+            }
         }
 
         public bool isCertificateValid(string strSiteName, string strDomainName, string strCertificatePath, string strSecuredPassword, out string strMessage)
