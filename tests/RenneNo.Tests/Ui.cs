@@ -134,6 +134,33 @@ namespace RenneNo.Tests
             });
         }
 
+        /// <summary>
+        /// Raises Leave on a control, as moving the focus away from it does.
+        /// </summary>
+        public void Leave(Form form, string strName)
+        {
+            Control control = Find(form, strName);
+            Do(form, () => typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// Clicks the (first) link of a LinkLabel without waiting for what it does.
+        /// </summary>
+        public void ClickLink(Form form, string strName)
+        {
+            LinkLabel label = (LinkLabel)Find(form, strName);
+            Do(form, () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) }));
+        }
+
+        /// <summary>
+        /// Raises Activated on a form, as the window manager does when the form becomes the active window
+        /// (Xvfb has none).
+        /// </summary>
+        public void Activate(Form form)
+        {
+            Do(form, () => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+        }
+
         public void SetText(Form form, string strName, string strText)
         {
             Control control = Find(form, strName);

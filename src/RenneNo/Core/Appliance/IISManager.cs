@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
+using Microsoft.Win32;
 
 namespace RenneNo.Core.Appliance
 {
@@ -41,9 +42,15 @@ namespace RenneNo.Core.Appliance
             throw new NotImplementedException("Appliance checks and IIS");
         }
 
+        /// <summary>
+        /// The IIS version Windows records (e.g. "10.0"); empty when IIS is not installed.
+        /// </summary>
         public string fnGetIISVersion()
         {
-            throw new NotImplementedException("Appliance checks and IIS");
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\InetStp"))
+            {
+                return key == null ? string.Empty : string.Format("{0}.{1}", key.GetValue("MajorVersion"), key.GetValue("MinorVersion"));
+            }
         }
 
         public ServiceControllerStatus? fnGetStatusOfIIS()

@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
+using RenneNo.Core.Logging;
 
 namespace RenneNo.Core.Models
 {
@@ -89,8 +91,15 @@ namespace RenneNo.Core.Models
         /// </summary>
         public void fnChangeSkipMongoValue(bool bValue)
         {
-            fnWriteSetting("bSkipMongo", bValue ? "true" : "false");
-            bSkipMongo = bValue;
+            try
+            {
+                fnWriteSetting("bSkipMongo", bValue ? "true" : "false");
+                bSkipMongo = bValue;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+            }
         }
 
         /// <summary>
