@@ -193,11 +193,11 @@ namespace RenneNo.Core.Appliance
         {
             try
             {
-                string strPath = fnBinary("mongod.cfg");
                 if (string.IsNullOrEmpty(strMongoConfig))
                 {
                     return null;
                 }
+                string strPath = fnBinary("mongod.cfg");
                 if (bOverwrite || !File.Exists(strPath))
                 {
                     File.WriteAllText(strPath, strMongoConfig);
