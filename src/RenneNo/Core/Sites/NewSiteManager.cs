@@ -471,7 +471,7 @@ namespace RenneNo.Core.Sites
             });
         }
 
-        private static void fnSetAppSetting(XmlDocument xmlDocument, string strKey, string strValue)
+        internal static void fnSetAppSetting(XmlDocument xmlDocument, string strKey, string strValue)
         {
             XmlNode appSettings = xmlDocument.SelectSingleNode("configuration/appSettings");
             XmlElement add = (XmlElement)appSettings.SelectSingleNode(string.Format("add[@key='{0}']", strKey));
@@ -487,7 +487,7 @@ namespace RenneNo.Core.Sites
         /// Loads an XML file, changes it and writes it back (through streams, so that a path such
         /// as "C:/…" is never read as a URI).
         /// </summary>
-        private static void fnUpdateXml(string strFile, Action<XmlDocument> change)
+        internal static void fnUpdateXml(string strFile, Action<XmlDocument> change)
         {
             XmlDocument xmlDocument = new XmlDocument { PreserveWhitespace = true };
             using (FileStream stream = File.OpenRead(strFile))

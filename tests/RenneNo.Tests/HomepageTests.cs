@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using RenneNo.Core.Logging;
+using RenneNo.Core.Models;
+using RenneNo.Core.Sites;
+using RenneNo.Winforms.Views;
+using Xunit;
+
+namespace RenneNo.Tests
+{
+    /// <summary>
+    /// The sites homepage: the sites on the appliance, their control, removal and debug logs, the tool
+    /// logs, and the links that open pages and folders.
+    /// </summary>
+    public class HomepageTests : TestBase
+    {
+        private const string strApplicationHost = "C:/Windows/System32/inetsrv/config/applicationHost.config";
+        private readonly SiteFixture sites;
+
+        public HomepageTests()
+        {
+            sites = new SiteFixture();
+        }
+
+        public override void Dispose()
+        {
+            sites.Dispose();
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// Shows the homepage and raises Activated, which Mono under Xvfb without a window manager
+        /// does not raise, as Windows does on showing.
+        /// </summary>
+        private static void RunHomepage(Action<Ui, Form> script)
+        {
+            Ui.RunForm(() => new FormSitesHomepage(string.Empty), ui =>
+            {
+                Form form = ui.WaitForForm("FormSitesHomepage");
+                ui.Do(form, () => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+                script(ui, form);
+            });
+        }
+
+        private static TreeView Tree(Ui ui, Form form)
+        {
+            return (TreeView)ui.Find(form, "treeViewMain");
+        }
+
+        private static string[] SiteNodes(Ui ui, Form form)
+        {
+            TreeView tree = Tree(ui, form);
+            return ui.Get(form, () => tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+        }
+
+        /// <summary>
+        /// Selects the site's node (or the server's for null) as a click in the tree does.
+        /// </summary>
+        private static void Select(Ui ui, Form form, string strSite)
+        {
+            TreeView tree = Tree(ui, form);
+            ui.WaitUntil(() => strSite == null || SiteNodes(ui, form).Contains(strSite), "site " + strSite + " in the tree");
+            ui.Get(form, () => tree.SelectedNode = strSite == null ? tree.Nodes[0] : tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == strSite));
+        }
+
+        /// <summary>
+        /// What the opener stand-ins (explorer.exe, cmd's start) were asked to open: "program\twhat".
+        /// </summary>
+        private string[] Opened()
+        {
+            string strLog = Path.Combine(strRunFolder, "opened.log");
+            return File.Exists(strLog) ? File.ReadAllLines(strLog).Select(l => l.Substring(l.IndexOf('\t') + 1)).ToArray() : new string[0];
+        }
+
+        private static Dictionary<string, string> SiteStates()
+        {
+            using (FileStream stream = File.OpenRead(strApplicationHost))
+            {
+                return XDocument.Load(stream).Root.Element("system.applicationHost").Element("sites").Elements("site")
+                    .ToDictionary(s => (string)s.Attribute("name"), s => (string)s.Attribute("state") ?? "Started");
+            }
+        }
+
+        [Fact]
+        public void Tree_ListsTheSitesAndShowsEachApplicationOfTheSelectedOne()
+        {
+            NewSiteConfiguration acme = sites.fnCreateSite("acme", true);
+            sites.fnCreateSite("basic", false);
+            string strVersion = File.ReadAllText("C:/inetpub/VirtualHosts/acme/quatefen_workspace/version.txt").Trim();
+            RunHomepage((ui, form) =>
+            {
+                ui.WaitUntil(() => SiteNodes(ui, form).Length == 2, "the sites in the tree");
+                Assert.Equal(new[] { "acme", "basic" }, SiteNodes(ui, form));
+                Assert.Equal(ui.Text(form, "labelServerName"), ui.Get(form, () => Tree(ui, form).Nodes[0].Text));
+
+                Select(ui, form, "acme");
+                string strScheme = acme.certificate == null ? "http" : "https";
+                ui.WaitUntil(() => ui.Text(form, "linkLabelManagerNameValue") == strScheme + "://acmemanager.example.com:443", "acme's values");
+                Assert.Equal(new[] { strScheme + "://acmeworkspace.example.com:443", "C:/inetpub/VirtualHosts/acme/quatefen_workspace", strVersion },
+                    new[] { "linkLabelWorkspaceNameValue", "linkLabelWorkspacePathValue", "labelWorkspaceVersionValue" }.Select(c => ui.Text(form, c)));
+                Assert.True(ui.Enabled(form, "linkLabelWorkspaceNameValue") && ui.Enabled(form, "linkLabelAdAuthNameValue"));
+                Assert.Matches(@"^\d+([.,]\d+)? MB$", ui.Text(form, "labelManagerDiskSpaceValue"));
+                Assert.Equal("https://acmegwphybrid.example.com:443".Replace("https", strScheme), ui.Text(form, "linkLabelGWPHybridNameValue"));
+                DateTime expiry = acme.certificate == null ? DateTime.MinValue : acme.certificate.NotAfter;
+                Assert.Equal(acme.certificate == null ? "'acme' doesn't have a valid SSL Certificate installed."
+                    : string.Format("Site acme's SSL Certificate expires on {0} {1}, {2}.", expiry.Day, CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(expiry.Month), expiry.Year),
+                    ui.Text(form, "labelSiteName"));
+
+                Select(ui, form, "basic");
+                ui.WaitUntil(() => ui.Text(form, "linkLabelManagerNameValue") == "http://basicmanager.example.com:443", "basic's values");
+                Assert.Equal("C:/inetpub/VirtualHosts/basic/quatefen_hybridtools", ui.Text(form, "linkLabelHybridToolsPathValue"));
+                Assert.False(ui.Enabled(form, "linkLabelWorkspaceNameValue") || ui.Enabled(form, "labelWorkspaceTitle") || ui.Enabled(form, "linkLabelAdAuthNameValue"));
+                Assert.Equal("'basic' doesn't have a valid SSL Certificate installed.", ui.Text(form, "labelSiteName"));
+            });
+        }
+
+        [Fact]
+        public void SiteStopStartRestart_ChangeTheSitesInIISAndTheButtonsFollow()
+        {
+            sites.fnCreateSite("acme", false);
+            sites.fnCreateSite("basic", false);
+            RunHomepage((ui, form) =>
+            {
+                Select(ui, form, "acme");
+                ui.WaitUntil(() => !ui.Enabled(form, "labelHoverStartSite") && ui.Enabled(form, "labelHoverStopSite") && ui.Enabled(form, "labelHoverRestartSite"), "the started site's actions");
+                ui.Click(form, "labelHoverStopSite");
+                Assert.Equal("Successfully stopped Site 'acme'.", ui.AnswerMessageBox(DialogResult.OK));
+                Assert.True(SiteStates().All(s => s.Value == (s.Key.StartsWith("acme") ? "Stopped" : "Started")));
+                ui.WaitUntil(() => ui.Enabled(form, "labelHoverStartSite") && !ui.Enabled(form, "labelHoverStopSite") && !ui.Enabled(form, "labelHoverRestartSite"), "the stopped site's actions");
+
+                ui.Click(form, "labelHoverStartSite");
+                Assert.Equal("Successfully started Site 'acme'.", ui.AnswerMessageBox(DialogResult.OK));
+                Assert.True(SiteStates().Values.All(s => s == "Started"));
+                ui.WaitUntil(() => !ui.Enabled(form, "labelHoverStartSite") && ui.Enabled(form, "labelHoverStopSite"), "the started site's actions again");
+
+                ui.Click(form, "pictureHoverRestartSite");
+                Assert.Equal("Successfully restarted Site 'acme'.", ui.AnswerMessageBox(DialogResult.OK));
+                Assert.True(SiteStates().Values.All(s => s == "Started"));
+            });
+        }
+
+        [Fact]
+        public void RemoveSite_NoKeepsItYesBacksItUpAndRemovesIt()
+        {
+            sites.fnCreateSite("basic", false);
+            string strBackup = Path.Combine("C:/QuatefenBackups/RemovedSites", "basic", DateTime.Now.ToShortDateString().Replace("/", "_"));
+            string strWebConfig = File.ReadAllText("C:/inetpub/VirtualHosts/basic/quatefen_manager/Web.config");
+            RunHomepage((ui, form) =>
+            {
+                Select(ui, form, "basic");
+                ui.WaitUntil(() => ui.Enabled(form, "pictureHoverRemoveSite"), "Remove to be enabled");
+                ui.Click(form, "pictureHoverRemoveSite");
+                Assert.StartsWith("Do you want to remove the site 'basic'?", ui.AnswerMessageBox(DialogResult.No));
+                Assert.Equal(new[] { "basic" }, SiteNodes(ui, form));
+                Assert.Equal(4, SiteStates().Count);
+                Assert.True(Directory.Exists("C:/inetpub/VirtualHosts/basic") && !Directory.Exists(strBackup));
+
+                ui.Click(form, "pictureHoverRemoveSite");
+                ui.AnswerMessageBox(DialogResult.Yes);
+                Assert.Equal(string.Format("Site 'basic' is successfuly removed.{0}A backup of the site can be found at - '{1}'.", Environment.NewLine, strBackup), ui.AnswerMessageBox(DialogResult.OK));
+                Assert.Empty(SiteNodes(ui, form));
+            });
+            Assert.Empty(SiteStates());
+            Assert.DoesNotContain("basic", File.ReadAllText(strApplicationHost));
+            Assert.Equal("127.0.0.1 localhost\n", File.ReadAllText("C:/Windows/System32/drivers/etc/hosts"));
+            Assert.False(Directory.Exists("C:/inetpub/VirtualHosts/basic") || Directory.Exists("C:/appliancefolder/basic"));
+            Assert.Equal(strWebConfig, File.ReadAllText(Path.Combine(strBackup, "VirtualHosts/quatefen_manager/Web.config")));
+            Assert.True(File.Exists(Path.Combine(strBackup, "appliancefolder/appliance/QuatefenConfig.xml")));
+            Assert.Contains("basicmanager.example.com", File.ReadAllText(Path.Combine(strBackup, "applicationHost.config")));
+            Assert.Contains("127.0.0.1 basicgwa.example.com", File.ReadAllText(Path.Combine(strBackup, "hosts")));
+        }
+    }
+}
