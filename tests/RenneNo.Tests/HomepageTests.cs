@@ -181,5 +181,26 @@ namespace RenneNo.Tests
             Assert.Contains("basicmanager.example.com", File.ReadAllText(Path.Combine(strBackup, "applicationHost.config")));
             Assert.Contains("127.0.0.1 basicgwa.example.com", File.ReadAllText(Path.Combine(strBackup, "hosts")));
         }
+
+        [Fact]
+        public void Links_OpenPagesAndFoldersThroughTheShellAndAMissingFolderSaysSo()
+        {
+            sites.fnCreateSite("basic", false);
+            Directory.Delete("C:/inetpub/VirtualHosts/basic/quatefen_gwa", true);
+            RunHomepage((ui, form) =>
+            {
+                Select(ui, form, "basic");
+                ui.WaitUntil(() => ui.Text(form, "linkLabelManagerNameValue") != string.Empty, "basic's values");
+                foreach (string strLink in new[] { "linkLabelManagerNameValue", "linkLabelGWPHybridNameValue", "linkLabelHybridToolsNameValue", "linkLabelManagerPathValue", "picQuatefenLogo" })
+                {
+                    ui.Click(form, strLink);
+                }
+                ui.WaitUntil(() => Opened().Length == 5, "five openings");
+                ui.Click(form, "linkLabelGWAPathValue");
+                Assert.Equal("Encountered an error while opening the path. Please relaunch the application and try again.", ui.AnswerMessageBox(DialogResult.OK));
+            });
+            Assert.Equal(new[] { "cmd\thttp://basicmanager.example.com:443/", "cmd\thttp://basicgwphybrid.example.com:443/GWPService.asmx", "cmd\thttp://basichybridtools.example.com:443/hybridtools.asmx",
+                "explorer\tC:/inetpub/VirtualHosts/basic/quatefen_manager", "cmd\thttps://www.vendor.example" }, Opened());
+        }
     }
 }
