@@ -93,6 +93,77 @@ namespace RenneNo.Tests
             }
         }
 
+        /// <summary>
+        /// The SMTP server of the settings (python3's aiosmtpd, printing each message it gets) and the
+        /// messages it got. Written here as the shared test SMTP server had not landed.
+        /// </summary>
+        private sealed class SmtpServer : IDisposable
+        {
+            private readonly Process process;
+            private readonly StringBuilder output = new StringBuilder();
+
+            public SmtpServer()
+            {
+                int iPort = ApplicationConfiguration.GetInstance().iSmtpPort;
+                process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "-u -m aiosmtpd -n -l 127.0.0.1:" + iPort) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+                process.OutputDataReceived += (s, e) => { lock (output) { output.AppendLine(e.Data); } };
+                process.ErrorDataReceived += (s, e) => { };
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                for (DateTime end = DateTime.Now.AddSeconds(20); ; Thread.Sleep(100))
+                {
+                    try
+                    {
+                        using (new TcpClient("127.0.0.1", iPort))
+                        {
+                            return;
+                        }
+                    }
+                    catch (SocketException) when (DateTime.Now < end)
+                    {
+                    }
+                }
+            }
+
+            /// <summary>
+            /// The messages received, each with its headers.
+            /// </summary>
+            public string[] Messages()
+            {
+                lock (output)
+                {
+                    return Regex.Matches(output.ToString(), "-+ MESSAGE FOLLOWS -+\r?\n(.*?)-+ END MESSAGE -+", RegexOptions.Singleline).Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+                }
+            }
+
+            /// <summary>
+            /// The names of the entries of the zip attached to a message.
+            /// </summary>
+            public static string[] ZipEntries(string strMessage)
+            {
+                Match part = Regex.Match(strMessage, "Content-Type: application/zip.*?\r?\n\r?\n([A-Za-z0-9+/=\r\n]+)", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+                using (ZipArchive zip = new ZipArchive(new MemoryStream(Convert.FromBase64String(part.Groups[1].Value))))
+                {
+                    return zip.Entries.Select(e => e.FullName).ToArray();
+                }
+            }
+
+            public void Dispose()
+            {
+                process.Kill();
+                process.WaitForExit();
+                process.Dispose();
+            }
+        }
+
+        private static string AppSetting(string strFile, string strKey)
+        {
+            using (FileStream stream = File.OpenRead(strFile))
+            {
+                return XDocument.Load(stream).Descendants("add").Single(a => (string)a.Attribute("key") == strKey).Attribute("value").Value;
+            }
+        }
+
         [Fact]
         public void Tree_ListsTheSitesAndShowsEachApplicationOfTheSelectedOne()
         {
@@ -201,6 +272,87 @@ namespace RenneNo.Tests
             });
             Assert.Equal(new[] { "cmd\thttp://basicmanager.example.com:443/", "cmd\thttp://basicgwphybrid.example.com:443/GWPService.asmx", "cmd\thttp://basichybridtools.example.com:443/hybridtools.asmx",
                 "explorer\tC:/inetpub/VirtualHosts/basic/quatefen_manager", "cmd\thttps://www.vendor.example" }, Opened());
+        }
+
+        [Fact]
+        public void DebugLogs_EnableMailAndViewTheSiteLogs()
+        {
+            sites.fnCreateSite("acme", false);
+            string[] arrFolders = Directory.GetDirectories("C:/inetpub/VirtualHosts/acme");
+            Directory.CreateDirectory("C:/inetpub/VirtualHosts/acme/quatefen_manager/logs");
+            File.WriteAllText("C:/inetpub/VirtualHosts/acme/quatefen_manager/logs/quatefen_manager.log", "manager started\n");
+            using (SmtpServer smtp = new SmtpServer())
+            {
+                RunHomepage((ui, form) =>
+                {
+                    Select(ui, form, "acme");
+                    ui.WaitUntil(() => ui.Text(form, "labelHoverSiteDebugLogsEnableDisable") == "Click to Enable", "the debug logs' state");
+                    ui.Click(form, "labelHoverSiteDebugLogsEnableDisable");
+                    ui.WaitUntil(() => ui.Text(form, "labelHoverSiteDebugLogsEnableDisable") == "Click to Disable", "the debug logs to be enabled");
+                    Assert.Equal(6, arrFolders.Count(f => AppSetting(f + "/Web.config", "debug_logs") == "true" && File.ReadAllText(f + "/log4net.config").Contains("<level value=\"DEBUG\" />")));
+                    Thread.Sleep(2500);
+                    Assert.Equal("Click to Disable", ui.Text(form, "labelHoverSiteDebugLogsEnableDisable"));
+
+                    ui.Click(form, "labelHoverSiteSendDebugLogs");
+                    Assert.Equal("Successfully sent Debug Logs for site 'acme'.", ui.AnswerMessageBox(DialogResult.OK));
+                    ui.Click(form, "labelHoverViewDebugLogs");
+                    ui.WaitUntil(() => Opened().Length == 1, "the log to open");
+                    Directory.Delete("C:/inetpub/VirtualHosts/acme/quatefen_manager/logs", true);
+                    ui.Click(form, "labelHoverViewDebugLogs");
+                    Assert.Equal("No Debug log files found for site - 'acme'.", ui.AnswerMessageBox(DialogResult.OK));
+                });
+                string strMail = smtp.Messages().Single();
+                Assert.Contains("To: support@quatefen.example", strMail);
+                Assert.Contains("User clicked on \"Send Debug Logs\".", strMail);
+                Assert.Equal(new[] { "acme/quatefen_manager/quatefen_manager.log" }, SmtpServer.ZipEntries(strMail));
+            }
+            Assert.Equal(new[] { "explorer\tC:/inetpub/VirtualHosts/acme/quatefen_manager/logs/quatefen_manager.log" }, Opened());
+        }
+
+        [Fact]
+        public void ToolLogs_SwitchStaysAfterTheRefreshMailAndViewTodaysFile()
+        {
+            ApplicationConfiguration configuration = ApplicationConfiguration.GetInstance();
+            Assert.True(configuration.bEnableLogging);
+            LogHelper.fnLogInfo("Homepage test started.");
+            try
+            {
+                using (SmtpServer smtp = new SmtpServer())
+                {
+                    RunHomepage((ui, form) =>
+                    {
+                        ui.WaitUntil(() => ui.Text(form, "labelHoverEnableDisableToolLogs") == "Click to Disable", "the tool logs' state");
+                        ui.Click(form, "labelHoverEnableDisableToolLogs");
+                        Assert.Equal("Successfully disabled Tool logs.", ui.AnswerMessageBox(DialogResult.OK));
+                        Assert.Contains("<add key=\"bEnableLogging\" value=\"false\" />", File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+                        Thread.Sleep(2500);
+                        Assert.Equal("Click to Enable", ui.Text(form, "labelHoverEnableDisableToolLogs"));
+                        LogHelper.fnLogInfo("Not logged.");
+                        ui.Click(form, "labelHoverEnableDisableToolLogs");
+                        Assert.Equal("Successfully enabled Tool logs.", ui.AnswerMessageBox(DialogResult.OK));
+                        Thread.Sleep(2500);
+                        Assert.Equal("Click to Disable", ui.Text(form, "labelHoverEnableDisableToolLogs"));
+
+                        ui.Click(form, "labelHoverSendToolLogs");
+                        Assert.Equal("Successfully sent logs generated by 'Quatefen Appliance Management Tool'.", ui.AnswerMessageBox(DialogResult.OK));
+                        ui.Click(form, "labelHoverViewToolLogs");
+                        ui.WaitUntil(() => Opened().Length == 1, "the log to open");
+                    });
+                    string strMail = smtp.Messages().Single();
+                    Assert.Contains("User clicked.", strMail);
+                    Assert.Contains("logs/" + DateTime.Now.ToString("yyyy-MM-dd") + ".log", SmtpServer.ZipEntries(strMail));
+                }
+                Assert.Equal(new[] { "explorer\t" + Path.Combine(LogHelper.fnGetLogFolder(), DateTime.Now.ToString("yyyy-MM-dd") + ".log") }, Opened());
+                Assert.Contains("Tool logs disabled.", ToolLog());
+                Assert.DoesNotContain("Not logged.", ToolLog());
+            }
+            finally
+            {
+                if (!configuration.bEnableLogging)
+                {
+                    GLogManager.GetLogManager().fnEnableDisableToolLogs();
+                }
+            }
         }
     }
 }
