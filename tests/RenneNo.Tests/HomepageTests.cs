@@ -12,6 +12,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Microsoft.Web.Administration;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
 using RenneNo.Core.Sites;
@@ -353,6 +354,44 @@ namespace RenneNo.Tests
                     GLogManager.GetLogManager().fnEnableDisableToolLogs();
                 }
             }
+        }
+
+        [Fact]
+        public void Sites_AreOnlyIISSitesOnApplicationFoldersAndTheirStateIsNullWithoutIIS()
+        {
+            sites.fnCreateSite("basic", false);
+            using (ServerManager serverManager = new ServerManager())
+            {
+                serverManager.Sites.Add("Default Web Site", "C:/inetpub/wwwroot", 80);
+                serverManager.Sites.Add("other.example.com", "C:/inetpub/VirtualHosts/basic/other", 81);
+                serverManager.CommitChanges();
+                serverManager.Sites["basicgwa.example.com"].Stop();
+            }
+            ExistingSitesManager manager = new ExistingSitesManager();
+            QuatefenSite basic = manager.fnGetAllQuatefenSites().Single();
+            Assert.Equal(new[] { "basicmanager.example.com", "basicgwa.example.com", "basicgwphybrid.example.com", "basichybridtools.example.com" },
+                new[] { basic.siteManager, basic.siteGWA, basic.siteGWPHybrid, basic.siteHybridTools }.Select(a => a.strSiteName));
+            Assert.True(basic.siteWorkspace == null && basic.siteAdAuth == null);
+            Assert.Equal(ObjectState.Stopped, manager.fnGetStatusOfSite(basic));
+
+            File.Delete(strApplicationHost);
+            Assert.Null(manager.fnGetAllQuatefenSites());
+            Assert.Null(manager.fnGetStatusOfSite(basic));
+            Assert.False(manager.fnStartGivenSite(basic));
+        }
+
+        [Fact]
+        public void RemoveSite_RemovesNothingWhenTheBackupFails()
+        {
+            sites.fnCreateSite("basic", false);
+            string strConfig = File.ReadAllText(strApplicationHost), strHosts = File.ReadAllText("C:/Windows/System32/drivers/etc/hosts");
+            Directory.CreateDirectory("C:/QuatefenBackups/RemovedSites");
+            File.WriteAllText("C:/QuatefenBackups/RemovedSites/basic", "a file where the backup folder goes");
+            ExistingSitesManager manager = new ExistingSitesManager();
+            Assert.False(manager.fnRemoveSite(manager.fnGetAllQuatefenSites().Single()));
+            Assert.Equal(strConfig, File.ReadAllText(strApplicationHost));
+            Assert.Equal(strHosts, File.ReadAllText("C:/Windows/System32/drivers/etc/hosts"));
+            Assert.True(Directory.Exists("C:/inetpub/VirtualHosts/basic/quatefen_manager") && Directory.Exists("C:/appliancefolder/basic/appliance"));
         }
     }
 }
