@@ -213,6 +213,9 @@ namespace RenneNo.Core.Sites
             return fnChangeSiteState(site, false);
         }
 
+        /// <summary>
+        /// Stops the site's IIS sites and starts them again; true when all are started.
+        /// </summary>
         public bool fnRestartGivenSite(QuatefenSite site)
         {
             return fnChangeSiteState(site, false) && fnChangeSiteState(site, true);
