@@ -290,7 +290,7 @@ namespace RenneNo.Core.Sites
                     foreach (ApplicationDetails details in fnGetApplications(site))
                     {
                         string strFolder = Environment.ExpandEnvironmentVariables(details.strPhysicalPath);
-                        NewSiteManager.fnUpdateXml(Path.Combine(strFolder, "Web.config"), xmlDocument => NewSiteManager.fnSetAppSetting(xmlDocument, "debug_logs", bEnable ? "true" : "false"));
+                        NewSiteManager.fnWriteAppSettings(Path.Combine(strFolder, "Web.config"), new Dictionary<string, string> { { "debug_logs", bEnable ? "true" : "false" } });
                         if (File.Exists(Path.Combine(strFolder, "log4net.config")))
                         {
                             NewSiteManager.fnUpdateXml(Path.Combine(strFolder, "log4net.config"), xmlDocument => ((XmlElement)xmlDocument.SelectSingleNode("log4net/root/level")).SetAttribute("value", bEnable ? "DEBUG" : "INFO"));

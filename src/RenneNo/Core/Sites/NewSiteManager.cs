@@ -460,7 +460,7 @@ namespace RenneNo.Core.Sites
             return string.IsNullOrEmpty(strHost) ? string.Empty : string.Format("https://{0}:{1}{2}", strHost, iPort, strPath);
         }
 
-        private static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
+        internal static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
         {
             fnUpdateXml(strConfigFile, xmlDocument =>
             {
@@ -471,7 +471,7 @@ namespace RenneNo.Core.Sites
             });
         }
 
-        internal static void fnSetAppSetting(XmlDocument xmlDocument, string strKey, string strValue)
+        private static void fnSetAppSetting(XmlDocument xmlDocument, string strKey, string strValue)
         {
             XmlNode appSettings = xmlDocument.SelectSingleNode("configuration/appSettings");
             XmlElement add = (XmlElement)appSettings.SelectSingleNode(string.Format("add[@key='{0}']", strKey));
