@@ -482,7 +482,7 @@ namespace RenneNo.Core.Sites
             return string.IsNullOrEmpty(strHost) ? string.Empty : string.Format("https://{0}:{1}{2}", strHost, iPort, strPath);
         }
 
-        private static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
+        internal static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
         {
             fnUpdateXml(strConfigFile, xmlDocument =>
             {
@@ -509,7 +509,7 @@ namespace RenneNo.Core.Sites
         /// Loads an XML file, changes it and writes it back (through streams, so that a path such
         /// as "C:/…" is never read as a URI).
         /// </summary>
-        private static void fnUpdateXml(string strFile, Action<XmlDocument> change)
+        internal static void fnUpdateXml(string strFile, Action<XmlDocument> change)
         {
             XmlDocument xmlDocument = new XmlDocument { PreserveWhitespace = true };
             using (FileStream stream = File.OpenRead(strFile))
