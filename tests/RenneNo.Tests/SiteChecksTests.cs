@@ -8,7 +8,9 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using Microsoft.Web.Administration;
 using RenneNo.Core.Common;
+using KSecure;
 using RenneNo.Core.Models;
+using RenneNo.Core.Sites;
 using RenneNo.Winforms.Views;
 using Xunit;
 
@@ -270,6 +272,43 @@ namespace RenneNo.Tests
             QuatefenSite reloaded = new QuatefenSite("acme");
             Assert.Equal(strSite + "quatefen_gwa", reloaded.siteGWA.strPhysicalPath);
             Assert.True(reloaded.siteGWA.certificate.bHasCertificate);
+        }
+
+        [Fact]
+        public void UnfixableFaults_OfferFixOrContact()
+        {
+            AddSite(NewConfiguration(true));
+            using (ServerManager serverManager = new ServerManager())
+            {
+                serverManager.Sites.Remove(serverManager.Sites["acmeadauth.example.com"]);
+                serverManager.CommitChanges();
+            }
+            File.Delete(strSite + "quatefen_gwa/log4net.config");
+            StopVendorServer();
+
+            RunChecks(new QuatefenSite("acme"), (ui, checks) =>
+            {
+                Assert.Equal("4 / 9 checks passed. 5 Failed.", WaitForChecks(ui, checks));
+                ui.Click(checks, "labelEndpointsValue");
+                Assert.Contains("1. 1 endpoints are missing from IIS.", ui.AnswerMessageBox(DialogResult.OK));
+                Assert.StartsWith("Some site endpoints are missing in IIS, without which secured users cannot be added.", ui.Text(checks, "labelUsersValue"));
+                Assert.Contains("is unable to fix an issue with other configuration files", ui.Text(checks, "labelOtherConfigFilesValue"));
+                Assert.Equal(new[] { "Fix", "Contact" }, new[] { "buttonFixUsers", "buttonFixOtherConfig" }.Select(b => ui.Enabled(checks, b) ? ui.Text(checks, b) : null));
+            });
+            Assert.False(File.Exists(strSite + "quatefen_gwa/log4net.config"));
+        }
+
+        [Fact]
+        public void CertificateOfAnExistingSite_NeedsItsPasswordAndItsDomain()
+        {
+            NewConfiguration(false);
+            string strMessage;
+            Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath("acme.pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
+            Assert.Equal(string.Empty, strMessage);
+            Assert.False(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath("acme.pfx"), SymmIOS.Encrypt("wrong", Constants.IOSEXCHANGE), out strMessage));
+            Assert.StartsWith("The certificate cannot be opened with this password.", strMessage);
+            Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.org", Path.GetFullPath("acme.pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
+            Assert.Equal("The certificate 'acme.pfx' is not for the domain 'example.org' of the site 'acme'.", strMessage);
         }
 
         [Fact]
