@@ -175,9 +175,24 @@ namespace RenneNo.Core.Sites
             List<string> listMissing = fnRunCheck(() =>
             {
                 string strSiteApplianceFolder = Path.Combine(ApplicationConfiguration.GetInstance().strApplianceFolder, site.strSiteName);
-                return fnGetApplications(site).SelectMany(a => new[] { NewSiteManager.fnGetApplicationFolder(site.strSiteName, a.Key), strSiteApplianceFolder }.Select(f => new { strFolder = f, strIdentity = @"IIS AppPool\" + a.Value.strSiteName }))
-                    .Where(g => !Regex.IsMatch(LorraRixUtil.fnRunProcess("icacls.exe", "\"" + g.strFolder + "\"", @".\") ?? string.Empty, Regex.Escape(g.strIdentity) + @":(\(I\))?\(OI\)\(CI\)\((M|F)\)", RegexOptions.IgnoreCase))
-                    .Select(g => g.strFolder + ": " + g.strIdentity).ToList();
+                Dictionary<string, string> dictRights = new Dictionary<string, string>();
+                List<string> listFailed = new List<string>();
+                foreach (KeyValuePair<string, ApplicationDetails> application in fnGetApplications(site))
+                {
+                    string strIdentity = @"IIS AppPool\" + application.Value.strSiteName;
+                    foreach (string strFolder in new[] { NewSiteManager.fnGetApplicationFolder(site.strSiteName, application.Key), strSiteApplianceFolder })
+                    {
+                        if (!dictRights.ContainsKey(strFolder))
+                        {
+                            dictRights[strFolder] = LorraRixUtil.fnRunProcess("icacls.exe", "\"" + strFolder + "\"", @".\") ?? string.Empty;
+                        }
+                        if (!Regex.IsMatch(dictRights[strFolder], Regex.Escape(strIdentity) + @":(\(I\))?\(OI\)\(CI\)\((M|F)\)", RegexOptions.IgnoreCase))
+                        {
+                            listFailed.Add(strFolder + ": " + strIdentity);
+                        }
+                    }
+                }
+                return listFailed;
             }, new List<string> { site.strSiteName });
             fnWriteSession(r => r.missingPermissions = fnLogFailures("Missing rights", listMissing));
         }
