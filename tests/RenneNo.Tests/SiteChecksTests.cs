@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Web.Administration;
 using RenneNo.Core.Common;
 using KSecure;
@@ -24,6 +25,8 @@ namespace RenneNo.Tests
     {
         private const string strHostsFile = "C:/Windows/System32/drivers/etc/hosts";
         private const string strSite = "C:/inetpub/VirtualHosts/acme/";
+        private const string strQuatefenConfig = "C:/appliancefolder/acme/appliance/QuatefenConfig.xml";
+        private const string strPfx = "acme.example.com";
         private static readonly string[] arrHosts = { "acmemanager", "acmegwa", "acmegwphybrid", "acmehybridtools", "acmeworkspace", "acmeadauth" };
         private readonly ApplicationConfiguration configuration = ApplicationConfiguration.GetInstance();
         private readonly string strIconsPath;
@@ -65,22 +68,21 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// Site acme on example.com:443 with a certificate (acme.pfx, password "secret") and SMTP
-        /// settings, with or without Workspace and AD Auth, as steps 1–3 hand it over.
+        /// Site acme on example.com:443 with a certificate (acme.example.com.pfx, password "secret")
+        /// and SMTP settings (a port where no server listens), with or without Workspace and AD
+        /// Auth, as steps 1–3 hand it over.
         /// </summary>
         private NewSiteConfiguration NewConfiguration(bool bAllEndpoints)
         {
-            Assert.NotNull(LorraRixUtil.fnRunProcess("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 30 -subj \"/CN=*.example.com\"", @".\"));
-            Assert.NotNull(LorraRixUtil.fnRunProcess("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out acme.pfx -passout pass:secret -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1", @".\"));
             NewSiteConfiguration cfg = new NewSiteConfiguration();
             cfg.fnSetSiteName("acme", 443);
             cfg.fnSetDomainName("example.com");
             cfg.strEndpointOption = "copy";
             string[] arrNames = arrHosts.Select((h, i) => i < 4 || bAllEndpoints ? h + ".example.com:443" : string.Empty).ToArray();
             cfg.fnSetEndpointNames(arrNames[0], arrNames[1], arrNames[2], arrNames[3], arrNames[4], arrNames[5]);
-            cfg.fnSetCertificate(Path.GetFullPath("acme.pfx"), "secret");
+            cfg.fnSetCertificate(MakePfx(strPfx, "secret"), "secret");
             listCertificates.Add(cfg.certificate);
-            cfg.fnSetEmailServerType_SMTP("127.0.0.1", 2505, "mailer", false, "acme@example.com", "Acme", "smtp-secret");
+            cfg.fnSetEmailServerType_SMTP(configuration.strSmtpServer, 1, "mailer", false, "acme@example.com", "Acme", "smtp-secret");
             return cfg;
         }
 
@@ -98,28 +100,9 @@ namespace RenneNo.Tests
             });
         }
 
-        /// <summary>
-        /// Runs the checks of the site; the dialogs the script leaves open (a failed assertion) are
-        /// closed, so that the program's loop can end.
-        /// </summary>
         private static void RunChecks(QuatefenSite site, Action<Ui, Form> script)
         {
-            Ui.RunForm(() => new FormSiteChecks(site), ui =>
-            {
-                Form checks = ui.WaitForForm("FormSiteChecks");
-                try
-                {
-                    script(ui, checks);
-                }
-                finally
-                {
-                    foreach (Form dialog in Ui.OpenForms().Reverse().Where(f => f != checks && f.IsHandleCreated))
-                    {
-                        ui.Do(dialog, dialog.Close);
-                        ui.WaitUntil(() => !Ui.OpenForms().Contains(dialog), "the dialog to close");
-                    }
-                }
-            });
+            Ui.RunForm(() => new FormSiteChecks(site), ui => script(ui, ui.WaitForForm("FormSiteChecks")));
         }
 
         /// <summary>
@@ -253,7 +236,7 @@ namespace RenneNo.Tests
                 ui.Click(checks, "buttonFixEndpoints");
                 Form fix = ui.WaitForForm("FormFixEndpoints");
                 Assert.Equal(strSite + "quatefen_gwa", ui.Text(fix, "textBoxGwaPath"));
-                ui.SetText(fix, "textBoxCertificateFile", Path.GetFullPath("acme.pfx"));
+                ui.SetText(fix, "textBoxCertificateFile", Path.GetFullPath(strPfx + ".pfx"));
                 ui.SetText(fix, "textBoxCertificatePassword", "wrong");
                 ui.SetText(fix, "textBoxGwaPath", strSite + "quatefen_gwa_old");
                 ui.Click(fix, "buttonCheck");
@@ -272,6 +255,60 @@ namespace RenneNo.Tests
             QuatefenSite reloaded = new QuatefenSite("acme");
             Assert.Equal(strSite + "quatefen_gwa", reloaded.siteGWA.strPhysicalPath);
             Assert.True(reloaded.siteGWA.certificate.bHasCertificate);
+        }
+
+        [Fact]
+        public void FixQuatefenConfig_LoadsTheSmtpValuesSendsATestMailAndWritesThemBack()
+        {
+            AddSite(NewConfiguration(true));
+            // A value lost from the file by hand.
+            XDocument document;
+            using (FileStream stream = File.OpenRead(strQuatefenConfig))
+            {
+                document = XDocument.Load(stream);
+            }
+            document.Root.Element("general").Element("smtp_mail_from_displayName").Value = string.Empty;
+            using (FileStream stream = File.Create(strQuatefenConfig))
+            {
+                document.Save(stream);
+            }
+
+            string strPort = configuration.iSmtpPort.ToString();
+            using (TestSmtpServer smtpServer = new TestSmtpServer())
+            {
+                RunChecks(new QuatefenSite("acme"), (ui, checks) =>
+                {
+                    Assert.Equal("6 / 9 checks passed. 3 Failed.", WaitForChecks(ui, checks));
+                    ui.Click(checks, "buttonFixQuatefenConfig");
+                    Form fix = ui.WaitForForm("FormFixQuatefenConfig");
+                    Assert.Equal(new[] { configuration.strSmtpServer, "1", "mailer", "smtp-secret", "acme@example.com", "No" },
+                        new[] { "textBoxSMTPServer", "textBoxSMTPPort", "textBoxSMTPLoginID", "textBoxSMTPPassword", "textBoxSMTPMailFrom", "comboSMTPIsSecured" }.Select(t => ui.Text(fix, t)));
+                    ui.SetText(fix, "textBoxSMTPMailDisplayName", "Acme Sites");
+                    ui.Click(fix, "buttonCheck");
+                    ui.WaitUntil(() => Mark(ui, fix, "pictureBoxStatus") == "Error", "the failed test mail");
+                    Assert.Empty(smtpServer.Messages());
+
+                    ui.SetText(fix, "textBoxSMTPPort", strPort);
+                    ui.Click(fix, "buttonCheck");
+                    ui.WaitUntil(() => Mark(ui, fix, "pictureBoxStatus") == "Done", "the test mail");
+                    string strMail = smtpServer.WaitForMessage();
+                    Assert.Contains("Acme Sites", strMail);
+                    Assert.Contains("acme@example.com", strMail);
+                    ui.Click(fix, "buttonApply");
+                    Assert.StartsWith("Are you sure you want to proceed", ui.AnswerMessageBox(DialogResult.Yes));
+                    Assert.StartsWith("Successfully saved new settings.", ui.AnswerMessageBox(DialogResult.OK));
+                    ui.WaitUntil(() => ui.Text(checks, "labelQuatefenConfigValue") == arrPassTexts[11], "QuatefenConfig.xml to pass");
+                    Assert.Equal("7 / 9 checks passed. 2 Failed.", WaitForChecks(ui, checks));
+                });
+            }
+            XElement general;
+            using (FileStream stream = File.OpenRead(strQuatefenConfig))
+            {
+                general = XDocument.Load(stream).Root.Element("general");
+            }
+            string strPassword;
+            Assert.True(SymmIOS.Decrypt(general.Element("smtp_secured_password").Value, Constants.IOSEXCHANGE, out strPassword));
+            Assert.Equal(new[] { "1", strPort, "Acme Sites", "smtp-secret" }, new[] { "emailservertype", "smtpport", "smtp_mail_from_displayName" }.Select(t => general.Element(t).Value).Concat(new[] { strPassword }));
         }
 
         [Fact]
@@ -303,12 +340,12 @@ namespace RenneNo.Tests
         {
             NewConfiguration(false);
             string strMessage;
-            Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath("acme.pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
+            Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath(strPfx + ".pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
             Assert.Equal(string.Empty, strMessage);
-            Assert.False(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath("acme.pfx"), SymmIOS.Encrypt("wrong", Constants.IOSEXCHANGE), out strMessage));
+            Assert.False(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath(strPfx + ".pfx"), SymmIOS.Encrypt("wrong", Constants.IOSEXCHANGE), out strMessage));
             Assert.StartsWith("The certificate cannot be opened with this password.", strMessage);
-            Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.org", Path.GetFullPath("acme.pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
-            Assert.Equal("The certificate 'acme.pfx' is not for the domain 'example.org' of the site 'acme'.", strMessage);
+            Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.org", Path.GetFullPath(strPfx + ".pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
+            Assert.Equal("The certificate 'acme.example.com.pfx' is not for the domain 'example.org' of the site 'acme'.", strMessage);
         }
 
         [Fact]
