@@ -39,6 +39,23 @@ namespace RenneNo.Tests
             vendorServer.Start();
         }
 
+        /// <summary>
+        /// Serves a copy of the vendor's packages, changed by the caller, in place of the packages.
+        /// </summary>
+        protected void ServeChangedPackages(Action<string> change)
+        {
+            string strSource = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages"), strCopy = Path.Combine(strRunFolder, "changed-packages");
+            foreach (string strFile in Directory.GetFiles(strSource, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(strCopy + strFile.Substring(strSource.Length)));
+                File.Copy(strFile, strCopy + strFile.Substring(strSource.Length), true);
+            }
+            change(strCopy);
+            StopVendorServer();
+            vendorServer = new VendorServer.Server(iVendorPort, strCopy, Path.Combine(strRunFolder, "vendor-data"));
+            vendorServer.Start();
+        }
+
         protected void StopVendorServer()
         {
             if (vendorServer != null)

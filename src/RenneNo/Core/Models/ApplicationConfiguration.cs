@@ -21,6 +21,7 @@ namespace RenneNo.Core.Models
         public bool bSkipMongo;
         public bool bEnableLogging;
         public string strRemoveSiteBackupRoot;
+        public string strUpdateBackupRoot;
         public string strApplianceFolder;
         public string strVirtualHostsFolder;
         public string strServicesFolder;
@@ -55,6 +56,7 @@ namespace RenneNo.Core.Models
             bSkipMongo = fnRead("bSkipMongo").Equals("true", StringComparison.OrdinalIgnoreCase);
             bEnableLogging = fnRead("bEnableLogging").Equals("true", StringComparison.OrdinalIgnoreCase);
             strRemoveSiteBackupRoot = fnRead("strRemoveSiteBackupRoot");
+            strUpdateBackupRoot = fnRead("strUpdateBackupRoot");
             strApplianceFolder = fnRead("strApplianceFolder");
             strVirtualHostsFolder = fnRead("strVirtualHostsFolder");
             strServicesFolder = fnRead("strServicesFolder");

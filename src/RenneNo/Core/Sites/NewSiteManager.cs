@@ -109,17 +109,22 @@ namespace RenneNo.Core.Sites
         /// </summary>
         public bool fnDownloadBinariesRemote(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            return fnRunStep(out strMessage, "Unable to download the binaries of the site.", () =>
+            return fnRunStep(out strMessage, "Unable to download the binaries of the site.", () => fnDownloadPackages(newSiteConfiguration.strSiteName, fnGetPackages(newSiteConfiguration)));
+        }
+
+        /// <summary>
+        /// Downloads packages (folders of the site's release) zipped into the site's downloads folder.
+        /// </summary>
+        internal static void fnDownloadPackages(string strSiteName, IEnumerable<string> packages)
+        {
+            Directory.CreateDirectory(fnGetDownloadFolder(strSiteName));
+            using (WebClient webClient = new WebClient())
             {
-                Directory.CreateDirectory(fnGetDownloadFolder(newSiteConfiguration.strSiteName));
-                using (WebClient webClient = new WebClient())
+                foreach (string strPackage in packages)
                 {
-                    foreach (string strPackage in fnGetPackages(newSiteConfiguration))
-                    {
-                        webClient.DownloadFile(SiteVersions.fnGetReleaseUrl(newSiteConfiguration.strSiteName) + strPackage + ".zip", Path.Combine(fnGetDownloadFolder(newSiteConfiguration.strSiteName), strPackage + ".zip"));
-                    }
+                    webClient.DownloadFile(SiteVersions.fnGetReleaseUrl(strSiteName) + strPackage + ".zip", Path.Combine(fnGetDownloadFolder(strSiteName), strPackage + ".zip"));
                 }
-            });
+            }
         }
 
         /// <summary>
@@ -127,22 +132,27 @@ namespace RenneNo.Core.Sites
         /// </summary>
         public bool fnUnzipLocalBinaries(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            return fnRunStep(out strMessage, "Unable to unzip the binaries of the site.", () =>
+            return fnRunStep(out strMessage, "Unable to unzip the binaries of the site.", () => fnUnzipPackages(newSiteConfiguration.strSiteName, fnGetPackages(newSiteConfiguration)));
+        }
+
+        /// <summary>
+        /// Unzips each downloaded package of the site beside its zip; each zip holds its folder.
+        /// </summary>
+        internal static void fnUnzipPackages(string strSiteName, IEnumerable<string> packages)
+        {
+            string strFolder = fnGetDownloadFolder(strSiteName);
+            foreach (string strPackage in packages)
             {
-                string strFolder = fnGetDownloadFolder(newSiteConfiguration.strSiteName);
-                foreach (string strPackage in fnGetPackages(newSiteConfiguration))
+                if (Directory.Exists(Path.Combine(strFolder, strPackage)))
                 {
-                    if (Directory.Exists(Path.Combine(strFolder, strPackage)))
-                    {
-                        Directory.Delete(Path.Combine(strFolder, strPackage), true);
-                    }
-                    ZipFile.ExtractToDirectory(Path.Combine(strFolder, strPackage + ".zip"), strFolder);
-                    if (!Directory.Exists(Path.Combine(strFolder, strPackage)))
-                    {
-                        throw new InvalidDataException(string.Format("'{0}.zip' does not hold the folder '{0}'.", strPackage));
-                    }
+                    Directory.Delete(Path.Combine(strFolder, strPackage), true);
                 }
-            });
+                ZipFile.ExtractToDirectory(Path.Combine(strFolder, strPackage + ".zip"), strFolder);
+                if (!Directory.Exists(Path.Combine(strFolder, strPackage)))
+                {
+                    throw new InvalidDataException(string.Format("'{0}.zip' does not hold the folder '{0}'.", strPackage));
+                }
+            }
         }
 
         /// <summary>
