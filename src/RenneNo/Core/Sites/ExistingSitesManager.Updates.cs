@@ -38,10 +38,17 @@ namespace RenneNo.Core.Sites
 
         /// <summary>
         /// Copies the folders of the endpoints to update, their configuration included, into a new
-        /// folder "&lt;update backups&gt;/&lt;site&gt;/&lt;date_time&gt;/&lt;application&gt;".
+        /// folder "&lt;update backups&gt;/&lt;site&gt;/&lt;date_time&gt;/&lt;application&gt;". A retry of an
+        /// update that got to copying new files keeps the backup taken before them.
         /// </summary>
         public bool fnTakeBackupOfSite(QuatefenSite site, List<QuatefenSiteEndpoint> listEndpoints, out string strBackupPath)
         {
+            string strCopiedOver = listEndpoints.Select(e => e.strBackupFolder).FirstOrDefault(f => f != null);
+            if (strCopiedOver != null)
+            {
+                strBackupPath = Path.GetDirectoryName(strCopiedOver);
+                return true;
+            }
             string strBackup = strBackupPath = Path.GetFullPath(Path.Combine(ApplicationConfiguration.GetInstance().strUpdateBackupRoot, site.strSiteName, DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")));
             return fnRunUpdateStep(() => listEndpoints.ForEach(e => fnCopyFolder(e.strPhysicalPath, Path.Combine(strBackup, e.strApplication))));
         }
@@ -70,9 +77,9 @@ namespace RenneNo.Core.Sites
         /// </summary>
         public bool fnMoveLatestBinaries(QuatefenSite site, List<QuatefenSiteEndpoint> listEndpoints, SiteVersions siteVersions, string strBackupPath)
         {
+            listEndpoints.ForEach(e => e.strBackupFolder = Path.Combine(strBackupPath, e.strApplication));
             return fnRunUpdateStep(() => listEndpoints.ForEach(e =>
             {
-                e.strBackupFolder = Path.Combine(strBackupPath, e.strApplication);
                 fnCopyFolder(Path.Combine(NewSiteManager.fnGetDownloadFolder(site.strSiteName), e.strApplication), e.strPhysicalPath);
             }));
         }
