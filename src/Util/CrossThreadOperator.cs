@@ -71,7 +71,8 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                // Each method tests InvokeRequired on the control and invokes through that control:
+                // Each method tests InvokeRequired on the control (on its form while it has no handle,
+                // see fnGetInvoker) and invokes through the same:
                 // under Mono a form started from its Load has no creator thread yet, and invoking
                 // through it would re-enter the method on the worker without end.
                 if (fnGetInvoker(controlToWriteOn).InvokeRequired)
