@@ -150,8 +150,13 @@ namespace RenneNo.Tests
             Assert.Equal("5.3.0", File.ReadAllText(strLocked).Trim());
         }
 
-        [Fact]
-        public void ServiceUpdate_InstallsTheNewerHybridServiceMergingItsConfigurationAsTicked()
+        private const string strGHSConfig = "C:/Program Files (x86)/Quatefen Limited/Quatefen Hybrid Service/QuatefenHybridService.exe.config";
+
+        /// <summary>
+        /// Both services installed, the Digital Sign Service as the server has it and the running Hybrid
+        /// Service as release 2.3.0 left it: no db_username yet, a LegacyKey since dropped, and the user's LogLevel.
+        /// </summary>
+        private static void InstallOlderGHS()
         {
             WindowsServicesManager manager = WindowsServicesManager.GetInstance();
             foreach (Func<AsyncCompletedEventHandler, bool> download in new Func<AsyncCompletedEventHandler, bool>[] { c => manager.fnDownloadGHS((s, e) => { }, c, ""), c => manager.fnDownloadGDSS((s, e) => { }, c, "") })
@@ -165,13 +170,17 @@ namespace RenneNo.Tests
             Assert.True(manager.fnUnzipGHS() && manager.fnMoveGHS() && manager.fnInstallGHS() && manager.fnStartGHS());
             Assert.True(manager.fnUnzipGDSS() && manager.fnMoveGDSS() && manager.fnInstallGDSS());
 
-            // As release 2.3.0 left it: no db_username yet, a LegacyKey since dropped, and the user's LogLevel.
-            string strFolder = "C:/Program Files (x86)/Quatefen Limited/Quatefen Hybrid Service", strConfig = strFolder + "/QuatefenHybridService.exe.config";
-            File.WriteAllText(strFolder + "/version.txt", "2.3.0");
-            SetSetting(strConfig, "db_username", null);
-            SetSetting(strConfig, "LegacyKey", "old");
-            SetSetting(strConfig, "LogLevel", "Debug");
+            File.WriteAllText(Path.Combine(Path.GetDirectoryName(strGHSConfig), "version.txt"), "2.3.0");
+            SetSetting(strGHSConfig, "db_username", null);
+            SetSetting(strGHSConfig, "LegacyKey", "old");
+            SetSetting(strGHSConfig, "LogLevel", "Debug");
+        }
 
+        [Fact]
+        public void ServiceUpdate_InstallsTheNewerHybridServiceMergingItsConfigurationAsTicked()
+        {
+            InstallOlderGHS();
+            WindowsServicesManager manager = WindowsServicesManager.GetInstance();
             string strBackup = null;
             Ui.RunForm(() => new FormSiteUpdates("Quatefen Hybrid Service"), ui =>
             {
@@ -195,9 +204,29 @@ namespace RenneNo.Tests
             Assert.True(manager.isGHSInstalled() && manager.fnVerifyGHS());
             Assert.Equal(ServiceControllerStatus.Running, manager.fnGetStatusOfGHS());
             Assert.Equal("2.4.1", manager.fnGetGHSVersion());
-            Assert.Equal(new[] { "Info", null, null }, new[] { "LogLevel", "db_username", "LegacyKey" }.Select(k => (string)Setting(strConfig, k)?.Attribute("value")));
+            Assert.Equal(new[] { "Info", null, null }, new[] { "LogLevel", "db_username", "LegacyKey" }.Select(k => (string)Setting(strGHSConfig, k)?.Attribute("value")));
             Assert.Equal("2.3.0", File.ReadAllText(Path.Combine(strBackup, "version.txt")));
             Assert.Equal("old", (string)Setting(Path.Combine(strBackup, "QuatefenHybridService.exe.config"), "LegacyKey").Attribute("value"));
+        }
+
+        [Fact(Skip = "Needs MongoManager (MongoDB issue): FormSitesHomepage's constructor calls it outside any try.")]
+        public void ServiceUpdate_FromTheHomepageShowsTheNewVersionThere()
+        {
+            InstallOlderGHS();
+            Ui.RunForm(() => new FormSitesHomepage(string.Empty), ui =>
+            {
+                Form form = ui.WaitForForm("FormSitesHomepage");
+                // Mono under Xvfb, with no window manager, does not raise Activated, which Windows does on showing.
+                ui.Do(form, () => typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+                ui.WaitUntil(() => ui.Text(form, "labelGHSValue") == "Version 2.3.0", "the installed version");
+                ui.Click(form, "labelHoverGHSUpdate");
+                Form updates = ui.WaitForForm("FormSiteUpdates");
+                ui.WaitUntil(() => ui.Text(updates, "buttonCheckInstall") == "Update", "the check");
+                ui.Click(updates, "buttonCheckInstall");
+                Assert.StartsWith("Service 'Quatefen Hybrid Service' has been successfully updated.", ui.AnswerMessageBox(DialogResult.OK));
+                ui.Click(updates, "buttonClose");
+                ui.WaitUntil(() => ui.Text(form, "labelGHSValue") == "Version 2.4.1", "the new version on the homepage");
+            });
         }
     }
 }
