@@ -178,7 +178,7 @@ namespace RenneNo.Tests
             Assert.Equal(ServiceControllerStatus.Running, manager.fnGetStatusOfGDSS());
         }
 
-        [Fact(Skip = strNeedsIISAndMongo)]
+        [Fact]
         public void SitesHomepage_ShowsTheVersionsAndStartsStopsAndRestartsByState()
         {
             InstallBothThroughCore();

@@ -209,7 +209,7 @@ namespace RenneNo.Tests
             Assert.Equal("old", (string)Setting(Path.Combine(strBackup, "QuatefenHybridService.exe.config"), "LegacyKey").Attribute("value"));
         }
 
-        [Fact(Skip = "Needs MongoManager (MongoDB issue): FormSitesHomepage's constructor calls it outside any try.")]
+        [Fact]
         public void ServiceUpdate_FromTheHomepageShowsTheNewVersionThere()
         {
             InstallOlderGHS();

@@ -189,20 +189,6 @@ namespace RenneNo.Core.Sites
         }
 
         /// <summary>
-        /// Copies a folder's files and sub-folders into another folder, replacing files of the same name.
-        /// </summary>
-        internal static void fnCopyFolder(string strSource, string strTarget)
-        {
-            strSource = Path.GetFullPath(strSource);
-            foreach (string strFile in Directory.GetFiles(strSource, "*", SearchOption.AllDirectories))
-            {
-                string strCopy = Path.Combine(strTarget, strFile.Substring(strSource.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(strCopy)));
-                File.Copy(strFile, strCopy, true);
-            }
-        }
-
-        /// <summary>
         /// Starts or stops the endpoints' IIS sites and their application pools (pools first on start).
         /// </summary>
         private static void fnChangeEndpointsState(List<QuatefenSiteEndpoint> listEndpoints, bool bStart)

@@ -64,7 +64,7 @@ namespace RenneNo.Core.Sites
                         {
                             return null;
                         }
-                        foreach (ApplicationDetails details in fnGetApplications(site))
+                        foreach (ApplicationDetails details in fnGetApplicationDetails(site))
                         {
                             string strFolder = Environment.ExpandEnvironmentVariables(details.strPhysicalPath);
                             long lBytes = Directory.Exists(strFolder) ? Directory.GetFiles(strFolder, "*", SearchOption.AllDirectories).Sum(f => new FileInfo(f).Length) : 0;
@@ -216,7 +216,7 @@ namespace RenneNo.Core.Sites
                 {
                     using (ServerManager serverManager = new ServerManager())
                     {
-                        List<ObjectState> listStates = fnGetApplications(site).Select(a => serverManager.Sites[a.strSiteName]).Where(s => s != null).Select(s => s.State).ToList();
+                        List<ObjectState> listStates = fnGetApplicationDetails(site).Select(a => serverManager.Sites[a.strSiteName]).Where(s => s != null).Select(s => s.State).ToList();
                         if (listStates.Count == 0)
                         {
                             return null;
@@ -283,7 +283,7 @@ namespace RenneNo.Core.Sites
 
                     using (ServerManager serverManager = new ServerManager())
                     {
-                        foreach (ApplicationDetails details in fnGetApplications(site))
+                        foreach (ApplicationDetails details in fnGetApplicationDetails(site))
                         {
                             Site iisSite = serverManager.Sites[details.strSiteName];
                             ApplicationPool pool = serverManager.ApplicationPools[details.strAppPoolName];
@@ -322,7 +322,7 @@ namespace RenneNo.Core.Sites
                 lock (objSitesLock)
                 {
                     bool bEnable = !fnAreDebugLogsEnabled(site);
-                    foreach (ApplicationDetails details in fnGetApplications(site))
+                    foreach (ApplicationDetails details in fnGetApplicationDetails(site))
                     {
                         string strFolder = Environment.ExpandEnvironmentVariables(details.strPhysicalPath);
                         NewSiteManager.fnWriteAppSettings(Path.Combine(strFolder, "Web.config"), new Dictionary<string, string> { { "debug_logs", bEnable ? "true" : "false" } });
@@ -353,7 +353,7 @@ namespace RenneNo.Core.Sites
                 lock (objSitesLock)
                 {
                     XmlDocument xmlDocument = new XmlDocument();
-                    using (FileStream stream = File.OpenRead(Path.Combine(Environment.ExpandEnvironmentVariables(fnGetApplications(site).First().strPhysicalPath), "Web.config")))
+                    using (FileStream stream = File.OpenRead(Path.Combine(Environment.ExpandEnvironmentVariables(fnGetApplicationDetails(site).First().strPhysicalPath), "Web.config")))
                     {
                         xmlDocument.Load(stream);
                     }
@@ -376,7 +376,7 @@ namespace RenneNo.Core.Sites
         {
             try
             {
-                List<string> listFiles = fnGetApplications(site).Select(a => Path.Combine(Environment.ExpandEnvironmentVariables(a.strPhysicalPath), "logs"))
+                List<string> listFiles = fnGetApplicationDetails(site).Select(a => Path.Combine(Environment.ExpandEnvironmentVariables(a.strPhysicalPath), "logs"))
                     .Where(Directory.Exists).SelectMany(f => Directory.GetFiles(f, "*.log")).ToList();
                 if (listFiles.Count == 0)
                 {
@@ -402,7 +402,7 @@ namespace RenneNo.Core.Sites
             {
                 string strSiteFolder = Path.Combine(strStaging, site.strSiteName);
                 Directory.CreateDirectory(strSiteFolder);
-                foreach (ApplicationDetails details in fnGetApplications(site))
+                foreach (ApplicationDetails details in fnGetApplicationDetails(site))
                 {
                     string strLogs = Path.Combine(Environment.ExpandEnvironmentVariables(details.strPhysicalPath), "logs");
                     if (Directory.Exists(strLogs))
@@ -429,9 +429,9 @@ namespace RenneNo.Core.Sites
         /// <summary>
         /// The site's applications that are installed, Manager first.
         /// </summary>
-        private static IEnumerable<ApplicationDetails> fnGetApplications(QuatefenSite site)
+        private static IEnumerable<ApplicationDetails> fnGetApplicationDetails(QuatefenSite site)
         {
-            return new[] { site.siteManager, site.siteGWA, site.siteGWPHybrid, site.siteHybridTools, site.siteWorkspace, site.siteAdAuth }.Where(a => a != null);
+            return fnGetApplications(site).Select(a => a.Value);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace RenneNo.Core.Sites
                 {
                     using (ServerManager serverManager = new ServerManager())
                     {
-                        List<Site> listSites = fnGetApplications(site).Select(a => serverManager.Sites[a.strSiteName]).ToList();
+                        List<Site> listSites = fnGetApplicationDetails(site).Select(a => serverManager.Sites[a.strSiteName]).ToList();
                         if (listSites.Count == 0 || listSites.Contains(null))
                         {
                             return false;
@@ -464,7 +464,7 @@ namespace RenneNo.Core.Sites
         /// <summary>
         /// Copies a folder with everything in it, reading files that others still write.
         /// </summary>
-        private static void fnCopyFolder(string strSource, string strTarget)
+        internal static void fnCopyFolder(string strSource, string strTarget)
         {
             foreach (string strFile in Directory.GetFiles(strSource, "*", SearchOption.AllDirectories))
             {
