@@ -57,30 +57,19 @@ namespace RenneNo.Winforms.Util
             }
         }
 
-        /// <summary>
-        /// The control to invoke through: the control, or its form while only the form has a handle
-        /// (Mono answers InvokeRequired false for a control without one, e.g. a hidden control, and
-        /// a worker would then create its handle on the worker's thread).
-        /// </summary>
-        private Control fnGetInvoker(Control control)
-        {
-            return control.IsHandleCreated || !form.IsHandleCreated ? control : form;
-        }
-
         public void fnWriteThreadSafeTextToControl(Control controlToWriteOn, string strTextToWrite)
         {
             try
             {
-                // Each method tests InvokeRequired on the control (on its form while it has no handle,
-                // see fnGetInvoker) and invokes through the same:
+                // Each method tests InvokeRequired on the control and invokes through that control:
                 // under Mono a form started from its Load has no creator thread yet, and invoking
                 // through it would re-enter the method on the worker without end.
-                if (fnGetInvoker(controlToWriteOn).InvokeRequired)
+                if (controlToWriteOn.InvokeRequired)
                 {
                     delegateChangeText thistoWriteText = fnWriteThreadSafeTextToControl;
                     // Invoke blocks the worker until the UI thread has run the re-entered call;
                     // that call sees InvokeRequired false and takes the else branch.
-                    fnGetInvoker(controlToWriteOn).Invoke(thistoWriteText, new object[]{controlToWriteOn, strTextToWrite});
+                    controlToWriteOn.Invoke(thistoWriteText, new object[]{controlToWriteOn, strTextToWrite});
                 }
                 else
                 {
@@ -97,10 +86,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(controlToChangeVisibility).InvokeRequired)
+                if (controlToChangeVisibility.InvokeRequired)
                 {
                     delegateChangeVisibility thisToWriteVisibility = fnThreadSafeChangeVisibilityControl;
-                    fnGetInvoker(controlToChangeVisibility).Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
+                    controlToChangeVisibility.Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
                 }
                 else
                 {
@@ -117,10 +106,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(controlToChangeState).InvokeRequired)
+                if (controlToChangeState.InvokeRequired)
                 {
                     delegateChangeStateControl thisToWriteState = fnThreadSafeChangeStateControl;
-                    fnGetInvoker(controlToChangeState).Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
+                    controlToChangeState.Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
                 }
                 else
                 {
@@ -138,10 +127,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(pictureToChangeImageOf).InvokeRequired)
+                if (pictureToChangeImageOf.InvokeRequired)
                 {
                     delegateChangeImage imageHandler = fnChangeThreadSafeImage;
-                    fnGetInvoker(pictureToChangeImageOf).Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
+                    pictureToChangeImageOf.Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
                 }
                 else
                 {
@@ -163,10 +152,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(progressBarToChangeValueOf).InvokeRequired)
+                if (progressBarToChangeValueOf.InvokeRequired)
                 {
                     delegateChangeProgressBarValue progressbarValueSetter = fnIncrementThreadSafeProgressBarValue;
-                    fnGetInvoker(progressBarToChangeValueOf).Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
+                    progressBarToChangeValueOf.Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
                 }
                 else
                 {
@@ -203,10 +192,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(progressBarToChangeStyleOf).InvokeRequired)
+                if (progressBarToChangeStyleOf.InvokeRequired)
                 {
                     delegateChangeProgressBarStyle progressbarStyleHandler = fnThreadSafeProgressBarStyle;
-                    fnGetInvoker(progressBarToChangeStyleOf).Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
+                    progressBarToChangeStyleOf.Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
                 }
                 else
                 {
@@ -224,10 +213,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(controlToAlignCenter).InvokeRequired)
+                if (controlToAlignCenter.InvokeRequired)
                 {
                     delegateCenterAlignControl alignHandler = fnThreadSafeCenterAlignControl;
-                    fnGetInvoker(controlToAlignCenter).Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
+                    controlToAlignCenter.Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
                 }
                 else
                 {
@@ -247,10 +236,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(controlToChangeTagOf).InvokeRequired)
+                if (controlToChangeTagOf.InvokeRequired)
                 {
                     delegateChangeTagControl tagHandler = fnThreadSafeChangeTagControl;
-                    fnGetInvoker(controlToChangeTagOf).Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
+                    controlToChangeTagOf.Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
                 }
                 else
                 {
@@ -267,10 +256,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (fnGetInvoker(controlToChangeCursorOf).InvokeRequired)
+                if (controlToChangeCursorOf.InvokeRequired)
                 {
                     delegateChangeCursorControl cursorHandler = fnThreadSafeChangeCursorControl;
-                    fnGetInvoker(controlToChangeCursorOf).Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});
+                    controlToChangeCursorOf.Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});
                 }
                 else
                 {

@@ -74,7 +74,7 @@ namespace RenneNo.Winforms.Views
                 {
                     this.DialogResult = DialogResult.OK;
                 }
-                else if (this.DialogResult != DialogResult.OK)
+                else
                 {
                     this.DialogResult = DialogResult.Cancel;
                 }

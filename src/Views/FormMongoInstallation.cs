@@ -266,17 +266,17 @@ namespace RenneNo.Winforms.Views
 
         private void pictureHoverIISLogo_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.IISConfiguration);
+            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices);
         }
 
         private void pictureHoverIISStatus_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.IISConfiguration);
+            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices);
         }
 
         private void labelHoverConfigureIIS_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.IISConfiguration);
+            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices);
         }
 
         #endregion IIS

@@ -158,19 +158,9 @@ namespace Microsoft.Web.Administration
             {
                 Directory.CreateDirectory(folder);
             }
-            // Written beside and moved in place, so that a reader never sees half a file.
-            string temporary = ConfigPath + "." + Guid.NewGuid().ToString("N") + ".tmp";
-            using (FileStream stream = File.Create(temporary))
+            using (FileStream stream = File.Create(ConfigPath))
             {
                 document.Save(stream);
-            }
-            if (File.Exists(ConfigPath))
-            {
-                File.Replace(temporary, ConfigPath, null);
-            }
-            else
-            {
-                File.Move(temporary, ConfigPath);
             }
         }
     }

@@ -1,8 +1,6 @@
 using System;
 using System.Configuration;
 using System.IO;
-using System.Reflection;
-using RenneNo.Core.Logging;
 
 namespace RenneNo.Core.Models
 {
@@ -23,7 +21,6 @@ namespace RenneNo.Core.Models
         public bool bSkipMongo;
         public bool bEnableLogging;
         public string strRemoveSiteBackupRoot;
-        public string strUpdateBackupRoot;
         public string strApplianceFolder;
         public string strVirtualHostsFolder;
         public string strServicesFolder;
@@ -58,7 +55,6 @@ namespace RenneNo.Core.Models
             bSkipMongo = fnRead("bSkipMongo").Equals("true", StringComparison.OrdinalIgnoreCase);
             bEnableLogging = fnRead("bEnableLogging").Equals("true", StringComparison.OrdinalIgnoreCase);
             strRemoveSiteBackupRoot = fnRead("strRemoveSiteBackupRoot");
-            strUpdateBackupRoot = fnRead("strUpdateBackupRoot");
             strApplianceFolder = fnRead("strApplianceFolder");
             strVirtualHostsFolder = fnRead("strVirtualHostsFolder");
             strServicesFolder = fnRead("strServicesFolder");
@@ -93,15 +89,8 @@ namespace RenneNo.Core.Models
         /// </summary>
         public void fnChangeSkipMongoValue(bool bValue)
         {
-            try
-            {
-                fnWriteSetting("bSkipMongo", bValue ? "true" : "false");
-                bSkipMongo = bValue;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
-            }
+            fnWriteSetting("bSkipMongo", bValue ? "true" : "false");
+            bSkipMongo = bValue;
         }
 
         /// <summary>

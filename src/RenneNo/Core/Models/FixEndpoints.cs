@@ -1,10 +1,9 @@
-using KSecure;
+using System;
 
 namespace RenneNo.Core.Models
 {
     /// <summary>
-    /// The certificate and physical paths the Fix Endpoints screen applies to a site. The
-    /// certificate's password is kept encrypted.
+    /// The certificate and physical paths the Fix Endpoints screen applies to a site.
     /// </summary>
     public sealed class FixEndpoints
     {
@@ -15,11 +14,10 @@ namespace RenneNo.Core.Models
         public string strHybridToolsPath;
         public string strWorkspacePath;
         public string strAdAuthPath;
-        public string strCertificateSecuredPassword = string.Empty;
 
         public void fnSetCertificatePassword(string strPassword)
         {
-            strCertificateSecuredPassword = SymmIOS.Encrypt(strPassword, Constants.IOSEXCHANGE);
+            throw new NotImplementedException("Site checks and fixes");
         }
     }
 }

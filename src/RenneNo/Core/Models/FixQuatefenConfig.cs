@@ -1,21 +1,20 @@
+using System;
+
 namespace RenneNo.Core.Models
 {
     /// <summary>
-    /// The e-mail settings that the Fix QuatefenConfig.xml screen applies, held as the add-site
-    /// wizard holds them (passwords encrypted), so that they are written the same way.
+    /// The e-mail settings that the Fix QuatefenConfig.xml screen applies.
     /// </summary>
     public sealed class FixQuatefenConfig
     {
-        public readonly NewSiteConfiguration emailSettings = new NewSiteConfiguration();
-
         public void fnSetEmailServerType_Exchange(string strURL, string strUser, string strPassword)
         {
-            emailSettings.fnSetEmailServerType_Exchange(strURL, strUser, strPassword);
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public void fnSetEmailServerType_SMTP(string strServer, int iPort, string strLoginID, bool bIsSecured, string strMailFrom, string strMailFromDisplayName, string strPassword)
         {
-            emailSettings.fnSetEmailServerType_SMTP(strServer, iPort, strLoginID, bIsSecured, strMailFrom, strMailFromDisplayName, strPassword);
+            throw new NotImplementedException("Site checks and fixes");
         }
     }
 }

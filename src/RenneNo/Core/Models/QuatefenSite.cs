@@ -44,21 +44,7 @@ namespace RenneNo.Core.Models
         /// </summary>
         public void fnUpdateSiteVersions()
         {
-            try
-            {
-                foreach (ApplicationDetails details in new[] { siteManager, siteGWA, siteGWPHybrid, siteHybridTools, siteWorkspace, siteAdAuth })
-                {
-                    string strVersionFile = details == null ? null : System.IO.Path.Combine(System.Environment.ExpandEnvironmentVariables(details.strPhysicalPath), "version.txt");
-                    if (strVersionFile != null)
-                    {
-                        details.strVersion = System.IO.File.Exists(strVersionFile) ? System.IO.File.ReadAllText(strVersionFile).Trim() : string.Empty;
-                    }
-                }
-            }
-            catch (System.Exception ex)
-            {
-                LogHelper.fnLogException(string.Format("{0}.{1}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name), ex);
-            }
+            throw new System.NotImplementedException("Updates for sites and services");
         }
 
         public QuatefenSite GetThisQuatefenSite()

@@ -1,11 +1,10 @@
+using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace RenneNo.Core.Sites
 {
     /// <summary>
     /// What the checks of one checking session found on a site; each check fills its own part.
-    /// The lists name the endpoints (host names) or folders that failed.
     /// </summary>
     public sealed class ExistingSiteChecksResult
     {
@@ -24,76 +23,61 @@ namespace RenneNo.Core.Sites
         public WebConfigCheckResult adauth;
         public QuatefenConfigCheckResult quatefenConfigResult;
 
-        internal List<string> listMissingEndpoints = new List<string>();
-        internal List<string> listMissingPhysicalPaths = new List<string>();
-        internal List<string> listMissingBindings = new List<string>();
-        internal List<string> listMissingSni = new List<string>();
-        internal List<string> listMissingSsl = new List<string>();
-        internal List<string> listMissingAppPoolUsers = new List<string>();
-        internal List<string> listNotReachableWebsites = new List<string>();
-
         public List<string> fnGetMissingEndpoints()
         {
-            return listMissingEndpoints;
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public List<string> fnGetMissingPhysicalPaths()
         {
-            return listMissingPhysicalPaths;
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public List<string> fnGetMissingBindings()
         {
-            return listMissingBindings;
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public List<string> fnGetMissingSni()
         {
-            return listMissingSni;
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public List<string> fnGetMissingSsl()
         {
-            return listMissingSsl;
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public List<string> fnGetMissingAppPoolUsers()
         {
-            return listMissingAppPoolUsers;
+            throw new NotImplementedException("Site checks and fixes");
         }
 
         public List<string> fnGetNotReachableWebsites()
         {
-            return listNotReachableWebsites;
+            throw new NotImplementedException("Site checks and fixes");
         }
     }
 
     /// <summary>
-    /// The Web.config check of one application: each value checked, by its key, and whether it
-    /// passed ("Web.config" itself when the file cannot be read).
+    /// The Web.config check of one application.
     /// </summary>
     public sealed class WebConfigCheckResult
     {
-        public Dictionary<string, bool> dictValues = new Dictionary<string, bool>();
-
         public int fnGetCountOfFailedWebConfig()
         {
-            return dictValues.Count(v => !v.Value);
+            throw new NotImplementedException("Site checks and fixes");
         }
     }
 
     /// <summary>
-    /// The QuatefenConfig.xml check of a site: the file can be read, and the e-mail settings of its
-    /// server type are complete.
+    /// The QuatefenConfig.xml check of a site.
     /// </summary>
     public sealed class QuatefenConfigCheckResult
     {
-        public bool bFileReadable;
-        public bool bEmailSettingsComplete;
-
         public bool fnConsolidatedResult()
         {
-            return bFileReadable && bEmailSettingsComplete;
+            throw new NotImplementedException("Site checks and fixes");
         }
     }
 }
