@@ -57,19 +57,30 @@ namespace RenneNo.Winforms.Util
             }
         }
 
+        /// <summary>
+        /// The control to invoke through: the control, or its form while only the form has a handle
+        /// (Mono answers InvokeRequired false for a control without one, e.g. a hidden control, and
+        /// a worker would then create its handle on the worker's thread).
+        /// </summary>
+        private Control fnGetInvoker(Control control)
+        {
+            return control.IsHandleCreated || !form.IsHandleCreated ? control : form;
+        }
+
         public void fnWriteThreadSafeTextToControl(Control controlToWriteOn, string strTextToWrite)
         {
             try
             {
-                // Each method tests InvokeRequired on the control and invokes through that control:
+                // Each method tests InvokeRequired on the control (on its form while it has no handle,
+                // see fnGetInvoker) and invokes through the same:
                 // under Mono a form started from its Load has no creator thread yet, and invoking
                 // through it would re-enter the method on the worker without end.
-                if (controlToWriteOn.InvokeRequired)
+                if (fnGetInvoker(controlToWriteOn).InvokeRequired)
                 {
                     delegateChangeText thistoWriteText = fnWriteThreadSafeTextToControl;
                     // Invoke blocks the worker until the UI thread has run the re-entered call;
                     // that call sees InvokeRequired false and takes the else branch.
-                    controlToWriteOn.Invoke(thistoWriteText, new object[]{controlToWriteOn, strTextToWrite});
+                    fnGetInvoker(controlToWriteOn).Invoke(thistoWriteText, new object[]{controlToWriteOn, strTextToWrite});
                 }
                 else
                 {
@@ -86,10 +97,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeVisibility.InvokeRequired)
+                if (fnGetInvoker(controlToChangeVisibility).InvokeRequired)
                 {
                     delegateChangeVisibility thisToWriteVisibility = fnThreadSafeChangeVisibilityControl;
-                    controlToChangeVisibility.Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
+                    fnGetInvoker(controlToChangeVisibility).Invoke(thisToWriteVisibility, new object[]{controlToChangeVisibility, bVisibility});
                 }
                 else
                 {
@@ -106,10 +117,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeState.InvokeRequired)
+                if (fnGetInvoker(controlToChangeState).InvokeRequired)
                 {
                     delegateChangeStateControl thisToWriteState = fnThreadSafeChangeStateControl;
-                    controlToChangeState.Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
+                    fnGetInvoker(controlToChangeState).Invoke(thisToWriteState, new object[]{controlToChangeState, bState});
                 }
                 else
                 {
@@ -127,10 +138,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (pictureToChangeImageOf.InvokeRequired)
+                if (fnGetInvoker(pictureToChangeImageOf).InvokeRequired)
                 {
                     delegateChangeImage imageHandler = fnChangeThreadSafeImage;
-                    pictureToChangeImageOf.Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
+                    fnGetInvoker(pictureToChangeImageOf).Invoke(imageHandler, new object[]{pictureToChangeImageOf, imageToChangeTo});
                 }
                 else
                 {
@@ -152,10 +163,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (progressBarToChangeValueOf.InvokeRequired)
+                if (fnGetInvoker(progressBarToChangeValueOf).InvokeRequired)
                 {
                     delegateChangeProgressBarValue progressbarValueSetter = fnIncrementThreadSafeProgressBarValue;
-                    progressBarToChangeValueOf.Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
+                    fnGetInvoker(progressBarToChangeValueOf).Invoke(progressbarValueSetter, new object[]{progressBarToChangeValueOf, iValue});
                 }
                 else
                 {
@@ -192,10 +203,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (progressBarToChangeStyleOf.InvokeRequired)
+                if (fnGetInvoker(progressBarToChangeStyleOf).InvokeRequired)
                 {
                     delegateChangeProgressBarStyle progressbarStyleHandler = fnThreadSafeProgressBarStyle;
-                    progressBarToChangeStyleOf.Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
+                    fnGetInvoker(progressBarToChangeStyleOf).Invoke(progressbarStyleHandler, new object[]{progressBarToChangeStyleOf, style});
                 }
                 else
                 {
@@ -213,10 +224,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToAlignCenter.InvokeRequired)
+                if (fnGetInvoker(controlToAlignCenter).InvokeRequired)
                 {
                     delegateCenterAlignControl alignHandler = fnThreadSafeCenterAlignControl;
-                    controlToAlignCenter.Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
+                    fnGetInvoker(controlToAlignCenter).Invoke(alignHandler, new object[]{controlToAlignCenter, controlParent});
                 }
                 else
                 {
@@ -236,10 +247,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeTagOf.InvokeRequired)
+                if (fnGetInvoker(controlToChangeTagOf).InvokeRequired)
                 {
                     delegateChangeTagControl tagHandler = fnThreadSafeChangeTagControl;
-                    controlToChangeTagOf.Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
+                    fnGetInvoker(controlToChangeTagOf).Invoke(tagHandler, new object[]{controlToChangeTagOf, objTag});
                 }
                 else
                 {
@@ -256,10 +267,10 @@ namespace RenneNo.Winforms.Util
         {
             try
             {
-                if (controlToChangeCursorOf.InvokeRequired)
+                if (fnGetInvoker(controlToChangeCursorOf).InvokeRequired)
                 {
                     delegateChangeCursorControl cursorHandler = fnThreadSafeChangeCursorControl;
-                    controlToChangeCursorOf.Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});
+                    fnGetInvoker(controlToChangeCursorOf).Invoke(cursorHandler, new object[]{controlToChangeCursorOf, cursorToChangeTo});
                 }
                 else
                 {

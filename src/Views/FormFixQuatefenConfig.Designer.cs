@@ -502,7 +502,6 @@ namespace RenneNo.Winforms.Views
             // buttonCheck
             // 
             this.buttonCheck.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonCheck.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonCheck.Enabled = false;
             this.buttonCheck.Location = new System.Drawing.Point(483, 6);
             this.buttonCheck.Name = "buttonCheck";

@@ -396,7 +396,7 @@ namespace RenneNo.Winforms.Views
             try
             {
                 labelTitle.Text = site.strSiteName + "  -  " + site.strDomainName;
-                string QuatefenConfigFile = $@"C:\appliancefolder\{ site.strSiteName}\appliance\QuatefenConfig.xml";
+                string QuatefenConfigFile = Path.GetFullPath(Path.Combine(applicationConfiguration.strApplianceFolder, site.strSiteName, "appliance", "QuatefenConfig.xml"));
                 if (File.Exists(QuatefenConfigFile))
                 {
                     XmlDocument QuatefenConfigFileXML = new XmlDocument();

@@ -294,7 +294,7 @@ namespace RenneNo.Winforms.Views
                             if (existingSitesManager.fnFixWebConfig(site, fixWebConfig))
                             {
                                 MessageBox.Show(string.Format("Successfully saved new settings. Once you close this window, the corresponding tests will be automatically reperformed."), "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                DialogResult = DialogResult.None;
+                                DialogResult = DialogResult.OK;
                             }
                             else
                             {
@@ -367,7 +367,7 @@ namespace RenneNo.Winforms.Views
                     groupBoxMongoDB.Enabled = false;
                 }
 
-                string strWebConfigPath = string.Format(@"C:\inetpub\VirtualHosts\{0}\quatefen_manager\Web.config", site.strSiteName);
+                string strWebConfigPath = Path.GetFullPath(Path.Combine(applicationConfiguration.strVirtualHostsFolder, site.strSiteName, "quatefen_manager", "Web.config"));
                 string nodeText = string.Empty;
                 if (File.Exists(strWebConfigPath))
                 {

@@ -74,7 +74,7 @@ namespace RenneNo.Winforms.Views
                 {
                     this.DialogResult = DialogResult.OK;
                 }
-                else
+                else if (this.DialogResult != DialogResult.OK)
                 {
                     this.DialogResult = DialogResult.Cancel;
                 }

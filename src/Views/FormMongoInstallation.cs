@@ -266,17 +266,17 @@ namespace RenneNo.Winforms.Views
 
         private void pictureHoverIISLogo_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.IISConfiguration);
         }
 
         private void pictureHoverIISStatus_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.IISConfiguration);
         }
 
         private void labelHoverConfigureIIS_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.IISConfiguration);
         }
 
         #endregion IIS

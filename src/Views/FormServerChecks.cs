@@ -588,6 +588,11 @@ namespace RenneNo.Winforms.Views
                     {
                         mongoManager.fnDownloadMongoRemote(DownloadProgressChanged_Mongo, DownloadCompleted_Mongo);
                     }
+                    else
+                    {
+                        crossThreadOperator.fnIncrementThreadSafeProgressBarValue(progressStatus, iDivision);
+                        bwInstallMongo.RunWorkerAsync();
+                    }
                 }
             }
             catch (Exception ex)

@@ -244,9 +244,8 @@ namespace RenneNo.Winforms.Views
                     strUrl = $"{strUrl}hybridtools.asmx";
                 }
 
-                // On .NET Framework, Process.Start with a URL goes through the shell and opens the
-                // default browser.
-                Process.Start(strUrl);
+                // cmd's start opens the default browser, as the logo does (Mono's Process.Start cannot open a URL).
+                LorraRixUtil.fnRunProcess("cmd", $"/c start {strUrl}", @".\");
             }
             catch (Exception ex)
             {

@@ -158,9 +158,19 @@ namespace Microsoft.Web.Administration
             {
                 Directory.CreateDirectory(folder);
             }
-            using (FileStream stream = File.Create(ConfigPath))
+            // Written beside and moved in place, so that a reader never sees half a file.
+            string temporary = ConfigPath + "." + Guid.NewGuid().ToString("N") + ".tmp";
+            using (FileStream stream = File.Create(temporary))
             {
                 document.Save(stream);
+            }
+            if (File.Exists(ConfigPath))
+            {
+                File.Replace(temporary, ConfigPath, null);
+            }
+            else
+            {
+                File.Move(temporary, ConfigPath);
             }
         }
     }

@@ -206,7 +206,7 @@ namespace RenneNo.Tests
             }));
         }
 
-        [Fact(Skip = "Runs once MongoManager.fnGetNameOfMongoService (issue MongoDB) is done: FormSitesHomepage's constructor calls it outside any try.")]
+        [Fact]
         public void ServerChecksNext_OpensTheSitesHomepageWhichShowsTheServerAndIISVersionAndStartsStopsAndRestartsIIS()
         {
             EnableFeatures(arrIISFeatures);

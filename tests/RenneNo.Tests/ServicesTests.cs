@@ -22,7 +22,6 @@ namespace RenneNo.Tests
     /// </summary>
     public class ServicesTests : TestBase
     {
-        private const string strNeedsSites = "Needs ExistingSitesManager.fnGetAllQuatefenSites (Sites homepage issue): FormServicesInstallation_Shown fills its install queue after that call.";
         private const string strNeedsIISAndMongo = "Needs IISManager (Appliance checks and IIS) and MongoManager (MongoDB): the homepage calls them before the services' rows.";
 
         private readonly WindowsServicesManager manager = WindowsServicesManager.GetInstance();
@@ -66,7 +65,7 @@ namespace RenneNo.Tests
             Assert.True(manager.fnUnzipGDSS() && manager.fnMoveGDSS() && manager.fnInstallGDSS() && manager.fnVerifyGDSS());
         }
 
-        [Fact(Skip = strNeedsSites)]
+        [Fact]
         public void ServicesScreen_InstallsBothMissingServicesThenOffersNext()
         {
             Ui.RunForm(() => new FormServicesInstallation(), ui =>
@@ -83,7 +82,7 @@ namespace RenneNo.Tests
             Assert.True(manager.isGDSSInstalled());
         }
 
-        [Fact(Skip = strNeedsSites)]
+        [Fact]
         public void ServicesScreen_APackageTheServerLacksOffersInstallAgain()
         {
             string strPackages = Path.Combine(strRunFolder, "packages-without-gdss");
@@ -179,7 +178,7 @@ namespace RenneNo.Tests
             Assert.Equal(ServiceControllerStatus.Running, manager.fnGetStatusOfGDSS());
         }
 
-        [Fact(Skip = strNeedsIISAndMongo)]
+        [Fact]
         public void SitesHomepage_ShowsTheVersionsAndStartsStopsAndRestartsByState()
         {
             InstallBothThroughCore();

@@ -39,6 +39,23 @@ namespace RenneNo.Tests
             vendorServer.Start();
         }
 
+        /// <summary>
+        /// Serves a copy of the vendor's packages, changed by the caller, in place of the packages.
+        /// </summary>
+        protected void ServeChangedPackages(Action<string> change)
+        {
+            string strSource = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages"), strCopy = Path.Combine(strRunFolder, "changed-packages");
+            foreach (string strFile in Directory.GetFiles(strSource, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(strCopy + strFile.Substring(strSource.Length)));
+                File.Copy(strFile, strCopy + strFile.Substring(strSource.Length), true);
+            }
+            change(strCopy);
+            StopVendorServer();
+            vendorServer = new VendorServer.Server(iVendorPort, strCopy, Path.Combine(strRunFolder, "vendor-data"));
+            vendorServer.Start();
+        }
+
         protected void StopVendorServer()
         {
             if (vendorServer != null)
@@ -56,6 +73,29 @@ namespace RenneNo.Tests
             string strFile = Path.Combine(strRunFolder, "C:/ProgramData/QuatefenApplianceManagementTool/logs", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
             NLog.LogManager.Flush();
             return File.Exists(strFile) ? File.ReadAllText(strFile) : string.Empty;
+        }
+
+        /// <summary>
+        /// A new self-signed certificate with its private key in a .pfx file in the run folder, made
+        /// with openssl in a PKCS#12 encryption that both Windows and Mono read.
+        /// </summary>
+        protected string MakePfx(string strCommonName, string strPassword)
+        {
+            string strBase = Path.Combine(strRunFolder, strCommonName);
+            foreach (string strArguments in new[]
+            {
+                string.Format("req -x509 -newkey rsa:2048 -nodes -days 30 -subj \"/CN={0}\" -keyout \"{1}.key\" -out \"{1}.crt\"", strCommonName, strBase),
+                string.Format("pkcs12 -export -in \"{0}.crt\" -inkey \"{0}.key\" -out \"{0}.pfx\" -passout \"pass:{1}\" -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg SHA1", strBase, strPassword)
+            })
+            {
+                using (System.Diagnostics.Process openssl = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", strArguments) { UseShellExecute = false, RedirectStandardError = true }))
+                {
+                    string strError = openssl.StandardError.ReadToEnd();
+                    openssl.WaitForExit();
+                    Assert.True(openssl.ExitCode == 0, "openssl " + strArguments + ": " + strError);
+                }
+            }
+            return strBase + ".pfx";
         }
 
         protected static RegistryKey Machine(string strKey)

@@ -19,6 +19,10 @@ namespace RenneNo.Tests
         public static void Run(Action entry, Action<Ui> script)
         {
             Exception failure = null;
+            // Reaches the loop when no form is left to do it.
+            Control loop = new Control();
+            loop.CreateControl();
+            ManualResetEvent ended = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
                 try
@@ -32,12 +36,18 @@ namespace RenneNo.Tests
                 finally
                 {
                     fnExitApplication();
+                    for (int i = 0; i < 10 && !ended.WaitOne(1000); i++)
+                    {
+                        loop.BeginInvoke(new Action(Application.Exit));
+                    }
                 }
             });
             thread.IsBackground = true;
             thread.Start();
             entry();
+            ended.Set();
             thread.Join(timeout);
+            loop.Dispose();
             if (failure != null)
             {
                 throw new Exception("UI script failed: " + failure.Message, failure);
@@ -45,11 +55,18 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// Runs one form as the program's main form.
+        /// Runs one form in the program's message loop. The loop has no main form: Mono posts the
+        /// quit of a loop with a main form to that form's window, and a wizard step closing while
+        /// its next step's dialog unwinds can lose it; a loop without one is quit through a window
+        /// that lasts.
         /// </summary>
         public static void RunForm(Func<Form> create, Action<Ui> script)
         {
-            Run(() => Application.Run(create()), script);
+            Run(() =>
+            {
+                create().Show();
+                Application.Run(new ApplicationContext());
+            }, script);
         }
 
         public static Form[] OpenForms()
@@ -136,7 +153,26 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// Raises a form's Activated, which a window manager causes when the form gets the focus; Xvfb runs none.
+        /// Raises Leave on a control, as moving the focus away from it does.
+        /// </summary>
+        public void Leave(Form form, string strName)
+        {
+            Control control = Find(form, strName);
+            Do(form, () => typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+        }
+
+        /// <summary>
+        /// Clicks the (first) link of a LinkLabel without waiting for what it does.
+        /// </summary>
+        public void ClickLink(Form form, string strName)
+        {
+            LinkLabel label = (LinkLabel)Find(form, strName);
+            Do(form, () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) }));
+        }
+
+        /// <summary>
+        /// Raises Activated on a form, as the window manager does when the form becomes the active window
+        /// (Xvfb has none).
         /// </summary>
         public void Activate(Form form)
         {
@@ -161,6 +197,27 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
+        /// Types into a text box as a person does, without waiting for what it does: focus enters
+        /// the box, the text is put in, a key goes up and focus leaves.
+        /// </summary>
+        public void Type(Form form, string strName, string strText)
+        {
+            Control control = Find(form, strName);
+            Do(form, () =>
+            {
+                fnRaise(control, "OnEnter", EventArgs.Empty);
+                control.Text = strText;
+                fnRaise(control, "OnKeyUp", new KeyEventArgs(Keys.End));
+                fnRaise(control, "OnLeave", EventArgs.Empty);
+            });
+        }
+
+        private static void fnRaise(Control control, string strMethod, EventArgs e)
+        {
+            typeof(Control).GetMethod(strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
         /// Waits for a message box, answers it and returns its text.
         /// </summary>
         public string AnswerMessageBox(DialogResult result)
@@ -175,6 +232,30 @@ namespace RenneNo.Tests
 
         public static void fnExitApplication()
         {
+            // Mono's main loop never sees the quit of an Application.Exit made while a modal form
+            // runs, so the modal forms are closed first, from the top, each until its ShowDialog
+            // has returned.
+            Form modal;
+            while ((modal = OpenForms().LastOrDefault(f => f.IsHandleCreated && f.Modal)) != null)
+            {
+                try
+                {
+                    modal.Invoke(new Action(modal.Close));
+                }
+                catch (Exception)
+                {
+                    break;
+                }
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (modal.Modal && DateTime.Now < end)
+                {
+                    Thread.Sleep(20);
+                }
+                if (modal.Modal)
+                {
+                    break;
+                }
+            }
             Form form = OpenForms().FirstOrDefault(f => f.IsHandleCreated);
             if (form != null)
             {

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Security.Cryptography.X509Certificates;
 using System.Linq;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.ServiceProcess;
 using System.Threading;
 using Microsoft.Win32;
@@ -193,9 +194,39 @@ namespace RenneNo.Core.Appliance
             }
         }
 
+        /// <summary>
+        /// The certificates IIS can bind: those with a private key in the machine's Personal (My)
+        /// and Web Hosting stores, as asked. A store that does not exist holds none.
+        /// </summary>
         public List<X509Certificate2> fnGetCertificatesInstalledInIIS(bool bIncludeMyStore, bool bIncludeWebHostingStore)
         {
-            throw new NotImplementedException("Add-site wizard: names, certificate, e-mail, confirm");
+            try
+            {
+                List<X509Certificate2> listCertificates = new List<X509Certificate2>();
+                foreach (string strStore in new[] { bIncludeMyStore ? "My" : null, bIncludeWebHostingStore ? "WebHosting" : null }.Where(s => s != null))
+                {
+                    X509Store store = new X509Store(strStore, StoreLocation.LocalMachine);
+                    try
+                    {
+                        store.Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
+                        listCertificates.AddRange(store.Certificates.Cast<X509Certificate2>().Where(c => c.HasPrivateKey));
+                    }
+                    catch (CryptographicException ex)
+                    {
+                        LogHelper.fnLogInfo(string.Format("Certificate store '{0}' of the machine not read: {1}", strStore, ex.Message));
+                    }
+                    finally
+                    {
+                        store.Close();
+                    }
+                }
+                return listCertificates;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return null;
+            }
         }
     }
 }

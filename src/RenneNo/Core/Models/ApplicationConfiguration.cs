@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Reflection;
+using RenneNo.Core.Logging;
 
 namespace RenneNo.Core.Models
 {
@@ -21,6 +23,7 @@ namespace RenneNo.Core.Models
         public bool bSkipMongo;
         public bool bEnableLogging;
         public string strRemoveSiteBackupRoot;
+        public string strUpdateBackupRoot;
         public string strApplianceFolder;
         public string strVirtualHostsFolder;
         public string strServicesFolder;
@@ -55,6 +58,7 @@ namespace RenneNo.Core.Models
             bSkipMongo = fnRead("bSkipMongo").Equals("true", StringComparison.OrdinalIgnoreCase);
             bEnableLogging = fnRead("bEnableLogging").Equals("true", StringComparison.OrdinalIgnoreCase);
             strRemoveSiteBackupRoot = fnRead("strRemoveSiteBackupRoot");
+            strUpdateBackupRoot = fnRead("strUpdateBackupRoot");
             strApplianceFolder = fnRead("strApplianceFolder");
             strVirtualHostsFolder = fnRead("strVirtualHostsFolder");
             strServicesFolder = fnRead("strServicesFolder");
@@ -89,8 +93,15 @@ namespace RenneNo.Core.Models
         /// </summary>
         public void fnChangeSkipMongoValue(bool bValue)
         {
-            fnWriteSetting("bSkipMongo", bValue ? "true" : "false");
-            bSkipMongo = bValue;
+            try
+            {
+                fnWriteSetting("bSkipMongo", bValue ? "true" : "false");
+                bSkipMongo = bValue;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+            }
         }
 
         /// <summary>

@@ -1,9 +1,10 @@
-using System;
+using KSecure;
 
 namespace RenneNo.Core.Models
 {
     /// <summary>
-    /// The certificate and physical paths the Fix Endpoints screen applies to a site.
+    /// The certificate and physical paths the Fix Endpoints screen applies to a site. The
+    /// certificate's password is kept encrypted.
     /// </summary>
     public sealed class FixEndpoints
     {
@@ -14,10 +15,11 @@ namespace RenneNo.Core.Models
         public string strHybridToolsPath;
         public string strWorkspacePath;
         public string strAdAuthPath;
+        public string strCertificateSecuredPassword = string.Empty;
 
         public void fnSetCertificatePassword(string strPassword)
         {
-            throw new NotImplementedException("Site checks and fixes");
+            strCertificateSecuredPassword = SymmIOS.Encrypt(strPassword, Constants.IOSEXCHANGE);
         }
     }
 }

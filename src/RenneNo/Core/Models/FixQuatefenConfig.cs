@@ -1,20 +1,21 @@
-using System;
-
 namespace RenneNo.Core.Models
 {
     /// <summary>
-    /// The e-mail settings that the Fix QuatefenConfig.xml screen applies.
+    /// The e-mail settings that the Fix QuatefenConfig.xml screen applies, held as the add-site
+    /// wizard holds them (passwords encrypted), so that they are written the same way.
     /// </summary>
     public sealed class FixQuatefenConfig
     {
+        public readonly NewSiteConfiguration emailSettings = new NewSiteConfiguration();
+
         public void fnSetEmailServerType_Exchange(string strURL, string strUser, string strPassword)
         {
-            throw new NotImplementedException("Site checks and fixes");
+            emailSettings.fnSetEmailServerType_Exchange(strURL, strUser, strPassword);
         }
 
         public void fnSetEmailServerType_SMTP(string strServer, int iPort, string strLoginID, bool bIsSecured, string strMailFrom, string strMailFromDisplayName, string strPassword)
         {
-            throw new NotImplementedException("Site checks and fixes");
+            emailSettings.fnSetEmailServerType_SMTP(strServer, iPort, strLoginID, bIsSecured, strMailFrom, strMailFromDisplayName, strPassword);
         }
     }
 }

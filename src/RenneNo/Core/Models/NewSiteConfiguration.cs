@@ -85,7 +85,7 @@ namespace RenneNo.Core.Models
             this.strCertificateSecuredPassword = SymmIOS.Encrypt(strPassword, Constants.IOSEXCHANGE);
             try
             {
-                this.certificate = new X509Certificate2(strCertificateFile, strPassword, X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
+                this.certificate = new X509Certificate2(strCertificateFile, strPassword, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.Exportable | X509KeyStorageFlags.PersistKeySet);
             }
             catch (Exception ex)
             {

@@ -44,7 +44,21 @@ namespace RenneNo.Core.Models
         /// </summary>
         public void fnUpdateSiteVersions()
         {
-            throw new System.NotImplementedException("Updates for sites and services");
+            try
+            {
+                foreach (ApplicationDetails details in new[] { siteManager, siteGWA, siteGWPHybrid, siteHybridTools, siteWorkspace, siteAdAuth })
+                {
+                    string strVersionFile = details == null ? null : System.IO.Path.Combine(System.Environment.ExpandEnvironmentVariables(details.strPhysicalPath), "version.txt");
+                    if (strVersionFile != null)
+                    {
+                        details.strVersion = System.IO.File.Exists(strVersionFile) ? System.IO.File.ReadAllText(strVersionFile).Trim() : string.Empty;
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, System.Reflection.MethodBase.GetCurrentMethod().Name), ex);
+            }
         }
 
         public QuatefenSite GetThisQuatefenSite()

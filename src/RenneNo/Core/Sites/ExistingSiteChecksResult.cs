@@ -1,10 +1,11 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace RenneNo.Core.Sites
 {
     /// <summary>
     /// What the checks of one checking session found on a site; each check fills its own part.
+    /// The lists name the endpoints (host names) or folders that failed.
     /// </summary>
     public sealed class ExistingSiteChecksResult
     {
@@ -23,61 +24,76 @@ namespace RenneNo.Core.Sites
         public WebConfigCheckResult adauth;
         public QuatefenConfigCheckResult quatefenConfigResult;
 
+        internal List<string> listMissingEndpoints = new List<string>();
+        internal List<string> listMissingPhysicalPaths = new List<string>();
+        internal List<string> listMissingBindings = new List<string>();
+        internal List<string> listMissingSni = new List<string>();
+        internal List<string> listMissingSsl = new List<string>();
+        internal List<string> listMissingAppPoolUsers = new List<string>();
+        internal List<string> listNotReachableWebsites = new List<string>();
+
         public List<string> fnGetMissingEndpoints()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listMissingEndpoints;
         }
 
         public List<string> fnGetMissingPhysicalPaths()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listMissingPhysicalPaths;
         }
 
         public List<string> fnGetMissingBindings()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listMissingBindings;
         }
 
         public List<string> fnGetMissingSni()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listMissingSni;
         }
 
         public List<string> fnGetMissingSsl()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listMissingSsl;
         }
 
         public List<string> fnGetMissingAppPoolUsers()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listMissingAppPoolUsers;
         }
 
         public List<string> fnGetNotReachableWebsites()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return listNotReachableWebsites;
         }
     }
 
     /// <summary>
-    /// The Web.config check of one application.
+    /// The Web.config check of one application: each value checked, by its key, and whether it
+    /// passed ("Web.config" itself when the file cannot be read).
     /// </summary>
     public sealed class WebConfigCheckResult
     {
+        public Dictionary<string, bool> dictValues = new Dictionary<string, bool>();
+
         public int fnGetCountOfFailedWebConfig()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return dictValues.Count(v => !v.Value);
         }
     }
 
     /// <summary>
-    /// The QuatefenConfig.xml check of a site.
+    /// The QuatefenConfig.xml check of a site: the file can be read, and the e-mail settings of its
+    /// server type are complete.
     /// </summary>
     public sealed class QuatefenConfigCheckResult
     {
+        public bool bFileReadable;
+        public bool bEmailSettingsComplete;
+
         public bool fnConsolidatedResult()
         {
-            throw new NotImplementedException("Site checks and fixes");
+            return bFileReadable && bEmailSettingsComplete;
         }
     }
 }

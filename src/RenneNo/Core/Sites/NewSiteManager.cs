@@ -33,14 +33,68 @@ namespace RenneNo.Core.Sites
             return instance.Value;
         }
 
+        /// <summary>
+        /// True when the configuration's certificate file opens with its password and holds the
+        /// private key the HTTPS bindings need; otherwise false with the reason.
+        /// </summary>
         public bool isCertificateValid(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            throw new NotImplementedException("Add-site wizard: names, certificate, e-mail, confirm");
+            strMessage = string.Empty;
+            string strFile = newSiteConfiguration.fnGetCertificateFile();
+            try
+            {
+                using (X509Certificate2 certificate = new X509Certificate2(strFile, newSiteConfiguration.fnGetCertificatePassword()))
+                {
+                    if (!certificate.HasPrivateKey)
+                    {
+                        strMessage = string.Format("The certificate file '{0}' holds no private key.", strFile);
+                    }
+                }
+                return string.IsNullOrEmpty(strMessage);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                strMessage = string.Format("The certificate file '{0}' could not be opened with the password given. {1}", strFile, ex.Message);
+                return false;
+            }
         }
 
+        /// <summary>
+        /// Whether the PFX file opens with the password (encrypted with SymmIOS) and holds a
+        /// certificate with its private key that has not expired: false with the reason when not.
+        /// True with a message when the certificate is not for the site's domain, which the caller
+        /// takes as not valid for the site.
+        /// </summary>
         public bool isCertificateValid(string strSiteName, string strDomainName, string strCertificatePath, string strSecuredPassword, out string strMessage)
         {
-            throw new NotImplementedException("Site checks and fixes");
+            strMessage = string.Empty;
+            try
+            {
+                string strPassword;
+                if (!SymmIOS.Decrypt(strSecuredPassword, Constants.IOSEXCHANGE, out strPassword))
+                {
+                    strMessage = "The certificate's password cannot be read.";
+                    return false;
+                }
+                X509Certificate2 certificate = new X509Certificate2(strCertificatePath, strPassword);
+                if (!certificate.HasPrivateKey || certificate.NotAfter < DateTime.Now)
+                {
+                    strMessage = string.Format("The certificate '{0}' {1}.", Path.GetFileName(strCertificatePath), certificate.HasPrivateKey ? "has expired" : "has no private key");
+                    return false;
+                }
+                if (!certificate.GetNameInfo(X509NameType.DnsName, false).Trim().ToLower().Contains((strDomainName ?? string.Empty).ToLower()))
+                {
+                    strMessage = string.Format("The certificate '{0}' is not for the domain '{1}' of the site '{2}'.", Path.GetFileName(strCertificatePath), strDomainName, strSiteName);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                strMessage = string.Format("The certificate cannot be opened with this password. {0}", ex.Message);
+                return false;
+            }
         }
 
         /// <summary>
@@ -109,17 +163,22 @@ namespace RenneNo.Core.Sites
         /// </summary>
         public bool fnDownloadBinariesRemote(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            return fnRunStep(out strMessage, "Unable to download the binaries of the site.", () =>
+            return fnRunStep(out strMessage, "Unable to download the binaries of the site.", () => fnDownloadPackages(newSiteConfiguration.strSiteName, fnGetPackages(newSiteConfiguration)));
+        }
+
+        /// <summary>
+        /// Downloads packages (folders of the site's release) zipped into the site's downloads folder.
+        /// </summary>
+        internal static void fnDownloadPackages(string strSiteName, IEnumerable<string> packages)
+        {
+            Directory.CreateDirectory(fnGetDownloadFolder(strSiteName));
+            using (WebClient webClient = new WebClient())
             {
-                Directory.CreateDirectory(fnGetDownloadFolder(newSiteConfiguration.strSiteName));
-                using (WebClient webClient = new WebClient())
+                foreach (string strPackage in packages)
                 {
-                    foreach (string strPackage in fnGetPackages(newSiteConfiguration))
-                    {
-                        webClient.DownloadFile(SiteVersions.fnGetReleaseUrl(newSiteConfiguration.strSiteName) + strPackage + ".zip", Path.Combine(fnGetDownloadFolder(newSiteConfiguration.strSiteName), strPackage + ".zip"));
-                    }
+                    webClient.DownloadFile(SiteVersions.fnGetReleaseUrl(strSiteName) + strPackage + ".zip", Path.Combine(fnGetDownloadFolder(strSiteName), strPackage + ".zip"));
                 }
-            });
+            }
         }
 
         /// <summary>
@@ -127,22 +186,27 @@ namespace RenneNo.Core.Sites
         /// </summary>
         public bool fnUnzipLocalBinaries(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
-            return fnRunStep(out strMessage, "Unable to unzip the binaries of the site.", () =>
+            return fnRunStep(out strMessage, "Unable to unzip the binaries of the site.", () => fnUnzipPackages(newSiteConfiguration.strSiteName, fnGetPackages(newSiteConfiguration)));
+        }
+
+        /// <summary>
+        /// Unzips each downloaded package of the site beside its zip; each zip holds its folder.
+        /// </summary>
+        internal static void fnUnzipPackages(string strSiteName, IEnumerable<string> packages)
+        {
+            string strFolder = fnGetDownloadFolder(strSiteName);
+            foreach (string strPackage in packages)
             {
-                string strFolder = fnGetDownloadFolder(newSiteConfiguration.strSiteName);
-                foreach (string strPackage in fnGetPackages(newSiteConfiguration))
+                if (Directory.Exists(Path.Combine(strFolder, strPackage)))
                 {
-                    if (Directory.Exists(Path.Combine(strFolder, strPackage)))
-                    {
-                        Directory.Delete(Path.Combine(strFolder, strPackage), true);
-                    }
-                    ZipFile.ExtractToDirectory(Path.Combine(strFolder, strPackage + ".zip"), strFolder);
-                    if (!Directory.Exists(Path.Combine(strFolder, strPackage)))
-                    {
-                        throw new InvalidDataException(string.Format("'{0}.zip' does not hold the folder '{0}'.", strPackage));
-                    }
+                    Directory.Delete(Path.Combine(strFolder, strPackage), true);
                 }
-            });
+                ZipFile.ExtractToDirectory(Path.Combine(strFolder, strPackage + ".zip"), strFolder);
+                if (!Directory.Exists(Path.Combine(strFolder, strPackage)))
+                {
+                    throw new InvalidDataException(string.Format("'{0}.zip' does not hold the folder '{0}'.", strPackage));
+                }
+            }
         }
 
         /// <summary>
@@ -172,10 +236,7 @@ namespace RenneNo.Core.Sites
                 {
                     foreach (KeyValuePair<string, string> endpoint in fnGetEndpoints(newSiteConfiguration))
                     {
-                        ApplicationPool pool = serverManager.ApplicationPools.Add(endpoint.Value);
-                        pool.ManagedRuntimeVersion = "v4.0";
-                        pool.ManagedPipelineMode = ManagedPipelineMode.Integrated;
-                        pool.ProcessModel.IdentityType = ProcessModelIdentityType.ApplicationPoolIdentity;
+                        ApplicationPool pool = fnAddAppPool(serverManager, endpoint.Value);
 
                         Site site = serverManager.Sites.Add(endpoint.Value, "https", string.Format("*:{0}:{1}", newSiteConfiguration.iPort, endpoint.Value), fnGetApplicationFolder(newSiteConfiguration.strSiteName, endpoint.Key));
                         site.Applications["/"].ApplicationPoolName = pool.Name;
@@ -206,28 +267,7 @@ namespace RenneNo.Core.Sites
                     File.Copy(strFile, Path.Combine(strTarget, Path.GetFileName(strFile)), true);
                 }
 
-                Dictionary<string, string> dictTags = new Dictionary<string, string>
-                {
-                    { "emailservertype", newSiteConfiguration.iEmailServerType.ToString() },
-                    { "exchange_url", newSiteConfiguration.strExchangeURL },
-                    { "exchange_user", newSiteConfiguration.strExchangeUser },
-                    { "exchange_secured_password", newSiteConfiguration.strExchangeSecuredPassword },
-                    { "smtpserver", newSiteConfiguration.strSMTPServer },
-                    { "smtpport", newSiteConfiguration.iSMTPPort > 0 ? newSiteConfiguration.iSMTPPort.ToString() : string.Empty },
-                    { "smtploginid", newSiteConfiguration.strSMTPLoginID },
-                    { "smtp_secured_password", newSiteConfiguration.strSMTPSecuredPassword },
-                    { "smtpissecured", newSiteConfiguration.bSMTPIsSecured ? "true" : "false" },
-                    { "smtp_mail_from", newSiteConfiguration.strSMTPMailFrom },
-                    { "smtp_mail_from_displayName", newSiteConfiguration.strSMTPMailFromDisplayName }
-                };
-                fnUpdateXml(Path.Combine(strTarget, "QuatefenConfig.xml"), xmlDocument =>
-                {
-                    XmlNode general = xmlDocument.SelectSingleNode("quatefen_config/general");
-                    foreach (KeyValuePair<string, string> tag in dictTags)
-                    {
-                        (general[tag.Key] ?? general.AppendChild(xmlDocument.CreateElement(tag.Key))).InnerText = tag.Value ?? string.Empty;
-                    }
-                });
+                fnWriteEmailSettings(newSiteConfiguration, Path.Combine(strTarget, "QuatefenConfig.xml"));
             });
         }
 
@@ -432,6 +472,49 @@ namespace RenneNo.Core.Sites
         }
 
         /// <summary>
+        /// Writes the e-mail settings (passwords as they are held, encrypted) into
+        /// quatefen_config/general of a QuatefenConfig.xml.
+        /// </summary>
+        internal static void fnWriteEmailSettings(NewSiteConfiguration emailSettings, string strConfigFile)
+        {
+            Dictionary<string, string> dictTags = new Dictionary<string, string>
+            {
+                { "emailservertype", emailSettings.iEmailServerType.ToString() },
+                { "exchange_url", emailSettings.strExchangeURL },
+                { "exchange_user", emailSettings.strExchangeUser },
+                { "exchange_secured_password", emailSettings.strExchangeSecuredPassword },
+                { "smtpserver", emailSettings.strSMTPServer },
+                { "smtpport", emailSettings.iSMTPPort > 0 ? emailSettings.iSMTPPort.ToString() : string.Empty },
+                { "smtploginid", emailSettings.strSMTPLoginID },
+                { "smtp_secured_password", emailSettings.strSMTPSecuredPassword },
+                { "smtpissecured", emailSettings.bSMTPIsSecured ? "true" : "false" },
+                { "smtp_mail_from", emailSettings.strSMTPMailFrom },
+                { "smtp_mail_from_displayName", emailSettings.strSMTPMailFromDisplayName }
+            };
+            fnUpdateXml(strConfigFile, xmlDocument =>
+            {
+                XmlNode general = xmlDocument.SelectSingleNode("quatefen_config/general");
+                foreach (KeyValuePair<string, string> tag in dictTags)
+                {
+                    (general[tag.Key] ?? general.AppendChild(xmlDocument.CreateElement(tag.Key))).InnerText = tag.Value ?? string.Empty;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Adds an application pool as every endpoint has: .NET v4.0, integrated, running as its
+        /// own ApplicationPoolIdentity.
+        /// </summary>
+        internal static ApplicationPool fnAddAppPool(ServerManager serverManager, string strName)
+        {
+            ApplicationPool pool = serverManager.ApplicationPools.Add(strName);
+            pool.ManagedRuntimeVersion = "v4.0";
+            pool.ManagedPipelineMode = ManagedPipelineMode.Integrated;
+            pool.ProcessModel.IdentityType = ProcessModelIdentityType.ApplicationPoolIdentity;
+            return pool;
+        }
+
+        /// <summary>
         /// Runs one step: false with the step's message and the cause when it throws.
         /// </summary>
         private static bool fnRunStep(out string strMessage, string strFailure, Action step, [CallerMemberName] string strStep = "")
@@ -460,7 +543,7 @@ namespace RenneNo.Core.Sites
             return string.IsNullOrEmpty(strHost) ? string.Empty : string.Format("https://{0}:{1}{2}", strHost, iPort, strPath);
         }
 
-        private static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
+        internal static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
         {
             fnUpdateXml(strConfigFile, xmlDocument =>
             {
@@ -487,7 +570,7 @@ namespace RenneNo.Core.Sites
         /// Loads an XML file, changes it and writes it back (through streams, so that a path such
         /// as "C:/…" is never read as a URI).
         /// </summary>
-        private static void fnUpdateXml(string strFile, Action<XmlDocument> change)
+        internal static void fnUpdateXml(string strFile, Action<XmlDocument> change)
         {
             XmlDocument xmlDocument = new XmlDocument { PreserveWhitespace = true };
             using (FileStream stream = File.OpenRead(strFile))

@@ -79,6 +79,16 @@ namespace RenneNo.Core.Sites
             return new[] { strManager, strGWA, strGWPHybrid, strHybridTools }.All(a => dictVersions.ContainsKey(a));
         }
 
+        /// <summary>
+        /// True when the latest version is a version above the installed one; an installed version
+        /// that cannot be read counts as older.
+        /// </summary>
+        public static bool fnIsNewer(string strInstalledVersion, string strLatestVersion)
+        {
+            Version installed, latest;
+            return Version.TryParse(strLatestVersion, out latest) && (!Version.TryParse(strInstalledVersion, out installed) || installed < latest);
+        }
+
         public bool fnHasWorkspace()
         {
             return dictVersions.ContainsKey(strWorkspace);
