@@ -482,7 +482,10 @@ namespace RenneNo.Winforms.Views
                         httpWebRequest.Method = "HEAD";
                         if (textBox.Text.EndsWith(".asmx"))
                             httpWebRequest.Method = "GET";
-                        if (((HttpWebResponse)httpWebRequest.GetResponse()).StatusCode == HttpStatusCode.OK)
+                        HttpStatusCode statusCode;
+                        using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                            statusCode = httpWebResponse.StatusCode;
+                        if (statusCode == HttpStatusCode.OK)
                         {
                             fnChangeThreadSafeImageOfPictureBox(pictureBox, Image.FromFile(Path.Combine(applicationConfiguration.strIconsPath, "Progress_Done.png")));
                             verificationSucceeded = true;

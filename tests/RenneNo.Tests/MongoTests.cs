@@ -264,7 +264,7 @@ namespace RenneNo.Tests
         /// <summary>
         /// Installs MongoDB as a running service through Core, as the install chain does.
         /// </summary>
-        private static void InstallThroughCore()
+        internal static void InstallThroughCore()
         {
             MongoInput input = new MongoInput { strServiceName = strService, strServiceDisplayName = "MongoDB Server GALVOLIN", strPortNumber = "27017", strDataDirectoryPath = "C:/MongodData/data", strLogDirectoryPath = "C:/MongodData/log" };
             DownloadArchive();

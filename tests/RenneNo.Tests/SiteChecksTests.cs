@@ -8,6 +8,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Web.Administration;
+using RenneNo.Core.Appliance;
 using RenneNo.Core.Common;
 using KSecure;
 using RenneNo.Core.Models;
@@ -349,21 +350,55 @@ namespace RenneNo.Tests
         }
 
         [Fact]
-        public void FixWebConfig_CheckMarksTheUrlsThatDoNotAnswer()
+        public void FixWebConfig_ChecksUrlsAndMongoDBThenWritesThemAndTheRowPasses()
         {
-            AddSite(NewConfiguration(false));
+            // MongoDB installed and running with its admin; the site's Web.config has no MongoDB values.
+            MongoTests.InstallThroughCore();
+            Assert.True(MongoManager.GetInstance().fnAddSuperUserToMongo(new MongoInput { strPortNumber = "27017", strPassword = SymmIOS.Encrypt("Mongo#Pass1", Constants.IOSEXCHANGE) }));
+            AddSite(NewConfiguration(true));
+            string strAsmx = vendorServer.Prefix + "releases/acme/quatefen_gwp_hybrid/GWPService.asmx";
             RunChecks(new QuatefenSite("acme"), (ui, checks) =>
             {
-                WaitForChecks(ui, checks);
+                Assert.Equal("7 / 9 checks passed. 2 Failed.", WaitForChecks(ui, checks));
                 ui.Click(checks, "buttonFixWebConfig");
                 Form fix = ui.WaitForForm("FormFixWebConfig");
                 Assert.Equal("https://acmemanager.example.com:443", ui.Text(fix, "textBoxManagerUrl"));
+                string[] arrMarks = { "pictureBoxManagerUrl", "pictureBoxGwaUrl", "pictureBoxGwpHybridUrl", "pictureBoxWorkspaceUrl", "pictureBoxMongo" };
+                Action<string[]> check = arrExpected =>
+                {
+                    ui.Click(fix, "buttonCheck");
+                    ui.WaitUntil(() => arrMarks.All(b => Mark(ui, fix, b) != null) && ui.Enabled(fix, "buttonCheck"), "the check");
+                    Assert.Equal(arrExpected, arrMarks.Select(b => Mark(ui, fix, b)));
+                };
                 ui.SetText(fix, "textBoxGwaUrl", vendorServer.Prefix);
-                ui.SetText(fix, "textBoxGwpHybridUrl", vendorServer.Prefix + "releases/acme/quatefen_gwp_hybrid/GWPService.asmx");
-                ui.Click(fix, "buttonCheck");
-                ui.WaitUntil(() => new[] { "pictureBoxManagerUrl", "pictureBoxGwaUrl", "pictureBoxGwpHybridUrl" }.All(b => Mark(ui, fix, b) != null) && ui.Enabled(fix, "buttonCheck"), "the check");
-                Assert.Equal(new[] { "Error", "Done", "Done" }, new[] { "pictureBoxManagerUrl", "pictureBoxGwaUrl", "pictureBoxGwpHybridUrl" }.Select(b => Mark(ui, fix, b)));
+                ui.SetText(fix, "textBoxGwpHybridUrl", strAsmx);
+                ui.SetText(fix, "textBoxWorkspaceUrl", vendorServer.Prefix);
+                ui.SetText(fix, "textBoxMongoServerUrl", "localhost:27017");
+                ui.SetText(fix, "textBoxMongoServerUsername", "admin");
+                ui.SetText(fix, "textBoxMongoServerPassword", "wrong");
+                check(new[] { "Error", "Done", "Done", "Done", "Error" });
+
+                ui.SetText(fix, "textBoxManagerUrl", vendorServer.Prefix);
+                ui.SetText(fix, "textBoxMongoServerPassword", "Mongo#Pass1");
+                check(new[] { "Done", "Done", "Done", "Done", "Done" });
+                ui.Click(fix, "buttonApply");
+                Assert.StartsWith("Are you sure you want to proceed", ui.AnswerMessageBox(DialogResult.Yes));
+                Assert.StartsWith("Successfully saved new settings.", ui.AnswerMessageBox(DialogResult.OK));
+                ui.WaitUntil(() => ui.Text(checks, "labelWebConfigValue") == "Web.config files are correctly configured for all endpoints of this site.", "the Web.config files to pass");
+                Assert.Equal("8 / 9 checks passed. 1 Failed.", WaitForChecks(ui, checks));
             });
+            XElement appSettings;
+            using (FileStream stream = File.OpenRead(strSite + "quatefen_gwa/Web.config"))
+            {
+                appSettings = XDocument.Load(stream).Root.Element("appSettings");
+            }
+            Func<string, string> value = k => appSettings.Elements("add").Single(a => (string)a.Attribute("key") == k).Attribute("value").Value;
+            Assert.Equal(new[] { vendorServer.Prefix, vendorServer.Prefix, strAsmx, vendorServer.Prefix }, new[] { "manager_url", "gwa_url", "gwp_hybrid_url", "workspace_url" }.Select(value));
+            using (FileStream stream = File.OpenRead(strSite + "quatefen_manager/Web.config"))
+            {
+                appSettings = XDocument.Load(stream).Root.Element("appSettings");
+            }
+            Assert.Equal(new[] { "localhost", "27017", "admin", "Mongo#Pass1" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => ConfigReader.ConfigReader.DecryptText(value(k))));
         }
     }
 }
