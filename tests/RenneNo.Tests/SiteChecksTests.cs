@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
@@ -399,6 +400,34 @@ namespace RenneNo.Tests
                 appSettings = XDocument.Load(stream).Root.Element("appSettings");
             }
             Assert.Equal(new[] { "localhost", "27017", "admin", "Mongo#Pass1" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => ConfigReader.ConfigReader.DecryptText(value(k))));
+        }
+
+        [Fact]
+        public void Contact_SendsTheToolAndDebugLogsAndReportsIt()
+        {
+            AddSite(NewConfiguration(true));
+            Directory.CreateDirectory(strSite + "quatefen_manager/logs");
+            File.WriteAllText(strSite + "quatefen_manager/logs/quatefen_manager.log", "ERROR the manager cannot start\n");
+            using (TestSmtpServer smtpServer = new TestSmtpServer())
+            {
+                RunChecks(new QuatefenSite("acme"), (ui, checks) =>
+                {
+                    WaitForChecks(ui, checks);
+                    ui.Click(checks, "buttonFixResponseCodes");
+                    Assert.Equal("An email with the logs have been successfully sent to Quatefen Support Team who will assist in resolving this issue as soon as possible.", ui.AnswerMessageBox(DialogResult.OK));
+                    Assert.Equal("Contact", ui.Text(checks, "buttonFixResponseCodes"));
+                });
+                List<string> listMails = smtpServer.Messages();
+                Assert.Equal(2, listMails.Count);
+                Assert.All(listMails, m => Assert.Contains("Contact button clicked after performing checks on site with name 'acme.example.com' for the check - 'buttonFixResponseCodes'.", m));
+                string strDebugMail = listMails.Single(m => m.Contains("Debug logs of site 'acme'"));
+                string strZip = strDebugMail.Substring(strDebugMail.IndexOf("filename=logs.zip") + "filename=logs.zip".Length).Trim();
+                using (ZipArchive archive = new ZipArchive(new MemoryStream(Convert.FromBase64String(strZip.Substring(0, strZip.IndexOf("--")).Trim()))))
+                using (StreamReader reader = new StreamReader(archive.GetEntry("acme/quatefen_manager/quatefen_manager.log").Open()))
+                {
+                    Assert.Equal("ERROR the manager cannot start\n", reader.ReadToEnd());
+                }
+            }
         }
     }
 }
