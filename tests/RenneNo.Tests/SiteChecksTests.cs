@@ -8,10 +8,10 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using KSecure;
 using Microsoft.Web.Administration;
 using RenneNo.Core.Appliance;
 using RenneNo.Core.Common;
-using KSecure;
 using RenneNo.Core.Models;
 using RenneNo.Core.Sites;
 using RenneNo.Winforms.Views;
@@ -71,16 +71,16 @@ namespace RenneNo.Tests
 
         /// <summary>
         /// Site acme on example.com:443 with a certificate (acme.example.com.pfx, password "secret")
-        /// and SMTP settings (a port where no server listens), with or without Workspace and AD
-        /// Auth, as steps 1–3 hand it over.
+        /// and SMTP settings (a port where no server listens), with all six endpoints, as steps 1–3
+        /// hand it over.
         /// </summary>
-        private NewSiteConfiguration NewConfiguration(bool bAllEndpoints)
+        private NewSiteConfiguration NewConfiguration()
         {
             NewSiteConfiguration cfg = new NewSiteConfiguration();
             cfg.fnSetSiteName("acme", 443);
             cfg.fnSetDomainName("example.com");
             cfg.strEndpointOption = "copy";
-            string[] arrNames = arrHosts.Select((h, i) => i < 4 || bAllEndpoints ? h + ".example.com:443" : string.Empty).ToArray();
+            string[] arrNames = arrHosts.Select(h => h + ".example.com:443").ToArray();
             cfg.fnSetEndpointNames(arrNames[0], arrNames[1], arrNames[2], arrNames[3], arrNames[4], arrNames[5]);
             cfg.fnSetCertificate(MakePfx(strPfx, "secret"), "secret");
             listCertificates.Add(cfg.certificate);
@@ -159,7 +159,7 @@ namespace RenneNo.Tests
         [Fact]
         public void SoundSite_PassesEveryRowButThoseThatNeedTheEndpointsToAnswer()
         {
-            AddSite(NewConfiguration(true), (ui, process) =>
+            AddSite(NewConfiguration(), (ui, process) =>
             {
                 ui.Click(process, "buttonChecks");
                 Form checks = ui.WaitForForm("FormSiteChecks");
@@ -178,7 +178,7 @@ namespace RenneNo.Tests
         [Fact]
         public void AutomaticFixes_RepairAFolderAPoolARightAHostAndLog4Net()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             Directory.Delete("C:/appliancefolder/acme/appliance/templates", true);
             using (ServerManager serverManager = new ServerManager())
             {
@@ -219,7 +219,7 @@ namespace RenneNo.Tests
         [Fact]
         public void FixEndpoints_ChecksTheCertificateAndFoldersThenRestoresThePhysicalPath()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             // The site as the homepage loaded it, before GWA's folder was changed in IIS.
             QuatefenSite site = new QuatefenSite("acme");
             using (ServerManager serverManager = new ServerManager())
@@ -262,7 +262,7 @@ namespace RenneNo.Tests
         [Fact]
         public void FixQuatefenConfig_LoadsTheSmtpValuesSendsATestMailAndWritesThemBack()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             // A value lost from the file by hand.
             XDocument document;
             using (FileStream stream = File.OpenRead(strQuatefenConfig))
@@ -316,7 +316,7 @@ namespace RenneNo.Tests
         [Fact]
         public void UnfixableFaults_OfferFixOrContact()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             using (ServerManager serverManager = new ServerManager())
             {
                 serverManager.Sites.Remove(serverManager.Sites["acmeadauth.example.com"]);
@@ -340,7 +340,7 @@ namespace RenneNo.Tests
         [Fact]
         public void CertificateOfAnExistingSite_NeedsItsPasswordAndItsDomain()
         {
-            NewConfiguration(false);
+            MakePfx(strPfx, "secret");
             string strMessage;
             Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath(strPfx + ".pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
             Assert.Equal(string.Empty, strMessage);
@@ -356,7 +356,7 @@ namespace RenneNo.Tests
             // MongoDB installed and running with its admin; the site's Web.config has no MongoDB values.
             MongoTests.InstallThroughCore();
             Assert.True(MongoManager.GetInstance().fnAddSuperUserToMongo(new MongoInput { strPortNumber = "27017", strPassword = SymmIOS.Encrypt("Mongo#Pass1", Constants.IOSEXCHANGE) }));
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             string strAsmx = vendorServer.Prefix + "releases/acme/quatefen_gwp_hybrid/GWPService.asmx";
             RunChecks(new QuatefenSite("acme"), (ui, checks) =>
             {
@@ -405,7 +405,7 @@ namespace RenneNo.Tests
         [Fact]
         public void Contact_SendsTheToolAndDebugLogsAndReportsIt()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             Directory.CreateDirectory(strSite + "quatefen_manager/logs");
             File.WriteAllText(strSite + "quatefen_manager/logs/quatefen_manager.log", "ERROR the manager cannot start\n");
             using (TestSmtpServer smtpServer = new TestSmtpServer())
