@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Microsoft.Web.Administration;
-using RenneNo.Core.Common;
 using KSecure;
+using Microsoft.Web.Administration;
+using RenneNo.Core.Appliance;
+using RenneNo.Core.Common;
 using RenneNo.Core.Models;
 using RenneNo.Core.Sites;
 using RenneNo.Winforms.Views;
@@ -69,16 +71,16 @@ namespace RenneNo.Tests
 
         /// <summary>
         /// Site acme on example.com:443 with a certificate (acme.example.com.pfx, password "secret")
-        /// and SMTP settings (a port where no server listens), with or without Workspace and AD
-        /// Auth, as steps 1–3 hand it over.
+        /// and SMTP settings (a port where no server listens), with all six endpoints, as steps 1–3
+        /// hand it over.
         /// </summary>
-        private NewSiteConfiguration NewConfiguration(bool bAllEndpoints)
+        private NewSiteConfiguration NewConfiguration()
         {
             NewSiteConfiguration cfg = new NewSiteConfiguration();
             cfg.fnSetSiteName("acme", 443);
             cfg.fnSetDomainName("example.com");
             cfg.strEndpointOption = "copy";
-            string[] arrNames = arrHosts.Select((h, i) => i < 4 || bAllEndpoints ? h + ".example.com:443" : string.Empty).ToArray();
+            string[] arrNames = arrHosts.Select(h => h + ".example.com:443").ToArray();
             cfg.fnSetEndpointNames(arrNames[0], arrNames[1], arrNames[2], arrNames[3], arrNames[4], arrNames[5]);
             cfg.fnSetCertificate(MakePfx(strPfx, "secret"), "secret");
             listCertificates.Add(cfg.certificate);
@@ -157,7 +159,7 @@ namespace RenneNo.Tests
         [Fact]
         public void SoundSite_PassesEveryRowButThoseThatNeedTheEndpointsToAnswer()
         {
-            AddSite(NewConfiguration(true), (ui, process) =>
+            AddSite(NewConfiguration(), (ui, process) =>
             {
                 ui.Click(process, "buttonChecks");
                 Form checks = ui.WaitForForm("FormSiteChecks");
@@ -176,7 +178,7 @@ namespace RenneNo.Tests
         [Fact]
         public void AutomaticFixes_RepairAFolderAPoolARightAHostAndLog4Net()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             Directory.Delete("C:/appliancefolder/acme/appliance/templates", true);
             using (ServerManager serverManager = new ServerManager())
             {
@@ -217,7 +219,7 @@ namespace RenneNo.Tests
         [Fact]
         public void FixEndpoints_ChecksTheCertificateAndFoldersThenRestoresThePhysicalPath()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             // The site as the homepage loaded it, before GWA's folder was changed in IIS.
             QuatefenSite site = new QuatefenSite("acme");
             using (ServerManager serverManager = new ServerManager())
@@ -260,7 +262,7 @@ namespace RenneNo.Tests
         [Fact]
         public void FixQuatefenConfig_LoadsTheSmtpValuesSendsATestMailAndWritesThemBack()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             // A value lost from the file by hand.
             XDocument document;
             using (FileStream stream = File.OpenRead(strQuatefenConfig))
@@ -314,7 +316,7 @@ namespace RenneNo.Tests
         [Fact]
         public void UnfixableFaults_OfferFixOrContact()
         {
-            AddSite(NewConfiguration(true));
+            AddSite(NewConfiguration());
             using (ServerManager serverManager = new ServerManager())
             {
                 serverManager.Sites.Remove(serverManager.Sites["acmeadauth.example.com"]);
@@ -338,7 +340,7 @@ namespace RenneNo.Tests
         [Fact]
         public void CertificateOfAnExistingSite_NeedsItsPasswordAndItsDomain()
         {
-            NewConfiguration(false);
+            MakePfx(strPfx, "secret");
             string strMessage;
             Assert.True(NewSiteManager.GetInstance().isCertificateValid("acme", "example.com", Path.GetFullPath(strPfx + ".pfx"), SymmIOS.Encrypt("secret", Constants.IOSEXCHANGE), out strMessage));
             Assert.Equal(string.Empty, strMessage);
@@ -349,21 +351,83 @@ namespace RenneNo.Tests
         }
 
         [Fact]
-        public void FixWebConfig_CheckMarksTheUrlsThatDoNotAnswer()
+        public void FixWebConfig_ChecksUrlsAndMongoDBThenWritesThemAndTheRowPasses()
         {
-            AddSite(NewConfiguration(false));
+            // MongoDB installed and running with its admin; the site's Web.config has no MongoDB values.
+            MongoTests.InstallThroughCore();
+            Assert.True(MongoManager.GetInstance().fnAddSuperUserToMongo(new MongoInput { strPortNumber = "27017", strPassword = SymmIOS.Encrypt("Mongo#Pass1", Constants.IOSEXCHANGE) }));
+            AddSite(NewConfiguration());
+            string strAsmx = vendorServer.Prefix + "releases/acme/quatefen_gwp_hybrid/GWPService.asmx";
             RunChecks(new QuatefenSite("acme"), (ui, checks) =>
             {
-                WaitForChecks(ui, checks);
+                Assert.Equal("7 / 9 checks passed. 2 Failed.", WaitForChecks(ui, checks));
                 ui.Click(checks, "buttonFixWebConfig");
                 Form fix = ui.WaitForForm("FormFixWebConfig");
                 Assert.Equal("https://acmemanager.example.com:443", ui.Text(fix, "textBoxManagerUrl"));
+                string[] arrMarks = { "pictureBoxManagerUrl", "pictureBoxGwaUrl", "pictureBoxGwpHybridUrl", "pictureBoxWorkspaceUrl", "pictureBoxMongo" };
+                Action<string[]> check = arrExpected =>
+                {
+                    ui.Click(fix, "buttonCheck");
+                    ui.WaitUntil(() => arrMarks.All(b => Mark(ui, fix, b) != null) && ui.Enabled(fix, "buttonCheck"), "the check");
+                    Assert.Equal(arrExpected, arrMarks.Select(b => Mark(ui, fix, b)));
+                };
                 ui.SetText(fix, "textBoxGwaUrl", vendorServer.Prefix);
-                ui.SetText(fix, "textBoxGwpHybridUrl", vendorServer.Prefix + "releases/acme/quatefen_gwp_hybrid/GWPService.asmx");
-                ui.Click(fix, "buttonCheck");
-                ui.WaitUntil(() => new[] { "pictureBoxManagerUrl", "pictureBoxGwaUrl", "pictureBoxGwpHybridUrl" }.All(b => Mark(ui, fix, b) != null) && ui.Enabled(fix, "buttonCheck"), "the check");
-                Assert.Equal(new[] { "Error", "Done", "Done" }, new[] { "pictureBoxManagerUrl", "pictureBoxGwaUrl", "pictureBoxGwpHybridUrl" }.Select(b => Mark(ui, fix, b)));
+                ui.SetText(fix, "textBoxGwpHybridUrl", strAsmx);
+                ui.SetText(fix, "textBoxWorkspaceUrl", vendorServer.Prefix);
+                ui.SetText(fix, "textBoxMongoServerUrl", "localhost:27017");
+                ui.SetText(fix, "textBoxMongoServerUsername", "admin");
+                ui.SetText(fix, "textBoxMongoServerPassword", "wrong");
+                check(new[] { "Error", "Done", "Done", "Done", "Error" });
+
+                ui.SetText(fix, "textBoxManagerUrl", vendorServer.Prefix);
+                ui.SetText(fix, "textBoxMongoServerPassword", "Mongo#Pass1");
+                check(new[] { "Done", "Done", "Done", "Done", "Done" });
+                ui.Click(fix, "buttonApply");
+                Assert.StartsWith("Are you sure you want to proceed", ui.AnswerMessageBox(DialogResult.Yes));
+                Assert.StartsWith("Successfully saved new settings.", ui.AnswerMessageBox(DialogResult.OK));
+                ui.WaitUntil(() => ui.Text(checks, "labelWebConfigValue") == "Web.config files are correctly configured for all endpoints of this site.", "the Web.config files to pass");
+                Assert.Equal("8 / 9 checks passed. 1 Failed.", WaitForChecks(ui, checks));
             });
+            XElement appSettings;
+            using (FileStream stream = File.OpenRead(strSite + "quatefen_gwa/Web.config"))
+            {
+                appSettings = XDocument.Load(stream).Root.Element("appSettings");
+            }
+            Func<string, string> value = k => appSettings.Elements("add").Single(a => (string)a.Attribute("key") == k).Attribute("value").Value;
+            Assert.Equal(new[] { vendorServer.Prefix, vendorServer.Prefix, strAsmx, vendorServer.Prefix }, new[] { "manager_url", "gwa_url", "gwp_hybrid_url", "workspace_url" }.Select(value));
+            using (FileStream stream = File.OpenRead(strSite + "quatefen_manager/Web.config"))
+            {
+                appSettings = XDocument.Load(stream).Root.Element("appSettings");
+            }
+            Assert.Equal(new[] { "localhost", "27017", "admin", "Mongo#Pass1" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => ConfigReader.ConfigReader.DecryptText(value(k))));
+        }
+
+        [Fact]
+        public void Contact_SendsTheToolAndDebugLogsAndReportsIt()
+        {
+            AddSite(NewConfiguration());
+            Directory.CreateDirectory(strSite + "quatefen_manager/logs");
+            File.WriteAllText(strSite + "quatefen_manager/logs/quatefen_manager.log", "ERROR the manager cannot start\n");
+            using (TestSmtpServer smtpServer = new TestSmtpServer())
+            {
+                RunChecks(new QuatefenSite("acme"), (ui, checks) =>
+                {
+                    WaitForChecks(ui, checks);
+                    ui.Click(checks, "buttonFixResponseCodes");
+                    Assert.Equal("An email with the logs have been successfully sent to Quatefen Support Team who will assist in resolving this issue as soon as possible.", ui.AnswerMessageBox(DialogResult.OK));
+                    Assert.Equal("Contact", ui.Text(checks, "buttonFixResponseCodes"));
+                });
+                List<string> listMails = smtpServer.Messages();
+                Assert.Equal(2, listMails.Count);
+                Assert.All(listMails, m => Assert.Contains("Contact button clicked after performing checks on site with name 'acme.example.com' for the check - 'buttonFixResponseCodes'.", m));
+                string strDebugMail = listMails.Single(m => m.Contains("Debug logs of site 'acme'"));
+                string strZip = strDebugMail.Substring(strDebugMail.IndexOf("filename=logs.zip") + "filename=logs.zip".Length).Trim();
+                using (ZipArchive archive = new ZipArchive(new MemoryStream(Convert.FromBase64String(strZip.Substring(0, strZip.IndexOf("--")).Trim()))))
+                using (StreamReader reader = new StreamReader(archive.GetEntry("acme/quatefen_manager/quatefen_manager.log").Open()))
+                {
+                    Assert.Equal("ERROR the manager cannot start\n", reader.ReadToEnd());
+                }
+            }
         }
     }
 }
