@@ -172,7 +172,6 @@ namespace RenneNo.Winforms.Views
             // buttonCheckInstall
             // 
             this.buttonCheckInstall.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonCheckInstall.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonCheckInstall.Location = new System.Drawing.Point(365, 183);
             this.buttonCheckInstall.Name = "buttonCheckInstall";
             this.buttonCheckInstall.Size = new System.Drawing.Size(84, 23);

@@ -19,10 +19,6 @@ namespace RenneNo.Tests
         public static void Run(Action entry, Action<Ui> script)
         {
             Exception failure = null;
-            // Reaches the loop when no form is left to do it.
-            Control loop = new Control();
-            loop.CreateControl();
-            ManualResetEvent ended = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
                 try
@@ -36,18 +32,12 @@ namespace RenneNo.Tests
                 finally
                 {
                     fnExitApplication();
-                    for (int i = 0; i < 10 && !ended.WaitOne(1000); i++)
-                    {
-                        loop.BeginInvoke(new Action(Application.Exit));
-                    }
                 }
             });
             thread.IsBackground = true;
             thread.Start();
             entry();
-            ended.Set();
             thread.Join(timeout);
-            loop.Dispose();
             if (failure != null)
             {
                 throw new Exception("UI script failed: " + failure.Message, failure);
@@ -55,18 +45,24 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// Runs one form in the program's message loop. The loop has no main form: Mono posts the
-        /// quit of a loop with a main form to that form's window, and a wizard step closing while
-        /// its next step's dialog unwinds can lose it; a loop without one is quit through a window
-        /// that lasts.
+        /// Runs one form as the program's main form.
         /// </summary>
         public static void RunForm(Func<Form> create, Action<Ui> script)
         {
-            Run(() =>
+            Run(() => Application.Run(create()), script);
+        }
+
+        /// <summary>
+        /// Runs one form as a dialog over a plain main form, as the add-site wizard's steps run over the sites homepage.
+        /// </summary>
+        public static void RunDialog(Func<Form> create, Action<Ui> script)
+        {
+            RunForm(() => new Form(), ui =>
             {
-                create().Show();
-                Application.Run(new ApplicationContext());
-            }, script);
+                Form host = ui.WaitForForm("Form");
+                ui.Do(host, () => create().ShowDialog(host));
+                script(ui);
+            });
         }
 
         public static Form[] OpenForms()

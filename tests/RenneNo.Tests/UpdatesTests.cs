@@ -118,32 +118,26 @@ namespace RenneNo.Tests
         public void SiteUpdate_ACopyThatFailsHalfWayOffersRetryWhichMergesFromTheFirstBackup()
         {
             InstallOlderNova();
-            // A file in use (here immutable): GWA's version.txt cannot be replaced, after the Manager's files were.
+            // A file that cannot be replaced (here a folder in its place): GWA's version.txt, after the Manager's files were.
             string strLocked = Path.GetFullPath("C:/inetpub/VirtualHosts/nova/quatefen_gwa/version.txt");
-            Assert.NotNull(LorraRixUtil.fnRunProcess("chattr", "+i \"" + strLocked + "\"", @".\"));
+            File.Delete(strLocked);
+            Directory.CreateDirectory(strLocked);
             string[] arrBackups = new string[2];
-            try
+            Ui.RunForm(() => new FormSiteUpdates(new QuatefenSite("nova")), ui =>
             {
-                Ui.RunForm(() => new FormSiteUpdates(new QuatefenSite("nova")), ui =>
-                {
-                    Form form = ui.WaitForForm("FormSiteUpdates");
-                    ui.WaitUntil(() => ui.Text(form, "labelStatus").StartsWith("Updates found for 2 endpoints."), "the check");
-                    ui.Click(form, "buttonCheckInstall");
-                    string strMessage = ui.AnswerMessageBox(DialogResult.OK);
-                    Assert.StartsWith("'Quatefen Appliance Management Tool' encountered an error while updating site 'nova'.", strMessage);
-                    arrBackups[0] = strMessage.Split('\'')[5];
-                    Assert.Equal("Retry", ui.Text(form, "buttonCheckInstall"));
+                Form form = ui.WaitForForm("FormSiteUpdates");
+                ui.WaitUntil(() => ui.Text(form, "labelStatus").StartsWith("Updates found for 2 endpoints."), "the check");
+                ui.Click(form, "buttonCheckInstall");
+                string strMessage = ui.AnswerMessageBox(DialogResult.OK);
+                Assert.StartsWith("'Quatefen Appliance Management Tool' encountered an error while updating site 'nova'.", strMessage);
+                arrBackups[0] = strMessage.Split('\'')[5];
+                Assert.Equal("Retry", ui.Text(form, "buttonCheckInstall"));
 
-                    Assert.NotNull(LorraRixUtil.fnRunProcess("chattr", "-i \"" + strLocked + "\"", @".\"));
-                    Thread.Sleep(1000);
-                    ui.Click(form, "buttonCheckInstall");
-                    arrBackups[1] = ui.AnswerMessageBox(DialogResult.OK).Split('\'')[3];
-                });
-            }
-            finally
-            {
-                LorraRixUtil.fnRunProcess("chattr", "-i \"" + strLocked + "\"", @".\");
-            }
+                Directory.Delete(strLocked);
+                Thread.Sleep(1000);
+                ui.Click(form, "buttonCheckInstall");
+                arrBackups[1] = ui.AnswerMessageBox(DialogResult.OK).Split('\'')[3];
+            });
             Assert.Equal(arrBackups[0], arrBackups[1]);
             Assert.Equal("5.2.0", File.ReadAllText(Path.Combine(arrBackups[1], "quatefen_manager/version.txt")).Trim());
             Assert.Equal("true", (string)Setting("C:/inetpub/VirtualHosts/nova/quatefen_manager/Web.config", "debug_logs").Attribute("value"));

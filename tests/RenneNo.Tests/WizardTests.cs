@@ -231,7 +231,7 @@ namespace RenneNo.Tests
             NewSiteConfiguration newSiteConfiguration = Step1Done("acme");
             newSiteConfiguration.fnSetCertificate(strPfx, "Cert#Pass1");
             newSiteConfiguration.fnSetEmailServerType_SMTP("smtp.example.com", 587, "mailer", true, "wizard@example.com", "Wizard Test", "Smtp#Pass1");
-            Ui.RunForm(() => new FormAddNewSite_Confirm(newSiteConfiguration), ui =>
+            Ui.RunDialog(() => new FormAddNewSite_Confirm(newSiteConfiguration), ui =>
             {
                 Form step3 = ui.WaitForForm("FormAddNewSite_Confirm");
                 Assert.Equal(new[] { "acme", "example.com", "acmemanager.example.com:8443", "acmegwa.example.com:8443", "acmegwphybrid.example.com:8443", "acmehybridtools.example.com:8443", "acmeworkspace.example.com:8443", "acmeadauth.example.com:8443", @"C:\appliancefolder\acme", @"C:\inetpub\VirtualHosts\acme", "SMTP", "smtp.example.com", "587", "Yes", "mailer", "wizard@example.com", "Wizard Test" },
@@ -245,7 +245,7 @@ namespace RenneNo.Tests
 
             // A site without a release and without a certificate, so the process ends at once.
             newSiteConfiguration = Step1Done("zeta");
-            Ui.RunForm(() => new FormAddNewSite_Confirm(newSiteConfiguration), ui =>
+            Ui.RunDialog(() => new FormAddNewSite_Confirm(newSiteConfiguration), ui =>
             {
                 Form step3 = ui.WaitForForm("FormAddNewSite_Confirm");
                 Assert.Equal("Not Applicable.", ui.Text(step3, "labelWorkspaceValue"));

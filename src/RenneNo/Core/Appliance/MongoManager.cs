@@ -657,14 +657,5 @@ namespace RenneNo.Core.Appliance
             }
             return false;
         }
-
-        /// <summary>
-        /// The MongoDB settings saved when MongoDB was installed (password encrypted), or null when
-        /// MongoDB is not installed. Nothing saves them yet, so none are found.
-        /// </summary>
-        internal MongoInput fnReadSavedMongoInput()
-        {
-            return null;
-        }
     }
 }

@@ -297,26 +297,19 @@ namespace RenneNo.Core.Sites
 
         /// <summary>
         /// Writes the saved MongoDB settings, encrypted, into the Manager's Web.config; empty values
-        /// when MongoDB is not installed.
+        /// when none were saved.
         /// </summary>
         public bool fnAddMongoConfigValuesToWebConfig(NewSiteConfiguration newSiteConfiguration, out string strMessage)
         {
             return fnRunStep(out strMessage, "Unable to add the MongoDB settings to the Web.config file.", () =>
             {
-                MongoInput mongoInput = MongoManager.GetInstance().fnReadSavedMongoInput();
-                string strPassword = string.Empty;
-                if (mongoInput != null && !string.IsNullOrEmpty(mongoInput.strPassword) && !SymmIOS.Decrypt(mongoInput.strPassword, Constants.IOSEXCHANGE, out strPassword))
+                Dictionary<string, string> dictSaved = MongoManager.GetInstance().fnGetSavedDbSettings();
+                if (dictSaved == null)
                 {
-                    throw new InvalidDataException("The saved MongoDB password cannot be read.");
+                    throw new InvalidDataException("The saved MongoDB settings cannot be read.");
                 }
-                Func<string, string> encrypt = strValue => mongoInput == null ? string.Empty : ConfigReader.ConfigReader.EncryptText(strValue);
-                Dictionary<string, string> dictValues = new Dictionary<string, string>
-                {
-                    { "db_server", encrypt("localhost") },
-                    { "db_port", encrypt(mongoInput == null ? null : mongoInput.strPortNumber) },
-                    { "db_username", encrypt("admin") },
-                    { "db_password", encrypt(strPassword) }
-                };
+                Dictionary<string, string> dictValues = new[] { "db_server", "db_port", "db_username", "db_password" }
+                    .ToDictionary(strKey => strKey, strKey => dictSaved.ContainsKey(strKey) ? ConfigReader.ConfigReader.EncryptText(dictSaved[strKey]) : string.Empty);
                 fnWriteAppSettings(Path.Combine(fnGetApplicationFolder(newSiteConfiguration.strSiteName, SiteVersions.strManager), "Web.config"), dictValues);
             });
         }
