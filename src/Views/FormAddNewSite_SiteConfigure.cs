@@ -815,22 +815,22 @@ namespace RenneNo.Winforms.Views
 
                     if (!string.IsNullOrEmpty(newSiteConfiguration.strManagerName))
                     {
-                        textBoxManager.Text = newSiteConfiguration.strManagerName;
+                        textBoxManager.Text = $"{newSiteConfiguration.strManagerName}:{newSiteConfiguration.iPort}";
                     }
 
                     if (!string.IsNullOrEmpty(newSiteConfiguration.strGWAName))
                     {
-                        textBoxGWA.Text = newSiteConfiguration.strGWAName;
+                        textBoxGWA.Text = $"{newSiteConfiguration.strGWAName}:{newSiteConfiguration.iPort}";
                     }
 
                     if (!string.IsNullOrEmpty(newSiteConfiguration.strGWPHybridName))
                     {
-                        textBoxGWPHybrid.Text = newSiteConfiguration.strGWPHybridName;
+                        textBoxGWPHybrid.Text = $"{newSiteConfiguration.strGWPHybridName}:{newSiteConfiguration.iPort}";
                     }
 
                     if (!string.IsNullOrEmpty(newSiteConfiguration.strHybridToolsName))
                     {
-                        textBoxHybridTools.Text = newSiteConfiguration.strHybridToolsName;
+                        textBoxHybridTools.Text = $"{newSiteConfiguration.strHybridToolsName}:{newSiteConfiguration.iPort}";
                     }
 
                     if(!string.IsNullOrEmpty(newSiteConfiguration.strWorkspaceName))
@@ -843,7 +843,7 @@ namespace RenneNo.Winforms.Views
                         {
                             textBoxWorkspace.Enabled = true;
                         }
-                        textBoxWorkspace.Text = newSiteConfiguration.strWorkspaceName;
+                        textBoxWorkspace.Text = $"{newSiteConfiguration.strWorkspaceName}:{newSiteConfiguration.iPort}";
                     }
 
                     if (!string.IsNullOrEmpty(newSiteConfiguration.strAdAuthName))
@@ -854,7 +854,7 @@ namespace RenneNo.Winforms.Views
                         {
                             textBoxAdAuth.Enabled = true;
                         }
-                        textBoxAdAuth.Text = newSiteConfiguration.strAdAuthName;
+                        textBoxAdAuth.Text = $"{newSiteConfiguration.strAdAuthName}:{newSiteConfiguration.iPort}";
                     }
 
                 }

@@ -28,15 +28,15 @@ namespace RenneNo.Tests
         private readonly List<X509Certificate2> listStoreCertificates = new List<X509Certificate2>();
 
         [Fact]
-        public void Step1_OpenedAsByThePlus_ANameShowsTheRowsOfItsReleaseAndNextOpensStep2_BackKeepsTheValues()
+        public void AllSteps_FromTheHomepagesPlus_Step1ShowsTheRowsOfTheRelease_BackKeepsTheValues_Step4AddsTheSiteToTheTree()
         {
             InstallIIS();
-            // The sites homepage's "+" makes this call; the homepage itself cannot be built before
-            // MongoManager.fnGetNameOfMongoService is written.
-            Ui.RunForm(() => new Form(), ui =>
+            Directory.CreateDirectory(Path.GetDirectoryName(settings.strHostsFilePath));
+            File.WriteAllText(settings.strHostsFilePath, "127.0.0.1 localhost\n");
+            Ui.RunForm(() => new FormSitesHomepage(string.Empty), ui =>
             {
-                Form host = ui.WaitForForm("Form");
-                ui.Do(host, () => FormNavigator.fnNavigateToFormModal(host, (byte)GEnums.eFormNames.FormInstallSite, ""));
+                Form homepage = ui.WaitForForm("FormSitesHomepage");
+                ui.Click(homepage, "pictureHoverAddSite");
                 Form step1 = ui.WaitForForm("FormAddNewSite_SiteConfigure");
                 ui.Type(step1, "textBoxSiteName", "basic");
                 Assert.False(Visible(ui, step1, "textBoxWorkspace") || Visible(ui, step1, "textBoxAdAuth"));
@@ -54,9 +54,19 @@ namespace RenneNo.Tests
                 ui.Click(step2, "buttonBack");
                 Form again = ui.WaitForForm("FormAddNewSite_SiteConfigure");
                 Assert.NotSame(step1, again);
-                Assert.Equal(new[] { "acme", "example.com", "8443", "acmemanager.example.com", "acmeworkspace.example.com" },
+                Assert.Equal(new[] { "acme", "example.com", "8443", "acmemanager.example.com:8443", "acmeworkspace.example.com:8443" },
                     new[] { "textBoxSiteName", "textBoxDomainName", "textBoxPortNumber", "textBoxManager", "textBoxWorkspace" }.Select(n => ui.Text(again, n)));
                 Assert.True(ui.Get(again, () => ((RadioButton)again.Controls.Find("radioButtonCopy", true)[0]).Checked));
+
+                ui.Click(again, "buttonNext");
+                ui.Click(ui.WaitForForm("FormAddNewSite_Certificate"), "buttonNext");
+                ui.Click(ui.WaitForForm("FormAddNewSite_Confirm"), "buttonNext");
+                Form step4 = ui.WaitForForm("FormAddNewSite_Process");
+                ui.WaitUntil(() => ui.Enabled(step4, "buttonRetry"), "the process to end");
+                Assert.Equal("Successfully added new site.", ui.Text(step4, "labelProgressStatus"));
+                ui.Click(step4, "buttonRetry");
+                TreeView tree = (TreeView)ui.Find(homepage, "treeViewMain");
+                ui.WaitUntil(() => ui.Get(homepage, () => tree.Nodes.Count > 0 && tree.Nodes[0].Nodes.Cast<TreeNode>().Any(n => n.Text == "acme")), "the new site in the tree");
             });
         }
 
