@@ -15,6 +15,7 @@ using Microsoft.Win32;
 using RenneNo.Core.Common;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
+using RenneNo.Core.Sites;
 
 namespace RenneNo.Core.Appliance
 {
@@ -614,24 +615,7 @@ namespace RenneNo.Core.Appliance
         {
             try
             {
-                // A full path: XDocument takes a drive-letter path written with '/' for a URI.
-                string strPath = fnFullPath(strConfigPath);
-                XDocument document = XDocument.Load(strPath);
-                XElement appSettings = document.Root.Element("appSettings");
-                if (appSettings == null)
-                {
-                    document.Root.Add(appSettings = new XElement("appSettings"));
-                }
-                foreach (KeyValuePair<string, string> pair in dictValues)
-                {
-                    XElement add = appSettings.Elements("add").FirstOrDefault(e => (string)e.Attribute("key") == pair.Key);
-                    if (add == null)
-                    {
-                        appSettings.Add(add = new XElement("add", new XAttribute("key", pair.Key)));
-                    }
-                    add.SetAttributeValue("value", pair.Value);
-                }
-                document.Save(strPath);
+                NewSiteManager.fnWriteAppSettings(strConfigPath, dictValues);
                 return true;
             }
             catch (Exception ex)

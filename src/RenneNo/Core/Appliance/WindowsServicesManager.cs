@@ -436,22 +436,7 @@ namespace RenneNo.Core.Appliance
         {
             try
             {
-                XDocument config = XDocument.Load(Path.GetFullPath(strConfigPath));
-                XElement appSettings = config.Root.Element("appSettings");
-                if (appSettings == null)
-                {
-                    config.Root.Add(appSettings = new XElement("appSettings"));
-                }
-                foreach (KeyValuePair<string, string> setting in dictSettings)
-                {
-                    XElement add = appSettings.Elements("add").FirstOrDefault(a => (string)a.Attribute("key") == setting.Key);
-                    if (add == null)
-                    {
-                        appSettings.Add(add = new XElement("add", new XAttribute("key", setting.Key)));
-                    }
-                    add.SetAttributeValue("value", setting.Value ?? string.Empty);
-                }
-                config.Save(strConfigPath);
+                NewSiteManager.fnWriteAppSettings(strConfigPath, dictSettings);
                 return true;
             }
             catch (Exception ex)

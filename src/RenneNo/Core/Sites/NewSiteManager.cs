@@ -556,7 +556,7 @@ namespace RenneNo.Core.Sites
                 add = (XmlElement)appSettings.AppendChild(xmlDocument.CreateElement("add"));
                 add.SetAttribute("key", strKey);
             }
-            add.SetAttribute("value", strValue);
+            add.SetAttribute("value", strValue ?? string.Empty);
         }
 
         /// <summary>
