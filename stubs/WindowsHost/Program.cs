@@ -1,4 +1,4 @@
-// Stand-in for the Windows commands sc.exe, dism.exe, icacls.exe, explorer.exe and cmd, for xdg-open, for the MongoDB
+// Stand-in for the Windows commands sc.exe, dism.exe, icacls.exe, explorer.exe and cmd, for the MongoDB
 // programs mongod.exe and mongo.exe, and for the VC++ runtime installers, which do not exist off Windows. One console
 // program acts on the name it was started under.
 using System;
@@ -37,7 +37,6 @@ namespace WindowsHost
                         return AccessRights.Run(args);
                     case "explorer":
                     case "cmd":
-                    case "xdg-open":
                         return Opener.Run(name, args);
                     case "mongod":
                         return MongoServer.Run(args);
