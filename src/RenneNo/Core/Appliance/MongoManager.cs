@@ -381,7 +381,7 @@ namespace RenneNo.Core.Appliance
                     LogHelper.fnLogInfo("The Quatefen Hybrid Service is not installed; no MongoDB settings copied to it.");
                     return true;
                 }
-                return fnWriteAppSettings(strConfigPath, fnEncryptedDbSettings(mongoInput));
+                return NewSiteManager.fnTryWriteAppSettings(strConfigPath, fnEncryptedDbSettings(mongoInput));
             }
             catch (Exception ex)
             {
@@ -402,7 +402,7 @@ namespace RenneNo.Core.Appliance
                 foreach (QuatefenSite site in listSites)
                 {
                     string strWebConfig = Path.Combine(applicationConfiguration.strVirtualHostsFolder, site.strSiteName, "quatefen_manager", "Web.config");
-                    bAllCopied &= fnWriteAppSettings(strWebConfig, dictSettings);
+                    bAllCopied &= NewSiteManager.fnTryWriteAppSettings(strWebConfig, dictSettings);
                 }
                 return bAllCopied;
             }
@@ -606,23 +606,6 @@ namespace RenneNo.Core.Appliance
         private static Dictionary<string, string> fnEncryptedDbSettings(MongoInput mongoInput)
         {
             return fnDbSettings(mongoInput).ToDictionary(p => p.Key, p => ConfigReader.ConfigReader.EncryptText(p.Value));
-        }
-
-        /// <summary>
-        /// Sets appSettings values of a .config file, adding the keys it lacks.
-        /// </summary>
-        private static bool fnWriteAppSettings(string strConfigPath, Dictionary<string, string> dictValues)
-        {
-            try
-            {
-                NewSiteManager.fnWriteAppSettings(strConfigPath, dictValues);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
-                return false;
-            }
         }
 
         /// <summary>

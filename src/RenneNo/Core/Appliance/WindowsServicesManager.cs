@@ -169,7 +169,7 @@ namespace RenneNo.Core.Appliance
                 {
                     dictSettings[(string)setting.Attribute("key")] = (string)setting.Attribute("value");
                 }
-                return fnWriteSettings(ghs.strConfigPath, dictSettings);
+                return NewSiteManager.fnTryWriteAppSettings(ghs.strConfigPath, dictSettings);
             }
             catch (Exception ex)
             {
@@ -188,7 +188,7 @@ namespace RenneNo.Core.Appliance
             {
                 return true;
             }
-            return fnWriteSettings(gdss.strConfigPath, new Dictionary<string, string> { { "Sites", string.Join(",", listSites.Select(s => s.strSiteName)) } });
+            return NewSiteManager.fnTryWriteAppSettings(gdss.strConfigPath, new Dictionary<string, string> { { "Sites", string.Join(",", listSites.Select(s => s.strSiteName)) } });
         }
 
         public bool fnStartGHS()
@@ -427,23 +427,6 @@ namespace RenneNo.Core.Appliance
         private static string fnGetUrl(ApplicationDetails application, string strPath)
         {
             return application == null ? string.Empty : string.Format("https://{0}:{1}{2}", application.strSiteName, application.iPort, strPath);
-        }
-
-        /// <summary>
-        /// Sets appSettings values in a program's configuration file, adding the keys it lacks.
-        /// </summary>
-        private static bool fnWriteSettings(string strConfigPath, Dictionary<string, string> dictSettings)
-        {
-            try
-            {
-                NewSiteManager.fnWriteAppSettings(strConfigPath, dictSettings);
-                return true;
-            }
-            catch (Exception ex)
-            {
-                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
-                return false;
-            }
         }
     }
 }

@@ -58,23 +58,8 @@ namespace RenneNo.Core.Exceptions
                 }
                 if (code > NewSiteProcessExceptionCode.NSPEX_CONFIG_IIS)
                 {
-                    using (ServerManager serverManager = new ServerManager())
-                    {
-                        foreach (KeyValuePair<string, string> endpoint in listEndpoints)
-                        {
-                            Site site = serverManager.Sites[endpoint.Value];
-                            ApplicationPool pool = serverManager.ApplicationPools[endpoint.Value];
-                            if (site != null)
-                            {
-                                serverManager.Sites.Remove(site);
-                            }
-                            if (pool != null)
-                            {
-                                serverManager.ApplicationPools.Remove(pool);
-                            }
-                        }
-                        serverManager.CommitChanges();
-                    }
+                    List<string> listNames = listEndpoints.Select(e => e.Value).ToList();
+                    NewSiteManager.fnRemoveFromIIS(listNames, listNames);
                 }
                 List<string> listFolders = new List<string>(listLocalPaths);
                 if (code >= NewSiteProcessExceptionCode.NSPEX_DOWNLOAD_BINARIES)

@@ -281,23 +281,8 @@ namespace RenneNo.Core.Sites
                     }
                     LogHelper.fnLogInfo(string.Format("Site '{0}' backed up to '{1}'.", site.strSiteName, strBackup));
 
-                    using (ServerManager serverManager = new ServerManager())
-                    {
-                        foreach (ApplicationDetails details in fnGetApplicationDetails(site))
-                        {
-                            Site iisSite = serverManager.Sites[details.strSiteName];
-                            ApplicationPool pool = serverManager.ApplicationPools[details.strAppPoolName];
-                            if (iisSite != null)
-                            {
-                                serverManager.Sites.Remove(iisSite);
-                            }
-                            if (pool != null)
-                            {
-                                serverManager.ApplicationPools.Remove(pool);
-                            }
-                        }
-                        serverManager.CommitChanges();
-                    }
+                    List<ApplicationDetails> listDetails = fnGetApplicationDetails(site).ToList();
+                    NewSiteManager.fnRemoveFromIIS(listDetails.Select(d => d.strSiteName), listDetails.Select(d => d.strAppPoolName));
                     NewSiteManager.fnChangeDigitalSignSites(site.strSiteName, false);
                     NewSiteManager.fnWriteHostEntries(site.strSiteName, new string[0]);
                     arrSiteFolders.Where(Directory.Exists).ToList().ForEach(f => Directory.Delete(f, true));

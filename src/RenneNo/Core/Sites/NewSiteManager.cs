@@ -413,6 +413,25 @@ namespace RenneNo.Core.Sites
         }
 
         /// <summary>
+        /// Removes the IIS sites and application pools of these names that exist.
+        /// </summary>
+        internal static void fnRemoveFromIIS(IEnumerable<string> listSiteNames, IEnumerable<string> listPoolNames)
+        {
+            using (ServerManager serverManager = new ServerManager())
+            {
+                foreach (Site site in listSiteNames.Select(s => serverManager.Sites[s]).Where(s => s != null).ToList())
+                {
+                    serverManager.Sites.Remove(site);
+                }
+                foreach (ApplicationPool pool in listPoolNames.Select(p => serverManager.ApplicationPools[p]).Where(p => p != null).ToList())
+                {
+                    serverManager.ApplicationPools.Remove(pool);
+                }
+                serverManager.CommitChanges();
+            }
+        }
+
+        /// <summary>
         /// Replaces the site's block of lines in the HOSTS file with one line per host; no hosts
         /// removes the block.
         /// </summary>
@@ -534,6 +553,23 @@ namespace RenneNo.Core.Sites
         private static string fnGetUrl(string strHost, int iPort, string strPath)
         {
             return string.IsNullOrEmpty(strHost) ? string.Empty : string.Format("https://{0}:{1}{2}", strHost, iPort, strPath);
+        }
+
+        /// <summary>
+        /// fnWriteAppSettings for callers that go on after a failure: false, logged, when the file cannot be written.
+        /// </summary>
+        internal static bool fnTryWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
+        {
+            try
+            {
+                fnWriteAppSettings(strConfigFile, dictValues);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.fnLogException(string.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType, MethodBase.GetCurrentMethod().Name), ex);
+                return false;
+            }
         }
 
         internal static void fnWriteAppSettings(string strConfigFile, Dictionary<string, string> dictValues)
