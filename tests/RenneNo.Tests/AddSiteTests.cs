@@ -116,6 +116,8 @@ namespace RenneNo.Tests
                 ui.Click(form, "buttonChecks");
                 Form checks = ui.WaitForForm("FormSiteChecks");
                 strChecksTitle = ui.Text(checks, "labelTitle");
+                // The checks repair what they find missing: they end here, not in the next test's folders.
+                ui.WaitForWorkers(checks);
                 ui.Click(checks, "buttonClose");
                 ui.WaitUntil(() => !Ui.OpenForms().Contains(checks), "the checks to close");
                 ui.Click(form, "buttonRetry");

@@ -102,9 +102,18 @@ namespace RenneNo.Tests
             });
         }
 
+        /// <summary>
+        /// Runs the checks screen for the script, then waits for its workers, so that no check or fix
+        /// of this test runs on in the next test's folders.
+        /// </summary>
         private static void RunChecks(QuatefenSite site, Action<Ui, Form> script)
         {
-            Ui.RunForm(() => new FormSiteChecks(site), ui => script(ui, ui.WaitForForm("FormSiteChecks")));
+            Ui.RunForm(() => new FormSiteChecks(site), ui =>
+            {
+                Form checks = ui.WaitForForm("FormSiteChecks");
+                script(ui, checks);
+                ui.WaitForWorkers(checks);
+            });
         }
 
         /// <summary>
