@@ -19,6 +19,11 @@ namespace RenneNo.Tests
         public static void Run(Action entry, Action<Ui> script)
         {
             Exception failure = null;
+            // Reaches the loop when no form is left to do it: under Mono, a main form closing while a
+            // dialog it opened unwinds can lose the loop's quit.
+            Control loop = new Control();
+            loop.CreateControl();
+            ManualResetEvent ended = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
                 try
@@ -32,12 +37,18 @@ namespace RenneNo.Tests
                 finally
                 {
                     fnExitApplication();
+                    for (int i = 0; i < 10 && !ended.WaitOne(1000); i++)
+                    {
+                        loop.BeginInvoke(new Action(Application.Exit));
+                    }
                 }
             });
             thread.IsBackground = true;
             thread.Start();
             entry();
+            ended.Set();
             thread.Join(timeout);
+            loop.Dispose();
             if (failure != null)
             {
                 throw new Exception("UI script failed: " + failure.Message, failure);
