@@ -2,7 +2,7 @@
 # Starts the tool here with its stand-ins: builds if needed, lays out run/ (the working folder, where
 # the Windows paths of the settings land, and the registry), starts the vendor server stand-in and the
 # SMTP server, puts the Windows command stand-ins first on PATH and runs the program (under
-# xvfb-run when there is no display). The servers stop when the program ends.
+# xvfb-run, with a small window manager, when there is no display). The servers stop when the program ends.
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 CONFIGURATION=Debug
@@ -23,7 +23,8 @@ SMTP=$!
 trap 'kill $VENDOR $SMTP 2>/dev/null; pkill -P $$ sleep 2>/dev/null || true' EXIT
 sleep 1
 if [ -z "${DISPLAY:-}" ]; then
-    xvfb-run -a mono "$APP" "$@"
+    # Xvfb brings no window manager, and without one Mono raises no Activated (the sites homepage fills in on it).
+    xvfb-run -a bash -c 'matchbox-window-manager -use_titlebar no & WM=$!; mono "$0" "$@"; CODE=$?; kill $WM; exit $CODE' "$APP" "$@"
 else
     mono "$APP" "$@"
 fi
