@@ -203,23 +203,29 @@ namespace RenneNo.Tests
             Assert.Equal("old", (string)Setting(Path.Combine(strBackup, "QuatefenHybridService.exe.config"), "LegacyKey").Attribute("value"));
         }
 
+        /// <summary>
+        /// The Digital Sign Service, installed but not started, from an older release: updated from the
+        /// homepage, it is running afterwards and the homepage shows its new version and its state.
+        /// </summary>
         [Fact]
-        public void ServiceUpdate_FromTheHomepageShowsTheNewVersionThere()
+        public void ServiceUpdate_FromTheHomepageUpdatesAStoppedServiceAndShowsItsNewVersionAndState()
         {
             InstallOlderGHS();
+            File.WriteAllText("C:/Program Files (x86)/Quatefen Limited/QuatefenDigitalSignServiceHybrid/version.txt", "3.0.0");
             Ui.RunForm(() => new FormSitesHomepage(string.Empty), ui =>
             {
                 Form form = ui.WaitForForm("FormSitesHomepage");
                 // Mono under Xvfb, with no window manager, does not raise Activated, which Windows does on showing.
                 ui.Do(form, () => typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
-                ui.WaitUntil(() => ui.Text(form, "labelGHSValue") == "Version 2.3.0", "the installed version");
-                ui.Click(form, "labelHoverGHSUpdate");
+                ui.WaitUntil(() => ui.Text(form, "labelGDSSValue") == "Version 3.0.0" && ui.Enabled(form, "labelHoverGDSSStart"), "the installed version, stopped");
+                ui.Do(form, () => form.Activated += (a, b) => Console.WriteLine("DBG activated " + Environment.StackTrace));
+                ui.Click(form, "labelHoverGDSSUpdate");
                 Form updates = ui.WaitForForm("FormSiteUpdates");
                 ui.WaitUntil(() => ui.Text(updates, "buttonCheckInstall") == "Update", "the check");
                 ui.Click(updates, "buttonCheckInstall");
-                Assert.StartsWith("Service 'Quatefen Hybrid Service' has been successfully updated.", ui.AnswerMessageBox(DialogResult.OK));
+                Assert.StartsWith("Service 'QuatefenDigitalSignService' has been successfully updated.", ui.AnswerMessageBox(DialogResult.OK));
                 ui.Click(updates, "buttonClose");
-                ui.WaitUntil(() => ui.Text(form, "labelGHSValue") == "Version 2.4.1", "the new version on the homepage");
+                ui.WaitUntil(() => ui.Text(form, "labelGDSSValue") == "Version 3.1.0" && ui.Enabled(form, "labelHoverGDSSStop"), "the new version on the homepage, running");
             });
         }
     }

@@ -395,9 +395,13 @@ namespace RenneNo.Core.Appliance
             return LorraRixUtil.fnStartService(service.strServiceName) && fnWaitForStatus(service, ServiceControllerStatus.Running);
         }
 
+        /// <summary>
+        /// Stops the service; a service that is already stopped is where this wants it.
+        /// </summary>
         private bool fnStop(ServiceDefinition service)
         {
-            return LorraRixUtil.fnStopService(service.strServiceName) && fnWaitForStatus(service, ServiceControllerStatus.Stopped);
+            return LorraRixUtil.fnGetServiceStatus(service.strServiceName) == ServiceControllerStatus.Stopped
+                || (LorraRixUtil.fnStopService(service.strServiceName) && fnWaitForStatus(service, ServiceControllerStatus.Stopped));
         }
 
         /// <summary>
