@@ -400,6 +400,10 @@ namespace RenneNo.Winforms.Views
                 LogHelper.fnLogException(string.Format("{0}.{1}", System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.ToString(),
                    System.Reflection.MethodBase.GetCurrentMethod().Name), ex);
             }
+            finally
+            {
+                timerStatusOfServices.Enabled = true;
+            }
         }
         #endregion
 
