@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -50,7 +49,7 @@ namespace RenneNo.Tests
             Ui.RunForm(() => new FormSitesHomepage(string.Empty), ui =>
             {
                 Form form = ui.WaitForForm("FormSitesHomepage");
-                ui.Do(form, () => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+                ui.Activate(form);
                 script(ui, form);
             });
         }

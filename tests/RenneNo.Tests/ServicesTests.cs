@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Net;
-using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
@@ -187,7 +186,7 @@ namespace RenneNo.Tests
             {
                 Form form = ui.WaitForForm("FormSitesHomepage");
                 // Mono under Xvfb, with no window manager, does not raise Activated, which Windows does on showing.
-                ui.Do(form, () => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+                ui.Activate(form);
                 ui.WaitUntil(() => ui.Text(form, "labelGHSValue") == "Version 2.4.1" && ui.Text(form, "labelGDSSValue") == "Version 3.1.0", "the versions");
                 ui.WaitUntil(() => ui.Enabled(form, "labelHoverGHSStart") && !ui.Enabled(form, "labelHoverGHSStop") && !ui.Enabled(form, "labelHoverGHSRestart")
                     && !ui.Enabled(form, "labelHoverGDSSStart") && ui.Enabled(form, "labelHoverGDSSStop") && ui.Enabled(form, "labelHoverGDSSRestart"), "the actions to follow the states");

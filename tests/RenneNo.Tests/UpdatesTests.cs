@@ -216,9 +216,8 @@ namespace RenneNo.Tests
             {
                 Form form = ui.WaitForForm("FormSitesHomepage");
                 // Mono under Xvfb, with no window manager, does not raise Activated, which Windows does on showing.
-                ui.Do(form, () => typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty }));
+                ui.Activate(form);
                 ui.WaitUntil(() => ui.Text(form, "labelGDSSValue") == "Version 3.0.0" && ui.Enabled(form, "labelHoverGDSSStart"), "the installed version, stopped");
-                ui.Do(form, () => form.Activated += (a, b) => Console.WriteLine("DBG activated " + Environment.StackTrace));
                 ui.Click(form, "labelHoverGDSSUpdate");
                 Form updates = ui.WaitForForm("FormSiteUpdates");
                 ui.WaitUntil(() => ui.Text(updates, "buttonCheckInstall") == "Update", "the check");
