@@ -166,7 +166,7 @@ namespace RenneNo.Tests
             Ui.RunForm(() => new FormServerChecks(false), ui =>
             {
                 Form form = ui.WaitForForm("FormServerChecks");
-                ui.WaitUntil(() => ui.Text(form, "labelGDSSValue") == "Installed." && ui.Text(form, "labelIISValue").EndsWith("Installed."), "the checks");
+                ui.WaitUntil(() => new[] { "labelIISValue", "labelRuntimesValue", "labelMongoValue", "labelGHSValue", "labelGDSSValue" }.All(l => ui.Text(form, l).EndsWith("Installed.")), "the checks");
                 Assert.Equal(LorraRixUtil.fnGetFriendlyNameOfOS() + ".", ui.Text(form, "labelVersionValue"));
                 Assert.Equal("Not Installed.", ui.Text(form, "labelIISValue"));
                 Assert.True(ui.Enabled(form, "buttonInstallIIS"));
