@@ -35,9 +35,9 @@ namespace RenneNo.Tests
 
         /// <summary>
         /// What steps 1–3 hand over: site acme on example.com:443, all six endpoints, a certificate
-        /// made with openssl (none without openssl) and SMTP settings.
+        /// made with openssl and SMTP settings.
         /// </summary>
-        private NewSiteConfiguration NewConfiguration(bool bCertificate)
+        private NewSiteConfiguration NewConfiguration()
         {
             NewSiteConfiguration cfg = new NewSiteConfiguration();
             cfg.fnSetSiteName("acme", 443);
@@ -45,12 +45,8 @@ namespace RenneNo.Tests
             cfg.strEndpointOption = "copy";
             string[] arrNames = arrHosts.Select(h => h + ".example.com:443").ToArray();
             cfg.fnSetEndpointNames(arrNames[0], arrNames[1], arrNames[2], arrNames[3], arrNames[4], arrNames[5]);
-            if (bCertificate && LorraRixUtil.fnRunProcess("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 30 -subj \"/CN=*.example.com\"", @".\") != null
-                && LorraRixUtil.fnRunProcess("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out acme.pfx -passout pass:secret -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1", @".\") != null)
-            {
-                cfg.fnSetCertificate(Path.GetFullPath("acme.pfx"), "secret");
-                listCertificates.Add(cfg.certificate);
-            }
+            cfg.fnSetCertificate(MakePfx("acme.example.com", "secret"), "secret");
+            listCertificates.Add(cfg.certificate);
             cfg.fnSetEmailServerType_SMTP("127.0.0.1", 2505, "mailer", true, "acme@example.com", "Acme", "smtp-secret");
             return cfg;
         }
@@ -103,7 +99,7 @@ namespace RenneNo.Tests
         [Fact]
         public void CreateSite_AddsEndpointsFoldersHostsAndConfigsThenRunChecksOpens()
         {
-            NewSiteConfiguration cfg = NewConfiguration(true);
+            NewSiteConfiguration cfg = NewConfiguration();
             string strChecksTitle = null;
             Ui.RunForm(() => new FormAddNewSite_Process(cfg), ui =>
             {
@@ -126,7 +122,7 @@ namespace RenneNo.Tests
             Assert.Equal("Checks for 'acme'", strChecksTitle);
 
             string[] arrApplications = { "quatefen_manager", "quatefen_gwa", "quatefen_gwp_hybrid", "quatefen_hybridtools", "quatefen_workspace", "quatefen_adauth" };
-            string strHash = cfg.certificate == null ? null : cfg.certificate.Thumbprint;
+            string strHash = cfg.certificate.Thumbprint;
             QuatefenSite site = new QuatefenSite("acme");
             ApplicationDetails[] arrDetails = { site.siteManager, site.siteGWA, site.siteGWPHybrid, site.siteHybridTools, site.siteWorkspace, site.siteAdAuth };
             Assert.Equal("example.com", site.strDomainName);
@@ -138,18 +134,15 @@ namespace RenneNo.Tests
                 Assert.Equal(new[] { "https", "*:443:" + strHost, strHash, "1" }, new[] { "protocol", "bindingInformation", "certificateHash", "sslFlags" }.Select(a => (string)binding.Attribute(a)));
                 Assert.Equal(strHost, (string)iisSite.Element("application").Attribute("applicationPool"));
                 Assert.NotNull(IisSection("applicationPools").Elements("add").SingleOrDefault(p => (string)p.Attribute("name") == strHost));
-                Assert.Equal(new object[] { strHost, 443, strFolder, File.ReadAllText(strFolder + "/version.txt").Trim(), strHost, strHash != null },
+                Assert.Equal(new object[] { strHost, 443, strFolder, File.ReadAllText(strFolder + "/version.txt").Trim(), strHost, true },
                     new object[] { arrDetails[i].strSiteName, arrDetails[i].iPort, arrDetails[i].strPhysicalPath, arrDetails[i].strVersion, arrDetails[i].strAppPoolName, arrDetails[i].certificate.bHasCertificate });
                 Assert.Equal(new[] { "https://acmemanager.example.com:443", "https://acmegwa.example.com:443", "https://acmegwphybrid.example.com:443/GWPService.asmx", "https://acmeworkspace.example.com:443", "acme" },
                     new[] { "manager_url", "gwa_url", "gwp_hybrid_url", "workspace_url", "site_name" }.Select(k => AppSetting(arrApplications[i], k)));
                 Assert.Contains(Path.GetFullPath(strFolder) + "\tIIS AppPool\\" + strHost + "\t(OI)(CI)(M)", Grants());
                 Assert.Contains(Path.GetFullPath("C:/appliancefolder/acme") + "\tIIS AppPool\\" + strHost + "\t(OI)(CI)(M)", Grants());
             }
-            if (strHash != null)
-            {
-                Assert.True(InMachineStore(cfg.certificate));
-                Assert.Equal(cfg.certificate.NotAfter, site.siteManager.certificate.certificateExpiryDate);
-            }
+            Assert.True(InMachineStore(cfg.certificate));
+            Assert.Equal(cfg.certificate.NotAfter, site.siteManager.certificate.certificateExpiryDate);
             Assert.Equal(new[] { "", "", "", "" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => AppSetting("quatefen_manager", k)));
             Assert.Equal("127.0.0.1 localhost\n# Quatefen acme begin\n" + string.Concat(arrHosts.Select(h => "127.0.0.1 " + h + ".example.com\n")) + "# Quatefen acme end\n", File.ReadAllText(strHostsFile));
 
@@ -182,7 +175,7 @@ namespace RenneNo.Tests
             vendorServer = new VendorServer.Server(iVendorPort, strPackages, Path.Combine(strRunFolder, "vendor-data"));
             vendorServer.Start();
 
-            NewSiteConfiguration cfg = NewConfiguration(true);
+            NewSiteConfiguration cfg = NewConfiguration();
             Ui.RunForm(() => new FormAddNewSite_Process(cfg), ui =>
             {
                 Form form = ui.WaitForForm("FormAddNewSite_Process");
@@ -195,10 +188,7 @@ namespace RenneNo.Tests
                 Assert.Equal(strDssBefore, File.ReadAllText(strDssConfig));
                 Assert.DoesNotContain("acme", Grants());
                 Assert.Equal(new bool[3], new[] { "C:/inetpub/VirtualHosts/acme", "C:/appliancefolder/acme", "C:/ProgramData/QuatefenApplianceManagementTool/downloads/acme" }.Select(Directory.Exists));
-                if (cfg.certificate != null)
-                {
-                    Assert.False(InMachineStore(cfg.certificate));
-                }
+                Assert.False(InMachineStore(cfg.certificate));
 
                 StopVendorServer();
                 StartVendorServer();
@@ -221,16 +211,13 @@ namespace RenneNo.Tests
             new Thread(() => { try { while (true) { TcpClient client = listener.AcceptTcpClient(); lock (listClients) { listClients.Add(client); } } } catch (SocketException) { } }) { IsBackground = true }.Start();
 
             // A certificate chosen from the machine's store in step 2 stays there after the rollback.
-            NewSiteConfiguration cfg = NewConfiguration(true);
-            if (cfg.certificate != null)
+            NewSiteConfiguration cfg = NewConfiguration();
+            using (X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine))
             {
-                using (X509Store store = new X509Store(StoreName.My, StoreLocation.LocalMachine))
-                {
-                    store.Open(OpenFlags.ReadWrite);
-                    store.Add(cfg.certificate);
-                }
-                cfg.fnSetCertificate(cfg.certificate);
+                store.Open(OpenFlags.ReadWrite);
+                store.Add(cfg.certificate);
             }
+            cfg.fnSetCertificate(cfg.certificate);
 
             Ui.RunForm(() => new FormAddNewSite_Process(cfg), ui =>
             {
@@ -248,7 +235,7 @@ namespace RenneNo.Tests
                 ui.WaitUntil(() => ui.Enabled(form, "buttonRetry"), "the process to end");
                 Assert.StartsWith("ERROR - No release for the site name 'acme'", ui.Text(form, "labelProgressStatus"));
                 Assert.False(Directory.Exists("C:/inetpub/VirtualHosts/acme"));
-                Assert.True(cfg.certificate == null || InMachineStore(cfg.certificate));
+                Assert.True(InMachineStore(cfg.certificate));
                 ui.Do(form, form.Close);
                 ui.WaitUntil(() => !Ui.OpenForms().Contains(form), "the wizard to close");
             });

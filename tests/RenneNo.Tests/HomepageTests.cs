@@ -177,16 +177,14 @@ namespace RenneNo.Tests
                 Assert.Equal(ui.Text(form, "labelServerName"), ui.Get(form, () => Tree(ui, form).Nodes[0].Text));
 
                 Select(ui, form, "acme");
-                string strScheme = acme.certificate == null ? "http" : "https";
-                ui.WaitUntil(() => ui.Text(form, "linkLabelManagerNameValue") == strScheme + "://acmemanager.example.com:443", "acme's values");
-                Assert.Equal(new[] { strScheme + "://acmeworkspace.example.com:443", "C:/inetpub/VirtualHosts/acme/quatefen_workspace", strVersion },
+                ui.WaitUntil(() => ui.Text(form, "linkLabelManagerNameValue") == "https://acmemanager.example.com:443", "acme's values");
+                Assert.Equal(new[] { "https://acmeworkspace.example.com:443", "C:/inetpub/VirtualHosts/acme/quatefen_workspace", strVersion },
                     new[] { "linkLabelWorkspaceNameValue", "linkLabelWorkspacePathValue", "labelWorkspaceVersionValue" }.Select(c => ui.Text(form, c)));
                 Assert.True(ui.Enabled(form, "linkLabelWorkspaceNameValue") && ui.Enabled(form, "linkLabelAdAuthNameValue"));
                 Assert.Matches(@"^\d+([.,]\d+)? MB$", ui.Text(form, "labelManagerDiskSpaceValue"));
-                Assert.Equal("https://acmegwphybrid.example.com:443".Replace("https", strScheme), ui.Text(form, "linkLabelGWPHybridNameValue"));
-                DateTime expiry = acme.certificate == null ? DateTime.MinValue : acme.certificate.NotAfter;
-                Assert.Equal(acme.certificate == null ? "'acme' doesn't have a valid SSL Certificate installed."
-                    : string.Format("Site acme's SSL Certificate expires on {0} {1}, {2}.", expiry.Day, CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(expiry.Month), expiry.Year),
+                Assert.Equal("https://acmegwphybrid.example.com:443", ui.Text(form, "linkLabelGWPHybridNameValue"));
+                DateTime expiry = acme.certificate.NotAfter;
+                Assert.Equal(string.Format("Site acme's SSL Certificate expires on {0} {1}, {2}.", expiry.Day, CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(expiry.Month), expiry.Year),
                     ui.Text(form, "labelSiteName"));
 
                 Select(ui, form, "basic");

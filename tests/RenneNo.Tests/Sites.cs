@@ -31,7 +31,7 @@ namespace RenneNo.Tests
         /// <summary>
         /// Creates site <paramref name="strSiteName"/> on example.com:443 with every application its
         /// release on the vendor server has, endpoint hosts "&lt;site&gt;&lt;application&gt;.example.com", and a
-        /// certificate made with openssl when asked (none without openssl), running the add-site steps.
+        /// certificate made with openssl when asked, running the add-site steps.
         /// </summary>
         public NewSiteConfiguration fnCreateSite(string strSiteName, bool bCertificate)
         {
@@ -43,11 +43,9 @@ namespace RenneNo.Tests
             Func<string, string, string> host = (strApplication, strLabel) => versions.dictVersions.ContainsKey(strApplication) ? strSiteName + strLabel + ".example.com:443" : string.Empty;
             cfg.fnSetEndpointNames(host(SiteVersions.strManager, "manager"), host(SiteVersions.strGWA, "gwa"), host(SiteVersions.strGWPHybrid, "gwphybrid"),
                 host(SiteVersions.strHybridTools, "hybridtools"), host(SiteVersions.strWorkspace, "workspace"), host(SiteVersions.strAdAuth, "adauth"));
-            string strPfx = Path.GetFullPath(strSiteName + ".pfx");
-            if (bCertificate && LorraRixUtil.fnRunProcess("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 30 -subj \"/CN=*.example.com\"", @".\") != null
-                && LorraRixUtil.fnRunProcess("openssl", "pkcs12 -export -in cert.pem -inkey key.pem -out \"" + strPfx + "\" -passout pass:secret -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1", @".\") != null)
+            if (bCertificate)
             {
-                cfg.fnSetCertificate(strPfx, "secret");
+                cfg.fnSetCertificate(TestBase.MakePfx(strSiteName + ".example.com", "secret"), "secret");
                 listCertificates.Add(cfg.certificate);
             }
             cfg.fnSetEmailServerType_Later();

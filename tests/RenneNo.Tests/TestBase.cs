@@ -76,12 +76,12 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// A new self-signed certificate with its private key in a .pfx file in the run folder, made
-        /// with openssl in a PKCS#12 encryption that both Windows and Mono read.
+        /// A new self-signed certificate with its private key in a .pfx file in the run folder (the
+        /// current folder), made with openssl in a PKCS#12 encryption that both Windows and Mono read.
         /// </summary>
-        protected string MakePfx(string strCommonName, string strPassword)
+        public static string MakePfx(string strCommonName, string strPassword)
         {
-            string strBase = Path.Combine(strRunFolder, strCommonName);
+            string strBase = Path.GetFullPath(strCommonName);
             foreach (string strArguments in new[]
             {
                 string.Format("req -x509 -newkey rsa:2048 -nodes -days 30 -subj \"/CN={0}\" -keyout \"{1}.key\" -out \"{1}.crt\"", strCommonName, strBase),
