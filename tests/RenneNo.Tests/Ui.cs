@@ -19,8 +19,8 @@ namespace RenneNo.Tests
         public static void Run(Action entry, Action<Ui> script)
         {
             Exception failure = null;
-            // Reaches the loop when no form is left to do it: under Mono, a main form closing while a
-            // dialog it opened unwinds can lose the loop's quit.
+            // Reaches the loop when no form is left to do it: under Mono, a main form destroyed while a
+            // dialog's loop runs posts no quit.
             Control loop = new Control();
             loop.CreateControl();
             ManualResetEvent ended = new ManualResetEvent(false);
@@ -36,10 +36,22 @@ namespace RenneNo.Tests
                 }
                 finally
                 {
-                    fnExitApplication();
-                    for (int i = 0; i < 10 && !ended.WaitOne(1000); i++)
+                    // Application.Exit, as the program's own exit does, then the quit itself. Nothing may
+                    // run once the loop has ended: the test thread's next loop is the next test's.
+                    if (!ended.WaitOne(0))
                     {
-                        loop.BeginInvoke(new Action(Application.Exit));
+                        fnCloseDialogs();
+                    }
+                    for (int i = 0; !ended.WaitOne(i == 0 ? 0 : 1000); i++)
+                    {
+                        Action quit = i < 10 ? new Action(Application.Exit) : () => fnPostQuit(loop);
+                        loop.BeginInvoke(new Action(() =>
+                        {
+                            if (!ended.WaitOne(0))
+                            {
+                                quit();
+                            }
+                        }));
                     }
                 }
             });
@@ -47,7 +59,21 @@ namespace RenneNo.Tests
             thread.Start();
             entry();
             ended.Set();
-            thread.Join(timeout);
+            // What the test left queued runs out here, not in the next test's loop.
+            Application.DoEvents();
+            if (!thread.Join(timeout))
+            {
+                // A script left running would find and work the next test's forms.
+                Exception stuck = failure ?? new TimeoutException("The loop ended while the script still waited on it.");
+                thread.Abort();
+                thread.Join(timeout);
+                failure = stuck;
+            }
+            // Forms that refused to close when the loop was ended from outside.
+            foreach (Form form in OpenForms())
+            {
+                form.Dispose();
+            }
             loop.Dispose();
             if (failure != null)
             {
@@ -237,7 +263,19 @@ namespace RenneNo.Tests
             return strText;
         }
 
-        public static void fnExitApplication()
+        /// <summary>
+        /// Posts the quit to the loop's own window. Application.Exit posts it to the main form's window,
+        /// and once that window is gone the quit is dropped.
+        /// </summary>
+        private static void fnPostQuit(Control loop)
+        {
+            Assembly winforms = typeof(Control).Assembly;
+            Type msg = winforms.GetType("System.Windows.Forms.Msg");
+            winforms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { loop.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
+        }
+
+        private static void fnCloseDialogs()
         {
             // Mono's main loop never sees the quit of an Application.Exit made while a modal form
             // runs, so the modal forms are closed first, from the top, each until its ShowDialog
@@ -261,18 +299,6 @@ namespace RenneNo.Tests
                 if (modal.Modal)
                 {
                     break;
-                }
-            }
-            Form form = OpenForms().FirstOrDefault(f => f.IsHandleCreated);
-            if (form != null)
-            {
-                try
-                {
-                    form.BeginInvoke(new Action(Application.Exit));
-                }
-                catch (Exception)
-                {
-                    // The form went away meanwhile; the loop is ending anyway.
                 }
             }
         }
