@@ -36,12 +36,12 @@ namespace RenneNo.Tests
                 }
                 finally
                 {
-                    // Application.Exit, as the program's own exit does, then the quit itself. Nothing may
-                    // run once the loop has ended: the test thread's next loop is the next test's.
+                    // Nothing may run once the loop has ended: the test thread's next loop is the next test's.
                     if (!ended.WaitOne(0))
                     {
                         fnCloseDialogs();
                     }
+                    // Application.Exit, as the program's own exit does, then the quit itself.
                     for (int i = 0; !ended.WaitOne(i == 0 ? 0 : 1000); i++)
                     {
                         Action quit = i < 10 ? new Action(Application.Exit) : () => fnPostQuit(loop);
