@@ -151,9 +151,9 @@ namespace RenneNo.Tests
         public void Step2_TheMachineStoreOffersItsCertificatesWithAKeyAndTheOneOfTheDomainIsChosen()
         {
             string strDomain = Guid.NewGuid().ToString("N").Substring(0, 8) + ".example.org";
-            X509Certificate2 other = AddToMachineStore("WebHosting", MakePfx("other.example.net", "Pass1"), "Pass1", true);
-            X509Certificate2 matching = AddToMachineStore("My", MakePfx("acme." + strDomain, "Pass2"), "Pass2", true);
-            X509Certificate2 keyless = AddToMachineStore("My", MakePfx("keyless." + strDomain, "Pass3"), "Pass3", false);
+            X509Certificate2 other = AddToMachineStore("WebHosting", "other.example.net", "Pass1", true);
+            X509Certificate2 matching = AddToMachineStore("My", "acme." + strDomain, "Pass2", true);
+            X509Certificate2 keyless = AddToMachineStore("My", "keyless." + strDomain, "Pass3", false);
             List<string> listOffered = IISManager.GetInstance().fnGetCertificatesInstalledInIIS(true, true).Select(c => c.Thumbprint).ToList();
             Assert.Contains(other.Thumbprint, listOffered);
             Assert.DoesNotContain(keyless.Thumbprint, listOffered);
@@ -332,13 +332,15 @@ namespace RenneNo.Tests
         }
 
         /// <summary>
-        /// Adds a certificate to a store of the machine as importing its .pfx there does on Windows,
-        /// with its private key or without. Mono's file-backed store keeps the certificate alone; the
-        /// store finds a key in Mono's machine key container named after the certificate's hash.
+        /// Adds a new certificate of the given name to a store of the machine as importing its .pfx
+        /// there does on Windows, with its private key or without. Mono's file-backed store keeps the
+        /// certificate alone; the store finds a key in Mono's machine key container named after the
+        /// certificate's hash. It silently fails to attach about one key in 80 (a parameter that
+        /// starts with a zero byte becomes DER it cannot read), so such a certificate is made again.
         /// </summary>
-        private X509Certificate2 AddToMachineStore(string strStore, string strPfx, string strPassword, bool bWithKey)
+        private X509Certificate2 AddToMachineStore(string strStore, string strCommonName, string strPassword, bool bWithKey)
         {
-            X509Certificate2 certificate = new X509Certificate2(strPfx, strPassword, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable);
+            X509Certificate2 certificate = new X509Certificate2(MakePfx(strCommonName, strPassword), strPassword, X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable);
             X509Store store = new X509Store(strStore, StoreLocation.LocalMachine);
             store.Open(OpenFlags.ReadWrite);
             store.Add(bWithKey ? certificate : new X509Certificate2(certificate.RawData));
@@ -346,9 +348,20 @@ namespace RenneNo.Tests
             listStoreCertificates.Add(certificate);
             if (bWithKey && MonoKeyContainer(certificate) != null)
             {
-                using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(MonoKeyContainer(certificate)) { PersistKeyInCsp = true })
+                using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(MonoKeyContainer(certificate)))
                 {
                     rsa.ImportParameters(((RSA)certificate.PrivateKey).ExportParameters(true));
+                    rsa.PersistKeyInCsp = true;
+                }
+                X509Store storeRead = new X509Store(strStore, StoreLocation.LocalMachine);
+                storeRead.Open(OpenFlags.ReadOnly);
+                bool bKeyAttached = storeRead.Certificates.Find(X509FindType.FindByThumbprint, certificate.Thumbprint, false)[0].HasPrivateKey;
+                storeRead.Close();
+                if (!bKeyAttached)
+                {
+                    RemoveFromMachineStore(certificate);
+                    listStoreCertificates.Remove(certificate);
+                    return AddToMachineStore(strStore, strCommonName, strPassword, bWithKey);
                 }
             }
             return certificate;
