@@ -20,6 +20,12 @@ namespace RenneNo.Winforms.Themes
         private static readonly Lazy<Default> defaultTheme =
             new Lazy<Default>(() => new Default());
 
+        /// <summary>
+        /// Kept for the theme's lifetime: the fonts below are built from its family, which is
+        /// lost once the collection is disposed or collected.
+        /// </summary>
+        private readonly PrivateFontCollection privateFontCollection = new PrivateFontCollection();
+
         private Default()
         {
             try
@@ -36,17 +42,20 @@ namespace RenneNo.Winforms.Themes
                 this.quatefenImage = Image.FromFile(
                     applicationConfiguration.strIconsPath + "Quatefen_Full_Logo_Default.png"
                 );
-                PrivateFontCollection privateFontCollection = new PrivateFontCollection();
                 privateFontCollection.AddFontFile(applicationConfiguration.strFontPath);
                 if (privateFontCollection.Families.Count() > 0)
                 {
-                    this.regularFont = new Font(privateFontCollection.Families[0].Name, 10, FontStyle.Regular);
-                    this.boldFont = new Font(privateFontCollection.Families[0].Name, 10, FontStyle.Bold);
-                    this.smallBoldFont = new Font(privateFontCollection.Families[0].Name, 8, FontStyle.Bold);
-                    this.italicFont = new Font(privateFontCollection.Families[0].Name, 10, FontStyle.Italic);
-                    this.headerFont = new Font(privateFontCollection.Families[0].Name, 13, FontStyle.Bold);
-                    this.subtitleFont = new Font(privateFontCollection.Families[0].Name, 11, FontStyle.Bold);
-                    this.lightFont = new Font(privateFontCollection.Families[0].Name, 8, FontStyle.Regular);
+                    // The installed family of that name is taken where there is one, since Mono's
+                    // libgdiplus cannot measure a family of a private collection; the file's own
+                    // family serves where the font is not installed.
+                    FontFamily fontFamily = FontFamily.Families.FirstOrDefault(f => f.Name == privateFontCollection.Families[0].Name) ?? privateFontCollection.Families[0];
+                    this.regularFont = new Font(fontFamily, 10, FontStyle.Regular);
+                    this.boldFont = new Font(fontFamily, 10, FontStyle.Bold);
+                    this.smallBoldFont = new Font(fontFamily, 8, FontStyle.Bold);
+                    this.italicFont = new Font(fontFamily, 10, FontStyle.Italic);
+                    this.headerFont = new Font(fontFamily, 13, FontStyle.Bold);
+                    this.subtitleFont = new Font(fontFamily, 11, FontStyle.Bold);
+                    this.lightFont = new Font(fontFamily, 8, FontStyle.Regular);
                     this.copyrightColor = ColorTranslator.FromHtml("#999999");
                 }
                 this.buttonBgColor = ColorTranslator.FromHtml("#CF3535");
