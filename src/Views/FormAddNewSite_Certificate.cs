@@ -75,16 +75,17 @@ namespace RenneNo.Winforms.Views
                 pictureBoxHoverShowPassword_Exchange.Image = Image.FromFile(applicationConfiguration.strIconsPath + "Show.png");
 
 
-                // Restoring values runs before the secured combo default below, so a restored SMTP
-                // setting is then forced back to "No" on every load.
-                fnRestoreValues();
-
-                labelCertifcate.Font = theme.boldFont;
                 // Defaults the secured combo to its second item, "No".
                 if (comboSMTPIsSecured.Items.Count > 1)
                 {
                     comboSMTPIsSecured.SelectedIndex = 1;
                 }
+
+                // Restoring values runs after the secured combo default above, so a restored SMTP
+                // setting replaces that default.
+                fnRestoreValues();
+
+                labelCertifcate.Font = theme.boldFont;
 
                 // Called by hand so the password icons and buttons are placed for the restored
                 // state before the form is first shown.
@@ -258,8 +259,8 @@ namespace RenneNo.Winforms.Views
                         if (!(certificates[comboBoxCertificates.SelectedIndex].GetNameInfo(X509NameType.DnsName, false).Trim().ToLower().Contains(newSiteConfiguration.strDomainName.ToLower())))
 
                         {
-                            // Declining the mismatch warning only sets bValid to false; no message
-                            // follows and the form stays open on this step.
+                            // Declining the mismatch warning sets bValid to false and keeps the form
+                            // open on this step; no message follows.
                             if (MessageBox.Show(string.Format("The certificate you have chosen is not for the domain you have entered for the new site.{0}{0}Do you still want to use this certificate?", Environment.NewLine), "Warning - Certificate", MessageBoxButtons.YesNo, MessageBoxIcon.Warning).Equals(DialogResult.Yes))
                             {
                                 newSiteConfiguration.fnSetCertificate(certificates[comboBoxCertificates.SelectedIndex]);
@@ -268,6 +269,7 @@ namespace RenneNo.Winforms.Views
                             else
                             {
                                 bValid = false;
+                                this.DialogResult = DialogResult.None;
                             }
                         }
                         else
