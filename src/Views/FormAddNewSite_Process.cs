@@ -444,7 +444,7 @@ namespace RenneNo.Winforms.Views
                     // status text shows dots while rolling back. nex is non-null here only if a
                     // NewSiteProcessException was caught; a failure from any other exception
                     // leaves nex null.
-                    bool ret = nex.fnRollback(newSiteConfiguration, lstStrLocalPaths);
+                    bool ret = nex == null || nex.fnRollback(newSiteConfiguration, lstStrLocalPaths);
                     timerAddSiteProcess.Enabled = false;
 
                     if (!ret)
@@ -457,7 +457,7 @@ namespace RenneNo.Winforms.Views
                     }
                     else
                     {
-                        crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "ERROR - " + nex.strMessage);
+                        crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "ERROR - " + (nex != null ? nex.strMessage : "An unexpected error occurred."));
                         crossThreadOperator.fnThreadSafeChangeStateControl(buttonRetry, true);
                         crossThreadOperator.fnThreadSafeChangeVisibilityControl(buttonRetry, true);
                         crossThreadOperator.fnWriteThreadSafeTextToControl(buttonRetry, string.Format("Retry"));
