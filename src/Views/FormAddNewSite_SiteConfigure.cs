@@ -240,10 +240,10 @@ namespace RenneNo.Winforms.Views
                         textBoxWorkspace.Visible = labelWorkspace.Visible = siteVersions.fnHasWorkspace();
                         if(groupBoxEndpoints.Enabled && textBoxWorkspace.Visible)
                         {
-                            // The default is the site name plus the endpoint word plus the domain,
-                            // e.g. "acme" and "example.com" give "acmeworkspace.example.com". No
-                            // port is added here.
-                            textBoxWorkspace.Text = $"{textBoxSiteName.Text}workspace.{textBoxDomainName.Text}";
+                            // The default is the site name plus the endpoint word plus the domain
+                            // and the port, e.g. "acme", "example.com" and 8443 give
+                            // "acmeworkspace.example.com:8443".
+                            textBoxWorkspace.Text = $"{textBoxSiteName.Text}workspace.{textBoxDomainName.Text}:{textBoxPortNumber.Text}";
 
                             if (radioButtonCopy.Checked)
                             {
@@ -263,7 +263,7 @@ namespace RenneNo.Winforms.Views
                         textBoxAdAuth.Visible = labelAdAuth.Visible = siteVersions.fnHasAdAuth();
                         if (groupBoxEndpoints.Enabled && textBoxAdAuth.Visible)
                         {
-                            textBoxAdAuth.Text = $"{textBoxSiteName.Text}adauth.{textBoxDomainName.Text}";
+                            textBoxAdAuth.Text = $"{textBoxSiteName.Text}adauth.{textBoxDomainName.Text}:{textBoxPortNumber.Text}";
 
                             if (radioButtonCopy.Checked)
                             {
@@ -386,9 +386,9 @@ namespace RenneNo.Winforms.Views
                                 // The endpoint word comes from the Tag: take the text after "for",
                                 // lower-case it and drop the spaces. "Endpoint URL for GWP Hybrid"
                                 // gives "gwphybrid", so site "acme" and domain "example.com" give
-                                // "acmegwphybrid.example.com". Only read-only boxes, that is copy
-                                // mode, are rewritten.
-                                lstTextBoxes[i].Text = $"{textBoxSiteName.Text}{(lstTextBoxes[i].Tag as string).Split(new string[] { "for" }, StringSplitOptions.RemoveEmptyEntries).Last().ToLower().Replace(" ", "")}.{textBoxDomainName.Text}";
+                                // "acmegwphybrid.example.com" plus ":" and the port. Only read-only
+                                // boxes, that is copy mode, are rewritten.
+                                lstTextBoxes[i].Text = $"{textBoxSiteName.Text}{(lstTextBoxes[i].Tag as string).Split(new string[] { "for" }, StringSplitOptions.RemoveEmptyEntries).Last().ToLower().Replace(" ", "")}.{textBoxDomainName.Text}" + ":" + textBoxPortNumber.Text;
                             }
                         }
                     }
@@ -404,12 +404,12 @@ namespace RenneNo.Winforms.Views
                         {
                             if (lstTextBoxes[i].Visible && lstTextBoxes[i].ReadOnly)
                             {
-                                // Only the text before the first dot is kept. Everything after it,
-                                // including any ":port", is replaced by the new domain, e.g.
+                                // Only the text before the first dot is kept. Everything after it is
+                                // replaced by the new domain and the port, e.g.
                                 // "acmegwa.old.com:443" with domain "new.com" becomes
-                                // "acmegwa.new.com".
+                                // "acmegwa.new.com:443".
                                 string[] filter = lstTextBoxes[i].Text.Split('.');
-                                lstTextBoxes[i].Text = $"{filter.First()}.{textBoxDomainName.Text.ToLower()}";
+                                lstTextBoxes[i].Text = $"{filter.First()}.{textBoxDomainName.Text.ToLower()}:{textBoxPortNumber.Text}";
                             }
                         }
                     }
