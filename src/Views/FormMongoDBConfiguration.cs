@@ -155,10 +155,17 @@ namespace RenneNo.Winforms.Views
                 // fnSaveButtonEnabler instead.
                 if (textBoxPort.Text.Length > 0)
                 {
-                    // MaxLength is 5 and the box holds digits only, so the value is at most 99999
-                    // and always fits an int. Only the upper bound of 65535 is checked here.
-                    int port = Convert.ToInt32(textBoxPort.Text);
-                    if (port > 65535)
+                    // MaxLength is 5, so a numeric value is at most 99999 and always fits an int.
+                    // Pasted text can skip the digit filter, so it is parsed before the upper
+                    // bound of 65535 is checked.
+                    int port;
+                    if (!int.TryParse(textBoxPort.Text, out port))
+                    {
+                        MessageBox.Show("Port Number must contain digits only.", "Port Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        textBoxPort.Focus();
+                        textBoxPort.SelectAll();
+                    }
+                    else if (port > 65535)
                     {
                         MessageBox.Show(string.Format("Port Number cannot be greater than 65,535.", port), "Port Number", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         textBoxPort.Focus();
@@ -301,6 +308,7 @@ namespace RenneNo.Winforms.Views
                 textBoxDataDirectoryPath.Text = @"C:\MongodData\server1\data";
                 textBoxLogDirectoryPath.Text = @"C:\MongodData\server1\log";
                 textBoxServiceName.Text = @"MongoDB_Server_GALVOLIN";
+                mongoInput.strServiceDisplayName = null;
                 textBoxPassword.Text = "";
                 textBoxPort.Focus();
             }
