@@ -480,6 +480,22 @@ namespace RenneNo.Winforms.Views
                     this.crossThreadOperator.fnIncrementThreadSafeProgressBarValue(this.progressInstallMongo, this.iDivision);
                     this.bwInstallMongo.RunWorkerAsync();
                 }
+                if (e.Cancelled || e.Error != null)
+                {
+                    this.crossThreadOperator.fnThreadSafeChangeStateControl(this.buttonInstallNext, true);
+                    this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.buttonInstallNext, true);
+                    this.crossThreadOperator.fnThreadSafeChangeStateControl(this.linkLabelSkip, true);
+                    this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.linkLabelSkip, true);
+                    if (this.checkBoxCopyToHybridService.Visible)
+                    {
+                        this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkBoxCopyToHybridService, true);
+                    }
+                    if (this.checkedListBoxSites.Visible)
+                    {
+                        this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkedListBoxSites, true);
+                    }
+                    this.bCanExit = true;
+                }
             }
             catch (Exception ex)
             {
