@@ -1148,6 +1148,24 @@ namespace RenneNo.Winforms.Views
                 LogHelper.fnLogException(String.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType.ToString(), MethodBase.GetCurrentMethod().Name), ex);
             }
         }
+
+        /// <summary>
+        /// Stops the progress and posts the error on the row of the service being installed, so
+        /// that its Install can be tried again.
+        /// </summary>
+        private void fnPostServiceError()
+        {
+            this.timerProgress.Enabled = false;
+            if (strServiceName.Equals("Quatefen Hybrid Service"))
+            {
+                fnPostError(pictureGHS, buttonInstallGHS, labelGHSValue);
+            }
+            else
+            {
+                fnPostError(pictureGDSS, buttonInstallGDSS, labelGDSSValue);
+            }
+            this.bCanExit = true;
+        }
         #endregion
 
         private void fnProgressBarInit()
@@ -1227,7 +1245,7 @@ namespace RenneNo.Winforms.Views
                         }
                         if (!servicesManager.isGHSDownloaded())
                         {
-                            servicesManager.fnDownloadGHS(DownloadProgressChanged_Service, DownloadCompleted_Service, "");
+                            servicesManager.fnDownloadGHS(DownloadProgressChanged_Service, DownloadCompleted_GHS, "");
                         }
                         else
                         {
@@ -1243,7 +1261,7 @@ namespace RenneNo.Winforms.Views
                         }
                         if (!servicesManager.isGDSSDownloaded())
                         {
-                            servicesManager.fnDownloadGDSS(DownloadProgressChanged_Service, DownloadCompleted_Service, "");
+                            servicesManager.fnDownloadGDSS(DownloadProgressChanged_Service, DownloadCompleted_GDSS, "");
                         }
                         else
                         {
@@ -1256,6 +1274,7 @@ namespace RenneNo.Winforms.Views
             catch (Exception ex)
             {
                 LogHelper.fnLogException(String.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType.ToString(), MethodBase.GetCurrentMethod().Name), ex);
+                fnPostServiceError();
             }
         }
         #endregion
@@ -1283,6 +1302,9 @@ namespace RenneNo.Winforms.Views
                 if (e.Cancelled)
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Downloading of runtime '{0}' cancelled.", this.RuntimeBeingWorkedUpon.Key));
+                    this.timerProgress.Enabled = false;
+                    fnPostError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
+                    this.bCanExit = true;
                 }
                 else
                 {
@@ -1294,7 +1316,9 @@ namespace RenneNo.Winforms.Views
                     else
                     {
                         crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Unable to download runtime '{0}'.", this.RuntimeBeingWorkedUpon.Key));
+                        this.timerProgress.Enabled = false;
                         fnPostError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
+                        this.bCanExit = true;
                     }
                 }
             }
@@ -1346,11 +1370,27 @@ namespace RenneNo.Winforms.Views
                         crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Unable to download '{0}'.", strServiceName));
                     }
                 }
+                if (e.Cancelled || e.Error != null)
+                {
+                    fnPostServiceError();
+                }
             }
             catch (Exception ex)
             {
                 LogHelper.fnLogException(String.Format("{0}.{1}", MethodBase.GetCurrentMethod().DeclaringType.ToString(), MethodBase.GetCurrentMethod().Name), ex);
             }
+        }
+
+        private void DownloadCompleted_GHS(object sender, AsyncCompletedEventArgs e)
+        {
+            strServiceName = "Quatefen Hybrid Service";
+            DownloadCompleted_Service(sender, e);
+        }
+
+        private void DownloadCompleted_GDSS(object sender, AsyncCompletedEventArgs e)
+        {
+            strServiceName = "QuatefenDigitalSignServiceHybrid";
+            DownloadCompleted_Service(sender, e);
         }
 
         private void DownloadProgressChanged_Mongo(object sender, System.Net.DownloadProgressChangedEventArgs e)
@@ -1387,6 +1427,12 @@ namespace RenneNo.Winforms.Views
                     {
                         crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "Unable to download MongoDB Server");
                     }
+                }
+                if (e.Cancelled || e.Error != null)
+                {
+                    this.timerProgress.Enabled = false;
+                    fnPostError(pictureMongo, buttonInstallMongo, labelMongoValue);
+                    this.bCanExit = true;
                 }
             }
             catch (Exception ex)
