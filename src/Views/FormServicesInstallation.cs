@@ -840,6 +840,10 @@ namespace RenneNo.Winforms.Views
             catch (Exception ex)
             {
                 LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
+                this.timerServices.Enabled = false;
+                this.bCanExit = true;
+                this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, $"Unable to install '{this.strServiceName}'.");
+                this.FormServicesInstallation_Shown(this, new EventArgs());
             }
         }
 
