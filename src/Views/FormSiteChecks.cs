@@ -438,10 +438,14 @@ namespace RenneNo.Winforms.Views
         {
             try
             {
-                // 'as' yields null when DoWork failed and left no result. The member access that
-                // follows then throws, and the catch below only logs it, so this check never posts
-                // success or failure.
+                // 'as' yields null when DoWork failed and left no result. That case is posted as a
+                // failure, so the row and the counter still complete.
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxEndpoints, buttonFixEndpoints);
+                    return;
+                }
                 var missingEndpoints = result.fnGetMissingEndpoints();
                 var missingPhysicalPaths = result.fnGetMissingPhysicalPaths();
                 var missingBindings = result.fnGetMissingBindings();
@@ -509,6 +513,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxDirectories, buttonFixDirectories);
+                    return;
+                }
 
                 if (result.hasCommonDirectories && result.hasSiteDirectories)
                 {
@@ -560,6 +569,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxUsers, buttonFixUsers);
+                    return;
+                }
                 if (result.fnGetMissingAppPoolUsers().Count == 0)
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelUsersValue, "Secured Users are correctly configured for all the endpoints.");
@@ -626,6 +640,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxPermissions, buttonFixPermissions);
+                    return;
+                }
                 if (result.missingPermissions.Count == 0)
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelPermissionsValue, "Secured Users have the necessary permissions.");
@@ -676,6 +695,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxHosts, buttonFixHosts);
+                    return;
+                }
                 if (result.isHostsFileConfigured)
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelHostsFileValue, "HOSTS file has all the necessary entries.");
@@ -726,6 +750,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxWebConfig, buttonFixWebConfig);
+                    return;
+                }
 
                 // The manager, gwa, gwpHybrid and hybridTools config sets are always tested.
                 // workspace and adauth are tested only when present, so a null set counts as
@@ -780,6 +809,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxQuatefenConfig, buttonFixQuatefenConfig);
+                    return;
+                }
 
                 if (result.quatefenConfigResult.fnConsolidatedResult())
                 {
@@ -821,6 +855,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxOtherConfigFiles, buttonFixOtherConfig);
+                    return;
+                }
 
                 if (result.isLog4netCorrect)
                 {
@@ -872,6 +911,11 @@ namespace RenneNo.Winforms.Views
             try
             {
                 var result = e.Result as ExistingSiteChecksResult;
+                if (result == null)
+                {
+                    fnPostFailure(pictureBoxResponseCodes, buttonFixResponseCodes);
+                    return;
+                }
                 var notReachableWebsites = result.fnGetNotReachableWebsites();
 
                 if (notReachableWebsites.Count == 0)
