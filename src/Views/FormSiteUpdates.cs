@@ -71,8 +71,8 @@ namespace RenneNo.Winforms.Views
 
         /// <summary>
         /// Service mode. The endpoint list and SiteVersions are not created here, because only the
-        /// site workers use them. Install completion is handled by bwPostDownload instead of a
-        /// RunWorkerCompleted handler on this worker.
+        /// site workers use them. Install completion is handled by bwPostDownload, and this
+        /// worker's RunWorkerCompleted handler only reports a backup or download start failure.
         /// </summary>
         public FormSiteUpdates(string strServiceName)
         {
@@ -93,6 +93,7 @@ namespace RenneNo.Winforms.Views
 
             this.bwInstallUpdates = new BackgroundWorker();
             this.bwInstallUpdates.DoWork += new DoWorkEventHandler(bwInstallUpdates_Service_DoWork);
+            this.bwInstallUpdates.RunWorkerCompleted += (s, ev) => { if (!Convert.ToBoolean(ev.Result)) bwPostDownload_RunWorkerCompleted(s, ev); };
         }
 
         #endregion
@@ -802,8 +803,8 @@ namespace RenneNo.Winforms.Views
 
         /// <summary>
         /// After a cancelled or failed download, the timer is stopped and no post-download worker
-        /// is started. Its completion handler, which re-enables the buttons and sets bCanExit,
-        /// therefore does not run on this path.
+        /// is started. Its completion handler does not run on this path, so the buttons are
+        /// re-enabled and bCanExit is set here instead.
         /// </summary>
         private void DownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
@@ -813,12 +814,18 @@ namespace RenneNo.Winforms.Views
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelStatus, $"Downloading of '{strServiceName}' cancelled.");
                     timerSiteUpdates.Enabled = false;
+                    this.bCanExit = true;
+                    crossThreadOperator.fnThreadSafeChangeStateControl(buttonCheckInstall, true);
+                    crossThreadOperator.fnThreadSafeChangeStateControl(buttonClose, true);
                     return;
                 }
                 else if (e.Error != null)
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelStatus, $"Unable to download '{strServiceName}'.");
                     timerSiteUpdates.Enabled = false;
+                    this.bCanExit = true;
+                    crossThreadOperator.fnThreadSafeChangeStateControl(buttonCheckInstall, true);
+                    crossThreadOperator.fnThreadSafeChangeStateControl(buttonClose, true);
                     return;
                 }
 
