@@ -695,10 +695,9 @@ namespace RenneNo.Winforms.Views
                 //Checks added for that
                 bCanExit = false;
 
-                // Only the node text is lowered here, so this match depends on strSiteName already
-                // being stored in lower case. FirstOrDefault gives null when nothing matches,
-                // which leaves the site buttons as they are.
-                var thisSite = quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text.ToLower())).FirstOrDefault();
+                // Both names are lowered, so the match ignores case. FirstOrDefault gives null
+                // when nothing matches, which leaves the site buttons as they are.
+                var thisSite = quatefenSites.Where(s => s.strSiteName.ToLower().Equals(selectedNode.Text.ToLower())).FirstOrDefault();
 
                 if (thisSite != null)
                 {

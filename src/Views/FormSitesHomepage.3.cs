@@ -480,10 +480,10 @@ namespace RenneNo.Winforms.Views
         {
             try
             {
-                // The stored name is compared with the lowercased node text, so only a site whose
-                // stored name is lowercase can match. When nothing matches, FirstOrDefault gives
+                // The lowercased stored name is compared with the lowercased node text, so the
+                // match ignores case. When nothing matches, FirstOrDefault gives
                 // null and no dialog opens.
-                QuatefenSite quatefenSite = quatefenSites.Where(s => s.strSiteName.Equals(this.selectedNode.Text.ToLower())).FirstOrDefault();
+                QuatefenSite quatefenSite = quatefenSites.Where(s => s.strSiteName.ToLower().Equals(this.selectedNode.Text.ToLower())).FirstOrDefault();
 
                 if (quatefenSite != null)
                 {
@@ -566,7 +566,7 @@ namespace RenneNo.Winforms.Views
             {
                 // This uses the same lowercased comparison as the update lookup. When nothing
                 // matches, nothing is shown.
-                QuatefenSite currentQuatefenSite = quatefenSites.Where(s => s.strSiteName.Equals(this.selectedNode.Text.ToLower())).FirstOrDefault();
+                QuatefenSite currentQuatefenSite = quatefenSites.Where(s => s.strSiteName.ToLower().Equals(this.selectedNode.Text.ToLower())).FirstOrDefault();
                 if (currentQuatefenSite != null)
                 {
                     // Null means no files were found, and false means opening failed.
