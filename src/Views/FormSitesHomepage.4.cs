@@ -470,7 +470,7 @@ namespace RenneNo.Winforms.Views
                 labelHoverRestartSite.Enabled = false;
                 pictureHoverRestartSite.Enabled = false;
                 // Get the selected site info
-                QuatefenSite selectedSite = this.quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text.ToLower())).FirstOrDefault();
+                QuatefenSite selectedSite = this.quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text)).FirstOrDefault();
                 // Do the operation
                 if (selectedSite != null)
                 {
@@ -534,7 +534,7 @@ namespace RenneNo.Winforms.Views
                 labelHoverRestartSite.Enabled = false;
                 pictureHoverRestartSite.Enabled = false;
                 // Get the selected site info
-                QuatefenSite selectedSite = this.quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text.ToLower())).FirstOrDefault();
+                QuatefenSite selectedSite = this.quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text)).FirstOrDefault();
                 // Do the operation
                 if (selectedSite != null)
                 {
@@ -600,7 +600,7 @@ namespace RenneNo.Winforms.Views
                 labelHoverRestartSite.Enabled = false;
                 pictureHoverRestartSite.Enabled = false;
                 // Get the selected site info
-                QuatefenSite selectedSite = this.quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text.ToLower())).FirstOrDefault();
+                QuatefenSite selectedSite = this.quatefenSites.Where(s => s.strSiteName.Equals(selectedNode.Text)).FirstOrDefault();
                 // Do the operation
                 if (selectedSite != null)
                 {
@@ -656,8 +656,8 @@ namespace RenneNo.Winforms.Views
                 {
                     lstNodeTexts = this.treeViewMain.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
                     // The branch is picked by which side is empty. With sites and nodes on both
-                    // sides, only missing names are added; nodes whose site is no longer returned
-                    // stay in the tree.
+                    // sides, missing names are added and nodes whose site is no longer returned
+                    // are removed from the tree.
                     if (quatefenSites.Count > 0 && treeViewMain.Nodes[0].Nodes.Count > 0)
                     {
                         // UPDATE the list
@@ -675,6 +675,15 @@ namespace RenneNo.Winforms.Views
                                 siteNode.SelectedImageIndex = 2;
                                 siteNode.ImageIndex = 3;
                                 lstNodeTexts.Add(siteNode.Text);
+                            }
+                        }
+                        // remove sites
+                        foreach (TreeNode nodeToCheck in treeViewMain.Nodes[0].Nodes.Cast<TreeNode>().ToList())
+                        {
+                            if (!this.quatefenSites.Any(s => s.strSiteName == nodeToCheck.Text))
+                            {
+                                treeViewMain.Nodes[0].Nodes.Remove(nodeToCheck);
+                                lstNodeTexts.Remove(nodeToCheck.Text);
                             }
                         }
                     }
