@@ -15,6 +15,9 @@ namespace RenneNo.Winforms.Views
 {
     public partial class FormSitesHomepage : Form
     {
+        // Current vertical offset applied to the AdAuth controls (0 or -140).
+        private int iAdAuthOffset = 0;
+
         #region Controls
 
         /*** Values ***/
@@ -155,22 +158,23 @@ namespace RenneNo.Winforms.Views
                         labelAdAuthDiskSpaceValue.Visible = true;
 
                         // With Workspace absent, AdAuth moves up 140 pixels into the space left
-                        // empty. The shift is relative to the current Top and is not undone here,
-                        // so selecting sites without Workspace several times moves these controls
-                        // up again each time.
-                        if (siteQuatefenSite.siteWorkspace == null)
+                        // empty. The applied offset is tracked, so it is applied only once and
+                        // undone when a site with Workspace is selected.
+                        int iAdAuthShift = (siteQuatefenSite.siteWorkspace == null ? -140 : 0) - iAdAuthOffset;
+                        if (iAdAuthShift != 0)
                         {
                             // labelAdAuthTitle is not in this list, so it keeps its position while
                             // the other AdAuth controls move.
-                            panelAdAuthTitle.Top = panelAdAuthTitle.Top - 140;
-                            labelAdAuthNameTitle.Top = labelAdAuthNameTitle.Top - 140;
-                            linkLabelAdAuthNameValue.Top = linkLabelAdAuthNameValue.Top - 140;
-                            labelAdAuthPathTitle.Top = labelAdAuthPathTitle.Top - 140;
-                            linkLabelAdAuthPathValue.Top = linkLabelAdAuthPathValue.Top - 140;
-                            labelAdAuthVersionTitle.Top = labelAdAuthVersionTitle.Top - 140;
-                            labelAdAuthVersionValue.Top = labelAdAuthVersionValue.Top - 140;
-                            labelAdAuthDiskSpaceTitle.Top = labelAdAuthDiskSpaceTitle.Top - 140;
-                            labelAdAuthDiskSpaceValue.Top = labelAdAuthDiskSpaceValue.Top - 140;
+                            panelAdAuthTitle.Top = panelAdAuthTitle.Top + iAdAuthShift;
+                            labelAdAuthNameTitle.Top = labelAdAuthNameTitle.Top + iAdAuthShift;
+                            linkLabelAdAuthNameValue.Top = linkLabelAdAuthNameValue.Top + iAdAuthShift;
+                            labelAdAuthPathTitle.Top = labelAdAuthPathTitle.Top + iAdAuthShift;
+                            linkLabelAdAuthPathValue.Top = linkLabelAdAuthPathValue.Top + iAdAuthShift;
+                            labelAdAuthVersionTitle.Top = labelAdAuthVersionTitle.Top + iAdAuthShift;
+                            labelAdAuthVersionValue.Top = labelAdAuthVersionValue.Top + iAdAuthShift;
+                            labelAdAuthDiskSpaceTitle.Top = labelAdAuthDiskSpaceTitle.Top + iAdAuthShift;
+                            labelAdAuthDiskSpaceValue.Top = labelAdAuthDiskSpaceValue.Top + iAdAuthShift;
+                            iAdAuthOffset += iAdAuthShift;
                         }
 
                         labelBlankSite.Top += iWorkspaceAdAuthHeight;
@@ -201,19 +205,19 @@ namespace RenneNo.Winforms.Views
                     // The certificate check follows Manager first, then GWA.
                     siteQuatefenSite.fnSiteHasValidCertificate(out bSiteHasValidCert, out bCertificateIsExpired);
 
-                    // The expiry text below always reads the Manager certificate. When only GWA
-                    // supplied the certificate, siteManager is null, the read throws, and the
-                    // catch block clears the panel.
+                    // The expiry text below reads the Manager certificate, or the GWA certificate
+                    // when the site has no Manager application.
                     if (bSiteHasValidCert)
                     {
+                        var siteCertificate = siteQuatefenSite.siteManager != null ? siteQuatefenSite.siteManager.certificate : siteQuatefenSite.siteGWA.certificate;
                         if (!bCertificateIsExpired)
                         {
                             // Day, month name and year are joined by hand. The month name follows
                             // the current culture, so the result looks like "3 March, 2025".
                             labelSiteName.Text = string.Format("Site {0}'s SSL Certificate expires on {1} {2}, {3}.", siteQuatefenSite.strSiteName,
-                            siteQuatefenSite.siteManager.certificate.certificateExpiryDate.Day,
-                            System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(siteQuatefenSite.siteManager.certificate.certificateExpiryDate.Month),
-                            siteQuatefenSite.siteManager.certificate.certificateExpiryDate.Year);
+                            siteCertificate.certificateExpiryDate.Day,
+                            System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(siteCertificate.certificateExpiryDate.Month),
+                            siteCertificate.certificateExpiryDate.Year);
 
                             string strIconFullPath = System.IO.Path.Combine(applicationConfiguration.strIconsPath, "Progress_Done.png");
                             // LoadAsync returns before the image is loaded, so the label text can
@@ -223,9 +227,9 @@ namespace RenneNo.Winforms.Views
                         else
                         {
                             labelSiteName.Text = string.Format("Site {0}'s SSL Certificate expired on {1} {2}, {3}.", siteQuatefenSite.strSiteName,
-                            siteQuatefenSite.siteManager.certificate.certificateExpiryDate.Day,
-                            System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(siteQuatefenSite.siteManager.certificate.certificateExpiryDate.Month),
-                            siteQuatefenSite.siteManager.certificate.certificateExpiryDate.Year);
+                            siteCertificate.certificateExpiryDate.Day,
+                            System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(siteCertificate.certificateExpiryDate.Month),
+                            siteCertificate.certificateExpiryDate.Year);
 
                             string strIconFullPath = Path.Combine(applicationConfiguration.strIconsPath, "Progress_Error.png");
                             pictureSiteStatus.LoadAsync(strIconFullPath);
