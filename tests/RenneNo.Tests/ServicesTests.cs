@@ -140,6 +140,21 @@ namespace RenneNo.Tests
         }
 
         [Fact]
+        public void ApplianceChecks_BothServicesStartedTogetherAreBothInstalled()
+        {
+            Ui.RunForm(() => new FormServerChecks(false), ui =>
+            {
+                Form form = ui.WaitForForm("FormServerChecks");
+                ui.WaitUntil(() => ui.Enabled(form, "buttonInstallGHS") && ui.Enabled(form, "buttonInstallGDSS"), "both services' Install");
+                Button ghs = (Button)ui.Find(form, "buttonInstallGHS"), gdss = (Button)ui.Find(form, "buttonInstallGDSS");
+                // The second row starts while the first one's package still downloads.
+                ui.Do(form, () => { ghs.PerformClick(); gdss.PerformClick(); });
+                ui.WaitUntil(() => ui.Text(form, "labelGHSValue") == "Installed." && ui.Text(form, "labelGDSSValue") == "Installed.", "both services to be installed");
+            });
+            Assert.True(manager.isGHSInstalled() && manager.isGDSSInstalled());
+        }
+
+        [Fact]
         public void Services_ReportNothingUntilInstalledThenTakeASiteSettingsAndRestartWhenStopped()
         {
             Assert.Equal(string.Empty, manager.fnGetGHSVersion());

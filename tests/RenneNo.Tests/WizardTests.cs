@@ -45,6 +45,8 @@ namespace RenneNo.Tests
                 ui.Type(step1, "textBoxDomainName", "example.com");
                 ui.Type(step1, "textBoxPortNumber", "8443");
                 ui.Click(step1, "radioButtonCopy");
+                // Typing the site name again in copy mode keeps the port on every endpoint.
+                ui.Type(step1, "textBoxSiteName", "acme");
                 Assert.Equal(new[] { "acmemanager.example.com:8443", "acmegwa.example.com:8443", "acmegwphybrid.example.com:8443", "acmehybridtools.example.com:8443", "acmeworkspace.example.com:8443", "acmeadauth.example.com:8443" },
                     new[] { "textBoxManager", "textBoxGWA", "textBoxGWPHybrid", "textBoxHybridTools", "textBoxWorkspace", "textBoxAdAuth" }.Select(n => ui.Text(step1, n)));
                 Assert.True(Visible(ui, step1, "textBoxWorkspace") && Visible(ui, step1, "textBoxAdAuth"));
@@ -251,6 +253,7 @@ namespace RenneNo.Tests
                 ui.Click(step3, "buttonBack");
                 Form step2 = ui.WaitForForm("FormAddNewSite_Certificate");
                 Assert.Equal("wizard@example.com", ui.Text(step2, "textBoxSMTPMailFrom"));
+                Assert.Equal("Yes", ui.Text(step2, "comboSMTPIsSecured"));
             });
 
             // A site without a release and without a certificate, so the process ends at once.
