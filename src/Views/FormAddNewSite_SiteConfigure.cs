@@ -376,7 +376,7 @@ namespace RenneNo.Winforms.Views
                     // let typing continue.
                     textbox.Select(textbox.Text.Length, 0);
 
-                    //JIRA DAM-106: This portion of code will change endpoint values when User enters site name
+                    // This portion of code will change endpoint values when User enters site name
                     if (groupBoxEndpoints.Enabled && radioButtonCopy.Checked)
                     {
                         for(int i = 3; i < lstTextBoxes.Count; i++)

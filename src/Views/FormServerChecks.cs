@@ -485,14 +485,14 @@ namespace RenneNo.Winforms.Views
                     buttonInstallGHS.Enabled = false;
                     buttonInstallGDSS.Enabled = false;
 
-                    /* A.1 - Install IIS, if not already installed */
+                    /* Install IIS, if not already installed */
 
                     if (!IISManager.GetInstance().isInstalled() || !IISManager.GetInstance().areAllComponentsEnabled())
                     {
                         this.buttonInstallIIS_Click(sender, e);
                     }
 
-                    /* A.2 - Install missing Runtimes. */
+                    /* Install missing Runtimes. */
 
                     var runtimesManager = RuntimesManager.GetInstance();
                     if (!runtimesManager.isGivenRuntimeInstalled(runtimesManager.strRegistryPath_1)
@@ -502,7 +502,7 @@ namespace RenneNo.Winforms.Views
                         this.buttonInstallRuntimes_Click(sender, e);
                     }
 
-                    /* A.3 - Install MongoDB Server, if not already installed */
+                    /* Install MongoDB Server, if not already installed */
 
                     if (!this.applicationConfiguration.bSkipMongo
                         && !MongoManager.GetInstance().isMongoServerInstalled())
@@ -510,7 +510,7 @@ namespace RenneNo.Winforms.Views
                         this.buttonInstallMongo_Click(sender, e);
                     }
 
-                    /* A.4 - Install Quatefen Hybrid Service, if not already installed */
+                    /* Install Quatefen Hybrid Service, if not already installed */
 
                     var servicesManager = WindowsServicesManager.GetInstance();
                     if (!servicesManager.isGHSInstalled())
@@ -518,7 +518,7 @@ namespace RenneNo.Winforms.Views
                         this.buttonInstallGHS_Click(sender, e);
                     }
 
-                    /* A.5 - Install Quatefen Digital Sign Service Hybrid, if not already installed */
+                    /* Install Quatefen Digital Sign Service Hybrid, if not already installed */
 
                     if (!servicesManager.isGDSSInstalled())
                     {
