@@ -184,56 +184,54 @@ namespace RenneNo.Winforms.Views
         #region Top timeline bar click events
         private void pictureHoverRuntimesLogo_Click(object sender, EventArgs e)
         {
-            // The navigator index 4 leads to the runtimes step, 5 to the database step and 6 to
-            // the services step. These indices must stay in line with FormNavigator.
-            FormNavigator.fnNavigateToForm(this, 4, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.RuntimesInstallation, String.Empty);
         }
 
         private void pictureHoverRuntimesStatus_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 4, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.RuntimesInstallation, String.Empty);
         }
 
         private void labelHoverInstallRuntimes_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 4, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.RuntimesInstallation, String.Empty);
         }
 
         private void pictureHoverMongoLogo_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 5, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.MongoInstallation, String.Empty);
         }
 
         private void pictureHoverMongoStatus_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 5, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.MongoInstallation, String.Empty);
         }
 
         private void labelHoverInstallMongoDb_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 5, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.MongoInstallation, String.Empty);
         }
 
         private void pictureHoverServicesLogo_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 6, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices, String.Empty);
         }
 
         private void pictureHoverServicesStatus_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 6, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices, String.Empty);
         }
 
         private void labelHoverInstallServices_Click(object sender, EventArgs e)
         {
-            FormNavigator.fnNavigateToForm(this, 6, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices, String.Empty);
         }
         #endregion
 
         private void linkLabelSkip_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Skipping goes to the same step as "Next >", without changing any installation state.
-            FormNavigator.fnNavigateToForm(this, 4, String.Empty);
+            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.RuntimesInstallation, String.Empty);
         }
 
         private void buttonInstallNext_Click(object sender, EventArgs e)
@@ -281,7 +279,7 @@ namespace RenneNo.Winforms.Views
                         }
                     case "Next >":
                         {
-                            FormNavigator.fnNavigateToForm(this, 4, String.Empty);
+                            FormNavigator.fnNavigateToForm(this, (int)FormNavigationIndex.RuntimesInstallation, String.Empty);
                             break;
                         }
                 }

@@ -79,7 +79,7 @@ namespace RenneNo.Winforms.Views
 						//Copy prerequisite.
 						if (LorraRixSetup.fnCopySystemDlls())
 						{
-							FormNavigator.fnNavigateToForm(this, 1, "");
+							FormNavigator.fnNavigateToForm(this, (int)FormNavigator.eAppForm.FormBackgroundServerChecks, "");
 						}
 
 						else

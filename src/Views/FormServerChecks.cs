@@ -464,7 +464,7 @@ namespace RenneNo.Winforms.Views
             }
             else
             {
-                FormNavigator.fnNavigateToForm(this, 6, "");
+                FormNavigator.fnNavigateToForm(this, (int)FormType.FormInstallServices, "");
             }
         }
 

@@ -8,6 +8,7 @@ using RenneNo.Core.Appliance;
 using RenneNo.Core.Logging;
 using RenneNo.Core.Models;
 using RenneNo.Core.Sites;
+using static RenneNo.Core.Common.GEnums;
 
 namespace RenneNo.Winforms.Views
 {
@@ -673,7 +674,7 @@ namespace RenneNo.Winforms.Views
                                 // Site nodes use images 2 and 3 and never 0. The restore step
                                 // below relies on image 0 to recognise the root node.
                                 siteNode.SelectedImageIndex = 2;
-                                siteNode.ImageIndex = 3;
+                                siteNode.ImageIndex = (int)eTreeNodeImageIndex.Organization;
                                 lstNodeTexts.Add(siteNode.Text);
                             }
                         }
@@ -703,7 +704,7 @@ namespace RenneNo.Winforms.Views
                             {
                                 TreeNode siteNode = treeViewMain.Nodes[0].Nodes.Add(siteToCheck.strSiteName);
                                 siteNode.SelectedImageIndex = 2;
-                                siteNode.ImageIndex = 3;
+                                siteNode.ImageIndex = (int)eTreeNodeImageIndex.Organization;
                             }
                         }
                     }

@@ -477,7 +477,7 @@ namespace RenneNo.Winforms.Views
             {
                 // Only nodes with image index 3 get the site status and debug-log queries. Other
                 // nodes leave the site buttons unchanged.
-                if (selectedNode.ImageIndex == 3)
+                if (selectedNode.ImageIndex == (int)GEnums.eTreeNodeImageIndex.Organization)
                 {
                     if (!workerStatusOfSite.IsBusy)
                     {

@@ -12,6 +12,7 @@ using RenneNo.Winforms.Util;
 using RenneNo.Core.Logging;
 using System.ServiceProcess;
 using System.Reflection;
+using RenneNo.Core.Common;
 using RenneNo.Core.Sites;
 using Microsoft.WindowsAPICodePack.Dialogs;
 
@@ -519,7 +520,7 @@ namespace RenneNo.Winforms.Views
 
                 // Setting the icons and selecting the server
                 treeViewMain.Nodes[0].SelectedImageIndex = 0;
-                treeViewMain.Nodes[0].ImageIndex = 1;
+                treeViewMain.Nodes[0].ImageIndex = (int)GEnums.eTreeNodeImageIndex.Server;
                 // Selecting the server node here may raise the tree's selection events before the
                 // sites are added. Handlers must therefore cope with a tree that holds only the
                 // server node.
