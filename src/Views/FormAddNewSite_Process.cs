@@ -425,7 +425,7 @@ namespace RenneNo.Winforms.Views
                     }
 
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelInformation, string.Format("{0} has successfully finished adding the site '{1}'.{2}You can now perform checks to see if the site is correctly configured. Click on \"Run Checks\" button.{2}You will need to make DNS entries for all the endpoints added for this site in order to make this site accessible.{2}{3}", applicationConfiguration.strProductName, newSiteConfiguration.strSiteName, Environment.NewLine, strPublicIpMessage));
-                    crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, string.Format("Successfully added new site."));
+                    crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "Successfully added new site.");
                     // The same button serves as Retry and Close; buttonRetry_Click picks its
                     // action from this exact text, so the strings here and in the click handler
                     // must match.
@@ -438,7 +438,7 @@ namespace RenneNo.Winforms.Views
                 else
                 {
                     timerAddSiteProcess.Enabled = true;
-                    crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, string.Format("ERROR - Rolling back....."));
+                    crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "ERROR - Rolling back.....");
                     // Rollback runs on the UI thread inside the completed handler, so the form
                     // stays unresponsive until it returns; the timer is switched on only so the
                     // status text shows dots while rolling back. nex is non-null here only if a
@@ -460,7 +460,7 @@ namespace RenneNo.Winforms.Views
                         crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "ERROR - " + (nex != null ? nex.strMessage : "An unexpected error occurred."));
                         crossThreadOperator.fnThreadSafeChangeStateControl(buttonRetry, true);
                         crossThreadOperator.fnThreadSafeChangeVisibilityControl(buttonRetry, true);
-                        crossThreadOperator.fnWriteThreadSafeTextToControl(buttonRetry, string.Format("Retry"));
+                        crossThreadOperator.fnWriteThreadSafeTextToControl(buttonRetry, "Retry");
                     }
                 }
 

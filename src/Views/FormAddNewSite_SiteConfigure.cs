@@ -67,7 +67,7 @@ namespace RenneNo.Winforms.Views
         {
             try
             {
-                LogHelper.fnLogInfo(string.Format($"Fetching and applying theme, setting values of controls specific to {Name}."));
+                LogHelper.fnLogInfo($"Fetching and applying theme, setting values of controls specific to {Name}.");
 
                 // Call ThemeManager to get the current theme
                 theme = ThemeManager.fnGetCurrentTheme();
@@ -124,7 +124,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -141,7 +141,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -172,7 +172,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -211,7 +211,7 @@ namespace RenneNo.Winforms.Views
                     ExistingSitesManager existingSitesManager = new ExistingSitesManager();
                     if (existingSitesManager.isSiteNameTaken(textbox.Text))
                     {
-                        MessageBox.Show(string.Format($"The sitename '{textBoxSiteName.Text}'" +
+                        MessageBox.Show($"The sitename '{textBoxSiteName.Text}'" +
                                 $"is taken. Please choose another one." +
                                 $"{Environment.NewLine}{Environment.NewLine}" +
                                 $"If the site is not added and this message is shown, please delete directories named " +
@@ -221,7 +221,7 @@ namespace RenneNo.Winforms.Views
                                 $"{Environment.NewLine}" +
                                 $"     2. C:\\appliancefolder\\{textBoxSiteName.Text}" +
                                 $"{Environment.NewLine}{Environment.NewLine}" +
-                                $"...and try again."),
+                                $"...and try again.",
                                 "Error - Site Name",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
@@ -284,7 +284,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -354,7 +354,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -435,7 +435,7 @@ namespace RenneNo.Winforms.Views
             }
             catch(Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
 
         }
@@ -500,7 +500,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -691,7 +691,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -717,7 +717,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
         #endregion textBoxPortNumber Events
@@ -764,7 +764,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
 
@@ -861,7 +861,7 @@ namespace RenneNo.Winforms.Views
             }
             catch (Exception ex)
             {
-                LogHelper.fnLogException(string.Format($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}"), ex);
+                LogHelper.fnLogException($"{MethodBase.GetCurrentMethod().DeclaringType.ToString()}.{MethodBase.GetCurrentMethod().Name}", ex);
             }
         }
         #endregion Method

@@ -293,12 +293,12 @@ namespace RenneNo.Winforms.Views
                             ExistingSitesManager existingSitesManager = new ExistingSitesManager();
                             if (existingSitesManager.fnFixWebConfig(site, fixWebConfig))
                             {
-                                MessageBox.Show(string.Format("Successfully saved new settings. Once you close this window, the corresponding tests will be automatically reperformed."), "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                MessageBox.Show("Successfully saved new settings. Once you close this window, the corresponding tests will be automatically reperformed.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 DialogResult = DialogResult.OK;
                             }
                             else
                             {
-                                MessageBox.Show(string.Format("Unable to apply new settings. Please contact Quatefen Support."), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show("Unable to apply new settings. Please contact Quatefen Support.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 DialogResult = DialogResult.None;
                             }
                         }

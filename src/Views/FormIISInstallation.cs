@@ -366,7 +366,7 @@ namespace RenneNo.Winforms.Views
                     crossThreadOperator.fnThreadSafeChangeVisibilityControl(buttonInstallNext, true);
                     crossThreadOperator.fnWriteThreadSafeTextToControl(buttonInstallNext, "Next >");
 
-                    LogHelper.fnLogInfo(String.Format("Now exiting application post successful IIS installation."));
+                    LogHelper.fnLogInfo("Now exiting application post successful IIS installation.");
                     // After a successful install the tool shows this notice and exits, so the
                     // "Next >" caption set above is not used in this session. On the next start,
                     // Shown re-checks the installation state.

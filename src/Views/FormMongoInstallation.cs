@@ -467,12 +467,12 @@ namespace RenneNo.Winforms.Views
             {
                 if (e.Cancelled)
                 {
-                    this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, string.Format("Downloading of MongoDB Server cancelled."));
+                    this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, "Downloading of MongoDB Server cancelled.");
                     this.timerMongo.Enabled = false;
                 }
                 else if (e.Error != null)
                 {
-                    this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, string.Format("Unable to download MongoDB Server."));
+                    this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, "Unable to download MongoDB Server.");
                     this.timerMongo.Enabled = false;
                 }
                 else

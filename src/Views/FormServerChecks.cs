@@ -697,7 +697,7 @@ namespace RenneNo.Winforms.Views
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, "Successfully installed IIS with all necessary components.");
                     fnPostSuccess(pictureIIS, buttonInstallIIS, labelIISValue);
 
-                    LogHelper.fnLogInfo(String.Format("Now exiting application post successful IIS installation."), null);
+                    LogHelper.fnLogInfo("Now exiting application post successful IIS installation.", null);
                     System.Windows.Forms.MessageBox.Show(String.Format("Process to install IIS is finished. The application will now exit.{0}{0}Please restart the machine \"{1}\" to continue.{0}(Note: Not restarting the machine may falsely show IIS to be not installed.)", Environment.NewLine, applicationConfiguration.strProductName), "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Application.Exit();
                 }

@@ -313,7 +313,7 @@ namespace RenneNo.Winforms.Views
 
                     if (bIsLogsSent && bIsDebugLogsCollected != false)
                     {
-                        MessageBox.Show(string.Format("An email with the logs have been successfully sent to Quatefen Support Team who will assist in resolving this issue as soon as possible."), "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("An email with the logs have been successfully sent to Quatefen Support Team who will assist in resolving this issue as soon as possible.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else if (MessageBox.Show(string.Format("'{0}' is unable to send the logs in an email to Quatefen Support Team.", applicationConfiguration.strProductName), "Error", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
                     {
