@@ -48,7 +48,8 @@ namespace RenneNo.Winforms.Themes
                     // The installed family of that name is taken where there is one, since Mono's
                     // libgdiplus cannot measure a family of a private collection; the file's own
                     // family serves where the font is not installed.
-                    FontFamily fontFamily = FontFamily.Families.FirstOrDefault(f => f.Name == privateFontCollection.Families[0].Name) ?? privateFontCollection.Families[0];
+                    FontFamily fileFamily = privateFontCollection.Families[0];
+                    FontFamily fontFamily = FontFamily.Families.FirstOrDefault(f => f.Name == fileFamily.Name) ?? fileFamily;
                     this.regularFont = new Font(fontFamily, 10, FontStyle.Regular);
                     this.boldFont = new Font(fontFamily, 10, FontStyle.Bold);
                     this.smallBoldFont = new Font(fontFamily, 8, FontStyle.Bold);
