@@ -1150,21 +1150,29 @@ namespace RenneNo.Winforms.Views
         }
 
         /// <summary>
-        /// Stops the progress and posts the error on the row of the service being installed, so
-        /// that its Install can be tried again.
+        /// Stops the progress and posts the error on a row whose download failed or whose install
+        /// could not start, so that its Install can be tried again.
+        /// </summary>
+        private void fnPostDownloadError(PictureBox currPicture, Button currButton, Label currLabel)
+        {
+            this.timerProgress.Enabled = false;
+            fnPostError(currPicture, currButton, currLabel);
+            this.bCanExit = true;
+        }
+
+        /// <summary>
+        /// fnPostDownloadError on the row of the service being installed.
         /// </summary>
         private void fnPostServiceError()
         {
-            this.timerProgress.Enabled = false;
             if (strServiceName.Equals("Quatefen Hybrid Service"))
             {
-                fnPostError(pictureGHS, buttonInstallGHS, labelGHSValue);
+                fnPostDownloadError(pictureGHS, buttonInstallGHS, labelGHSValue);
             }
             else
             {
-                fnPostError(pictureGDSS, buttonInstallGDSS, labelGDSSValue);
+                fnPostDownloadError(pictureGDSS, buttonInstallGDSS, labelGDSSValue);
             }
-            this.bCanExit = true;
         }
         #endregion
 
@@ -1302,9 +1310,7 @@ namespace RenneNo.Winforms.Views
                 if (e.Cancelled)
                 {
                     crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Downloading of runtime '{0}' cancelled.", this.RuntimeBeingWorkedUpon.Key));
-                    this.timerProgress.Enabled = false;
-                    fnPostError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
-                    this.bCanExit = true;
+                    fnPostDownloadError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
                 }
                 else
                 {
@@ -1316,9 +1322,7 @@ namespace RenneNo.Winforms.Views
                     else
                     {
                         crossThreadOperator.fnWriteThreadSafeTextToControl(labelProgressStatus, String.Format("Unable to download runtime '{0}'.", this.RuntimeBeingWorkedUpon.Key));
-                        this.timerProgress.Enabled = false;
-                        fnPostError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
-                        this.bCanExit = true;
+                        fnPostDownloadError(pictureRuntimes, buttonInstallRuntimes, labelRuntimesValue);
                     }
                 }
             }
@@ -1430,9 +1434,7 @@ namespace RenneNo.Winforms.Views
                 }
                 if (e.Cancelled || e.Error != null)
                 {
-                    this.timerProgress.Enabled = false;
-                    fnPostError(pictureMongo, buttonInstallMongo, labelMongoValue);
-                    this.bCanExit = true;
+                    fnPostDownloadError(pictureMongo, buttonInstallMongo, labelMongoValue);
                 }
             }
             catch (Exception ex)
