@@ -482,18 +482,8 @@ namespace RenneNo.Winforms.Views
                 }
                 if (e.Cancelled || e.Error != null)
                 {
-                    this.crossThreadOperator.fnThreadSafeChangeStateControl(this.buttonInstallNext, true);
-                    this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.buttonInstallNext, true);
-                    this.crossThreadOperator.fnThreadSafeChangeStateControl(this.linkLabelSkip, true);
-                    this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.linkLabelSkip, true);
-                    if (this.checkBoxCopyToHybridService.Visible)
-                    {
-                        this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkBoxCopyToHybridService, true);
-                    }
-                    if (this.checkedListBoxSites.Visible)
-                    {
-                        this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkedListBoxSites, true);
-                    }
+                    // The button keeps its "Install" caption, so the next click downloads again.
+                    fnEnableControlsAfterFailure();
                     this.bCanExit = true;
                 }
             }
@@ -757,23 +747,10 @@ namespace RenneNo.Winforms.Views
                     // The failing step has already written its reason to this label, so the retry
                     // hint is appended to that reason.
                     this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, this.labelProgressStatus.Text + " Please Try Again.");
-                    this.crossThreadOperator.fnThreadSafeChangeStateControl(this.buttonInstallNext, true);
-                    this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.buttonInstallNext, true);
                     // Changing the button text to "Try Again" routes the next click to the retry
                     // branch in buttonInstallNext_Click.
                     this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.buttonInstallNext, "Try Again");
-                    this.crossThreadOperator.fnThreadSafeChangeStateControl(this.linkLabelSkip, true);
-                    this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.linkLabelSkip, true);
-                    // Only controls that were shown at start-up are re-enabled, so options hidden
-                    // when the form was shown stay hidden.
-                    if (this.checkBoxCopyToHybridService.Visible)
-                    {
-                        this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkBoxCopyToHybridService, true);
-                    }
-                    if (this.checkedListBoxSites.Visible)
-                    {
-                        this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkedListBoxSites, true);
-                    }
+                    fnEnableControlsAfterFailure();
                 }
                 // Closing is allowed again after both success and failure. It was blocked while
                 // the worker ran.
@@ -785,6 +762,27 @@ namespace RenneNo.Winforms.Views
                 // This resets the close flag even when the completion handler throws, so the
                 // window does not stay unclosable.
                 bCanExit = true;
+            }
+        }
+
+        /// <summary>
+        /// Shows and enables the button and the Skip link again after a failed download or install.
+        /// Only controls that were shown at start-up are re-enabled, so options hidden when the form
+        /// was shown stay hidden.
+        /// </summary>
+        private void fnEnableControlsAfterFailure()
+        {
+            this.crossThreadOperator.fnThreadSafeChangeStateControl(this.buttonInstallNext, true);
+            this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.buttonInstallNext, true);
+            this.crossThreadOperator.fnThreadSafeChangeStateControl(this.linkLabelSkip, true);
+            this.crossThreadOperator.fnThreadSafeChangeVisibilityControl(this.linkLabelSkip, true);
+            if (this.checkBoxCopyToHybridService.Visible)
+            {
+                this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkBoxCopyToHybridService, true);
+            }
+            if (this.checkedListBoxSites.Visible)
+            {
+                this.crossThreadOperator.fnThreadSafeChangeStateControl(this.checkedListBoxSites, true);
             }
         }
         #endregion BACKGROUND WORKERS
