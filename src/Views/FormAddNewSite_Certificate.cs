@@ -288,10 +288,10 @@ namespace RenneNo.Winforms.Views
                 {
                     if (radioButtonSMTP.Checked)
                     {
-                        // Convert.ToInt32 throws on non-numeric port text, including the "Port
-                        // Number" placeholder; the outer catch logs it and the wizard does not
-                        // move on. "Yes"/"No" in the combo map to true/false here.
-                        if (!(bValid = emailManager.fnSendSMTPEmail(textBoxSMTPServer.Text, Convert.ToInt32(textBoxSMTPPort.Text), comboSMTPIsSecured.Text.ToLower() == "yes" ? true : false, textBoxSMTPLoginID.Text, textBoxSMTPPassword.Text, textBoxSMTPMailFrom.Text, textBoxSMTPMailDisplayName.Text)))
+                        // Non-numeric port text, including the "Port Number" placeholder, counts as
+                        // an invalid SMTP value. "Yes"/"No" in the combo map to true/false here.
+                        int iSMTPPort;
+                        if (!(bValid = int.TryParse(textBoxSMTPPort.Text, out iSMTPPort) && emailManager.fnSendSMTPEmail(textBoxSMTPServer.Text, iSMTPPort, comboSMTPIsSecured.Text.ToLower() == "yes" ? true : false, textBoxSMTPLoginID.Text, textBoxSMTPPassword.Text, textBoxSMTPMailFrom.Text, textBoxSMTPMailDisplayName.Text)))
                         {
                             MessageBox.Show("You have entered invalid SMTP values. Please recheck.", "Error - SMTP", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             // Setting DialogResult to None keeps the form open; buttonNext is

@@ -458,12 +458,8 @@ namespace RenneNo.Winforms.Views
                     if (textBox.Name.Contains("Mongo"))
                     {
                         string userName, password;
-                        userName = textBoxMongoServerUsername.Text;
-                        if (userName.Contains("@"))
-                            userName = userName.Replace("@", "%40");
-                        password = textBoxMongoServerPassword.Text;
-                        if (password.Contains("@"))
-                            password = password.Replace("@", "%40");
+                        userName = Uri.EscapeDataString(textBoxMongoServerUsername.Text);
+                        password = Uri.EscapeDataString(textBoxMongoServerPassword.Text);
                         string connectionString = String.Format(@"mongodb://{0}:{1}@{2}/admin", userName, password, textBoxMongoServerUrl.Text);
                         if (MongoManager.GetInstance().fnVerifMongoConnectionString(connectionString))
                         {

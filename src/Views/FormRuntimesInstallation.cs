@@ -396,6 +396,9 @@ namespace RenneNo.Winforms.Views
                 {
                     this.crossThreadOperator.fnWriteThreadSafeTextToControl(this.labelProgressStatus, String.Format("Downloading of runtime '{0}' cancelled.", this.RuntimeBeingWorkedUpon.Key));
                     this.timerRuntimes.Enabled = false;
+                    this.pictureHoverRuntimesStatus.Image = Image.FromFile(Path.Combine(this.applicationConfiguration.strIconsPath, "Progress_Error.png"));
+                    this.buttonInstallNext.Text = "Try Again";
+                    this.buttonInstallNext.Visible = this.buttonInstallNext.Enabled = this.bCanExit = true;
                     return;
                 }
 
@@ -461,10 +464,9 @@ namespace RenneNo.Winforms.Views
                     strRuntimeName = "VC++ 2015 x86";
                 }
 
+                this.RuntimeBeingWorkedUpon = new KeyValuePair<string, string>(strRuntimeName, this.runtimesManager.fnGetRuntimeLocalPath(iRuntimeId));
                 if (!this.runtimesManager.isGivenRuntimeInstalled(strRegistryPath))
                 {
-                    this.RuntimeBeingWorkedUpon = new KeyValuePair<string, string>(strRuntimeName, this.runtimesManager.fnGetRuntimeLocalPath(iRuntimeId));
-
                     if (!this.runtimesManager.fnRuntimeInstallerExistsLocally(this.RuntimeBeingWorkedUpon.Value))
                     {
                         GNetworking.fnDownloadFromRemotePath_Async(strRuntimeUrl, this.RuntimeBeingWorkedUpon.Value, new DownloadProgressChangedEventHandler(this.DownloadProgressChanged), new AsyncCompletedEventHandler(this.DownloadCompleted));
@@ -474,6 +476,11 @@ namespace RenneNo.Winforms.Views
                         this.crossThreadOperator.fnIncrementThreadSafeProgressBarValue(this.progressInstallRuntimes, this.iDivision);
                         this.bwInstallRuntime.RunWorkerAsync();
                     }
+                }
+                else
+                {
+                    // Installed meanwhile (e.g. by an installer that reported failure): go on with the next.
+                    this.bwInstallRuntime_Completed(this, new RunWorkerCompletedEventArgs(true, null, false));
                 }
             }
             catch (Exception error)

@@ -1217,9 +1217,9 @@ namespace RenneNo.Winforms.Views
                     strRuntimeName = "VC++ 2015-2019 x64";
                 }
 
+                this.RuntimeBeingWorkedUpon = new KeyValuePair<string, string>(strRuntimeName, runtimesManager.fnGetRuntimeLocalPath(iRuntimeId));
                 if (!runtimesManager.isGivenRuntimeInstalled(strRegistryPath))
                 {
-                    this.RuntimeBeingWorkedUpon = new KeyValuePair<string, string>(strRuntimeName, runtimesManager.fnGetRuntimeLocalPath(iRuntimeId));
                     if (!runtimesManager.fnRuntimeInstallerExistsLocally(this.RuntimeBeingWorkedUpon.Value))
                     {
                         GNetworking.fnDownloadFromRemotePath_Async(strDownloadPath, this.RuntimeBeingWorkedUpon.Value, DownloadProgressChanged_Runtimes, DownloadCompleted_Runtimes);
@@ -1229,6 +1229,11 @@ namespace RenneNo.Winforms.Views
                         crossThreadOperator.fnIncrementThreadSafeProgressBarValue(progressStatus, iDivision);
                         this.bwInstallRuntimes.RunWorkerAsync();
                     }
+                }
+                else
+                {
+                    // Installed meanwhile (e.g. by an installer that reported failure): go on with the next.
+                    this.bwInstallRuntimes_Completed(this, new RunWorkerCompletedEventArgs(true, null, false));
                 }
             }
             catch (Exception ex)

@@ -90,13 +90,13 @@ namespace RenneNo.Tests
         [Fact]
         public void RuntimesScreen_UsesAnInstallerAlreadyDownloadedAndReportsOneTheServerLacks()
         {
-            // Runtime 1's installer was downloaded before; the server has neither 1's nor 5's.
-            ApplianceTests.InstallRuntimes(2, 3, 4);
+            // Runtime 1's installer was downloaded before; the server has neither 1's nor 2's.
+            ApplianceTests.InstallRuntimes(3, 4);
             string strLocal = runtimesManager.fnGetRuntimeLocalPath(1);
             Directory.CreateDirectory(Path.GetDirectoryName(strLocal));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages", "runtimes", "vcredist_2010_x64.exe"), strLocal);
-            ServePackagesWithout("vcredist_2010_x64.exe", "vcredist_2015_x64.exe");
-            string strFailed = runtimesManager.fnGetRuntimeLocalPath(5);
+            ServePackagesWithout("vcredist_2010_x64.exe", "vcredist_2010_x86.exe");
+            string strFailed = runtimesManager.fnGetRuntimeLocalPath(2);
             ApplicationConfiguration.GetInstance().bSkipMongo = true;
             try
             {
@@ -104,15 +104,17 @@ namespace RenneNo.Tests
                 {
                     ui.WaitUntil(() => ui.Enabled(form, "buttonInstallNext"), "the download to fail");
                     Assert.Equal("Try Again", ui.Text(form, "buttonInstallNext"));
-                    Assert.Equal("Unable to download runtime 'VC++ 2015 x86'.", ui.Text(form, "labelProgressStatus"));
+                    Assert.Equal("Unable to download runtime 'VC++ 2010 x86'.", ui.Text(form, "labelProgressStatus"));
                     Assert.True(Installed(1));
                     Assert.False(File.Exists(strFailed));
 
-                    // With the server complete again, Try Again installs it; MongoDB skipped, Next > opens the services step.
+                    // Runtime 2 got installed meanwhile; with the server complete again, Try Again goes on to
+                    // download and install 5; MongoDB skipped, Next > opens the services step.
+                    ApplianceTests.InstallRuntimes(2);
                     StopVendorServer();
                     StartVendorServer();
                     ui.Click(form, "buttonInstallNext");
-                    ui.WaitUntil(() => ui.Enabled(form, "buttonInstallNext") && ui.Text(form, "buttonInstallNext") == "Next >", "Try Again to install it");
+                    ui.WaitUntil(() => ui.Enabled(form, "buttonInstallNext") && ui.Text(form, "buttonInstallNext") == "Next >", "Try Again to go on");
                     ui.Click(form, "buttonInstallNext");
                     ui.WaitForForm("FormServicesInstallation");
                 });
@@ -135,6 +137,8 @@ namespace RenneNo.Tests
                 Form form = ui.WaitForForm("FormServerChecks");
                 ui.WaitForWorkers(form);
                 Assert.Equal("Not Installed.", ui.Text(form, "labelRuntimesValue"));
+                // Runtime 3 gets installed after the check found it missing: Install goes on to 4.
+                ApplianceTests.InstallRuntimes(3);
                 ui.Click(form, "buttonInstallRuntimes");
                 ui.WaitUntil(() => ui.Text(form, "buttonInstallRuntimes") == "Installed", "the runtimes to be installed");
                 Assert.Equal("Installed.", ui.Text(form, "labelRuntimesValue"));

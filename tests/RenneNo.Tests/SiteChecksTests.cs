@@ -364,7 +364,7 @@ namespace RenneNo.Tests
         {
             // MongoDB installed and running with its admin; the site's Web.config has no MongoDB values.
             MongoTests.InstallThroughCore();
-            Assert.True(MongoManager.GetInstance().fnAddSuperUserToMongo(new MongoInput { strPortNumber = "27017", strPassword = SymmIOS.Encrypt("Mongo#Pass1", Constants.IOSEXCHANGE) }));
+            Assert.True(MongoManager.GetInstance().fnAddSuperUserToMongo(new MongoInput { strPortNumber = "27017", strPassword = SymmIOS.Encrypt("Summer%2024", Constants.IOSEXCHANGE) }));
             AddSite(NewConfiguration());
             string strAsmx = vendorServer.Prefix + "releases/acme/quatefen_gwp_hybrid/GWPService.asmx";
             RunChecks(new QuatefenSite("acme"), (ui, checks) =>
@@ -389,7 +389,7 @@ namespace RenneNo.Tests
                 check(new[] { "Error", "Done", "Done", "Done", "Error" });
 
                 ui.SetText(fix, "textBoxManagerUrl", vendorServer.Prefix);
-                ui.SetText(fix, "textBoxMongoServerPassword", "Mongo#Pass1");
+                ui.SetText(fix, "textBoxMongoServerPassword", "Summer%2024");
                 check(new[] { "Done", "Done", "Done", "Done", "Done" });
                 ui.Click(fix, "buttonApply");
                 Assert.StartsWith("Are you sure you want to proceed", ui.AnswerMessageBox(DialogResult.Yes));
@@ -408,7 +408,7 @@ namespace RenneNo.Tests
             {
                 appSettings = XDocument.Load(stream).Root.Element("appSettings");
             }
-            Assert.Equal(new[] { "localhost", "27017", "admin", "Mongo#Pass1" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => ConfigReader.ConfigReader.DecryptText(value(k))));
+            Assert.Equal(new[] { "localhost", "27017", "admin", "Summer%2024" }, new[] { "db_server", "db_port", "db_username", "db_password" }.Select(k => ConfigReader.ConfigReader.DecryptText(value(k))));
         }
 
         [Fact]

@@ -185,11 +185,15 @@ namespace RenneNo.Tests
                     ui.Click(step2, "checkBoxEmailServer");
                     ui.Click(step2, "radioButtonSMTP");
                     ui.SetText(step2, "textBoxSMTPServer", settings.strSmtpServer);
-                    ui.SetText(step2, "textBoxSMTPPort", "1");
+                    ui.SetText(step2, "textBoxSMTPPort", "smtp");
                     ui.SetText(step2, "textBoxSMTPLoginID", "mailer");
                     ui.SetText(step2, "textBoxSMTPPassword", "Smtp#Pass1");
                     ui.SetText(step2, "textBoxSMTPMailFrom", "wizard@example.com");
                     ui.SetText(step2, "textBoxSMTPMailDisplayName", "Wizard Test");
+                    ui.Click(step2, "buttonNext");
+                    Assert.Equal("You have entered invalid SMTP values. Please recheck.", ui.AnswerMessageBox(DialogResult.OK));
+
+                    ui.SetText(step2, "textBoxSMTPPort", "1");
                     ui.Click(step2, "buttonNext");
                     Assert.Equal("You have entered invalid SMTP values. Please recheck.", ui.AnswerMessageBox(DialogResult.OK));
 

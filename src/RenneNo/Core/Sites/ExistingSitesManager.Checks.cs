@@ -703,7 +703,7 @@ namespace RenneNo.Core.Sites
             try
             {
                 Func<string, string> read = k => ConfigReader.ConfigReader.DecryptText(GXmlWorker.fnReadKeyValueFromXml(xmlDocument, k, "configuration/appSettings/"));
-                return MongoManager.GetInstance().fnVerifMongoConnectionString(string.Format("mongodb://{0}:{1}@{2}:{3}/admin", read("db_username").Replace("@", "%40"), read("db_password").Replace("@", "%40"), read("db_server"), read("db_port")));
+                return MongoManager.GetInstance().fnVerifMongoConnectionString(string.Format("mongodb://{0}:{1}@{2}:{3}/admin", Uri.EscapeDataString(read("db_username")), Uri.EscapeDataString(read("db_password")), read("db_server"), read("db_port")));
             }
             catch (Exception ex)
             {
