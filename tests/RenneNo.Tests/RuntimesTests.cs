@@ -26,26 +26,6 @@ namespace RenneNo.Tests
             return runtimesManager.isGivenRuntimeInstalled(arrKeys[id - 1]);
         }
 
-        /// <summary>Serves a copy of the vendor's packages, made in the working folder, without the given runtime installers.</summary>
-        private void ServePackagesWithout(params string[] installers)
-        {
-            StopVendorServer();
-            string strSource = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages");
-            string strCopy = Path.Combine(strRunFolder, "packages");
-            foreach (string strFile in Directory.GetFiles(strSource, "*", SearchOption.AllDirectories))
-            {
-                string strTarget = Path.Combine(strCopy, strFile.Substring(strSource.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(strTarget));
-                File.Copy(strFile, strTarget);
-            }
-            foreach (string strInstaller in installers)
-            {
-                File.Delete(Path.Combine(strCopy, "runtimes", strInstaller));
-            }
-            vendorServer = new VendorServer.Server(iVendorPort, strCopy, Path.Combine(strRunFolder, "vendor-data"));
-            vendorServer.Start();
-        }
-
         /// <summary>Runs the runtimes screen's install; returns the status texts it showed and the form Next > opened.</summary>
         private static List<string> RunRuntimesScreen(Action<Ui, Form> after)
         {
@@ -95,7 +75,11 @@ namespace RenneNo.Tests
             string strLocal = runtimesManager.fnGetRuntimeLocalPath(1);
             Directory.CreateDirectory(Path.GetDirectoryName(strLocal));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "packages", "runtimes", "vcredist_2010_x64.exe"), strLocal);
-            ServePackagesWithout("vcredist_2010_x64.exe", "vcredist_2010_x86.exe");
+            ServeChangedPackages(strPackages =>
+            {
+                File.Delete(Path.Combine(strPackages, "runtimes", "vcredist_2010_x64.exe"));
+                File.Delete(Path.Combine(strPackages, "runtimes", "vcredist_2010_x86.exe"));
+            });
             string strFailed = runtimesManager.fnGetRuntimeLocalPath(2);
             ApplicationConfiguration.GetInstance().bSkipMongo = true;
             try
@@ -108,11 +92,9 @@ namespace RenneNo.Tests
                     Assert.True(Installed(1));
                     Assert.False(File.Exists(strFailed));
 
-                    // Runtime 2 got installed meanwhile; with the server complete again, Try Again goes on to
-                    // download and install 5; MongoDB skipped, Next > opens the services step.
+                    // Runtime 2 got installed meanwhile: Try Again goes on to download and install 5;
+                    // MongoDB skipped, Next > opens the services step.
                     ApplianceTests.InstallRuntimes(2);
-                    StopVendorServer();
-                    StartVendorServer();
                     ui.Click(form, "buttonInstallNext");
                     ui.WaitUntil(() => ui.Enabled(form, "buttonInstallNext") && ui.Text(form, "buttonInstallNext") == "Next >", "Try Again to go on");
                     ui.Click(form, "buttonInstallNext");
