@@ -106,6 +106,7 @@ namespace RenneNo.Tests
         public virtual void Dispose()
         {
             StopVendorServer();
+            Ui.WaitForThreadPool();
         }
     }
 }

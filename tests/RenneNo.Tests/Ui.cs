@@ -102,6 +102,34 @@ namespace RenneNo.Tests
             });
         }
 
+        /// <summary>
+        /// Waits until no thread-pool thread but the caller's is busy. A worker of the program's forms left
+        /// running acts in the next test's folder, or in Mono's shutdown after the last test, which then
+        /// hangs or crashes. Its calls into forms that are hidden but not yet disposed are run here.
+        /// </summary>
+        public static void WaitForThreadPool()
+        {
+            int iOwn = Thread.CurrentThread.IsThreadPoolThread ? 1 : 0;
+            DateTime end = DateTime.Now + timeout;
+            while (fnBusyPoolThreads() > iOwn)
+            {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("Waited for the work left on the thread pool.");
+                }
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        private static int fnBusyPoolThreads()
+        {
+            int iMax, iAvailable, iPorts;
+            ThreadPool.GetMaxThreads(out iMax, out iPorts);
+            ThreadPool.GetAvailableThreads(out iAvailable, out iPorts);
+            return iMax - iAvailable;
+        }
+
         public static Form[] OpenForms()
         {
             for (int i = 0; ; i++)
