@@ -110,16 +110,11 @@ namespace RenneNo.Tests
         public static void WaitForThreadPool()
         {
             int iOwn = Thread.CurrentThread.IsThreadPoolThread ? 1 : 0;
-            DateTime end = DateTime.Now + timeout;
-            while (fnBusyPoolThreads() > iOwn)
+            new Ui().WaitUntil(() =>
             {
-                if (DateTime.Now > end)
-                {
-                    throw new TimeoutException("Waited for the work left on the thread pool.");
-                }
                 Application.DoEvents();
-                Thread.Sleep(50);
-            }
+                return fnBusyPoolThreads() <= iOwn;
+            }, "the work left on the thread pool");
         }
 
         private static int fnBusyPoolThreads()
